@@ -1,0 +1,38 @@
+using System.Collections;
+using MIVETRO.PublicModule;
+
+
+namespace P001.M030
+{
+    /// <summary>
+    /// 查询窗注册
+    /// </summary>
+    public class ModulesFormRegister
+    {
+        /// <summary>
+        /// 查询窗口信息集合
+        /// </summary>
+        public static Hashtable ModulesFormInfoList = new System.Collections.Hashtable();
+
+        #region 注册查询窗体
+        /// <summary>
+        /// 注册查询窗体
+        /// </summary>
+        public static void Register()
+        {
+            // Add throws on a duplicate key, so this must run only once against an empty table;
+            // callers guard by checking Count first.
+            ModulesFormInfoList.Add(PopupFormType.商品组, new ModulesFormInfo("P001.M030.F007", "P001.DLL"));
+            ModulesFormInfoList.Add(PopupFormType.优惠券, new ModulesFormInfo("P001.M030.F008", "P001.DLL"));
+            ModulesFormInfoList.Add(PopupFormType.商品条码, new ModulesFormInfo("P001.M030.F001", "P001.DLL"));
+            ModulesFormInfoList.Add(PopupFormType.存货主数据, new ModulesFormInfo("P001.M030.F002", "P001.DLL"));
+            ModulesFormInfoList.Add(PopupFormType.库存, new ModulesFormInfo("P001.M030.F003", "P001.DLL"));
+            ModulesFormInfoList.Add(PopupFormType.虚拟商品, new ModulesFormInfo("P001.M030.F004", "P001.DLL"));
+            // The 传送 entries are separate keys from their plain counterparts, each mapped to its
+            // own form.
+            ModulesFormInfoList.Add(PopupFormType.虚拟商品_传送, new ModulesFormInfo("P001.M030.F005", "P001.DLL"));
+            ModulesFormInfoList.Add(PopupFormType.会员_传送, new ModulesFormInfo("P001.M030.F006", "P001.DLL"));
+        }
+        #endregion
+    }
+}
