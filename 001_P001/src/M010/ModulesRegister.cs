@@ -972,6 +972,19 @@ namespace P001.M010
                                 "",//Where
                                 new string[] { "Code:日期类型代码", "Name:日期类型名称", "HelpCode:助记码" }));//ColumnFields
             #endregion
+
+            #region 002_P020 查询（品牌、类别、仓库）
+            // The S lookups of the 002_P020 query pages: the 商品品牌…商品小类 lists, '*' row included.
+            ModulesInfoList.Add(PopupType.BrandS, ModulesInfoList[PopupType.商品品牌]);
+            ModulesInfoList.Add(PopupType.BBTypeS, ModulesInfoList[PopupType.商品大类]);
+            ModulesInfoList.Add(PopupType.BMTypeS, ModulesInfoList[PopupType.商品中类]);
+            ModulesInfoList.Add(PopupType.BSTypeS, ModulesInfoList[PopupType.商品小类]);
+            // Warehouse pickers of the 002_P020 sheets (StoID, StoCode, StoName): the 仓库 list.
+            foreach (PopupType t in new PopupType[] { PopupType.StoQueryCenter, PopupType.StoragePop, PopupType.库存地点,
+                PopupType.Stock, PopupType.Warehouse, PopupType.Grid, PopupType.PopupGrid_H, PopupType.Repeat,
+                PopupType.GridList, PopupType.ListPopUp, PopupType.M000_Unity_Project_MultSelect210 })
+                ModulesInfoList.Add(t, ModulesInfoList[PopupType.仓库]);
+            #endregion
         }
 
         #endregion

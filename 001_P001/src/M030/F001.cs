@@ -20,7 +20,7 @@ namespace P001.M030
 	/// <summary>
 	/// FGoodsCode 的摘要说明。
 	/// </summary>
-	public class F001 : P001.M010.FormSearch
+	public class F001 : ClientSys.FormSearch
 	{
         private DevExpress.XtraGrid.GridControl gc_GoodsCode;
         private DevExpress.XtraGrid.Views.Grid.GridView gv_GoodsCode;

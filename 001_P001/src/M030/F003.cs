@@ -9,7 +9,7 @@ using P001.M010;
 
 namespace P001.M030
 {
-    public partial class F003 : FormSearch
+    public partial class F003 : ClientSys.FormSearch
     {
         /// <summary>
         /// Only View_JXCALL is ever loaded into ds, so the grid, the text boxes and the selection

@@ -18,7 +18,7 @@ namespace P001.M030
 	/// <summary>
 	/// FGT_GoodsGroup 的摘要说明。
 	/// </summary>
-    public class F007 : FormSearch
+    public class F007 : ClientSys.FormSearch
     {
         private DevExpress.XtraGrid.GridControl gc_GoodsCode;
         private DevExpress.XtraGrid.Views.Grid.GridView gv_GoodsCode;

@@ -1,4 +1,4 @@
-namespace P001.M030
+namespace P001.M010
 {
     /// <summary>
     /// 查询字段类

@@ -1,5 +1,5 @@
 using System.Collections;
-using MIVETRO.PublicModule;
+using HX.PublicModule;
 
 
 namespace P001.M030
@@ -32,6 +32,21 @@ namespace P001.M030
             // own form.
             ModulesFormInfoList.Add(PopupFormType.虚拟商品_传送, new ModulesFormInfo("P001.M030.F005", "P001.DLL"));
             ModulesFormInfoList.Add(PopupFormType.会员_传送, new ModulesFormInfo("P001.M030.F006", "P001.DLL"));
+            // Pickers of the 002_P020 sheets, served by the forms above: F001 single pick of a
+            // SKU, F002 multi pick of SKUs, F003 multi pick from stock, F007 single pick of a style.
+            ModulesFormInfoList.Add(PopupFormType.GoodsStockPop, new ModulesFormInfo("P001.M030.F001", "P001.DLL"));
+            ModulesFormInfoList.Add(PopupFormType.GoodsStockMoreSelectPop, new ModulesFormInfo("P001.M030.F002", "P001.DLL"));
+            ModulesFormInfoList.Add(PopupFormType.商品资料_原商品, new ModulesFormInfo("P001.M030.F001", "P001.DLL"));
+            ModulesFormInfoList.Add(PopupFormType.NotRepeat, new ModulesFormInfo("P001.M030.F001", "P001.DLL"));
+            ModulesFormInfoList.Add(PopupFormType.Repeat, new ModulesFormInfo("P001.M030.F002", "P001.DLL"));
+            ModulesFormInfoList.Add(PopupFormType.SimplePopUp, new ModulesFormInfo("P001.M030.F001", "P001.DLL"));
+            ModulesFormInfoList.Add(PopupFormType.ListPreTreeNodePopUp, new ModulesFormInfo("P001.M030.F002", "P001.DLL"));
+            ModulesFormInfoList.Add(PopupFormType.FrmSheetPreTreeNodePopUp, new ModulesFormInfo("P001.M030.F003", "P001.DLL"));
+            ModulesFormInfoList.Add(PopupFormType.UC_GoodsGroup1_Search_110, new ModulesFormInfo("P001.M030.F007", "P001.DLL"));
+            ModulesFormInfoList.Add(PopupFormType.UC_Goods__GoodsSize_GCode_Search_210, new ModulesFormInfo("P001.M030.F002", "P001.DLL"));
+            ModulesFormInfoList.Add(PopupFormType.UC_GCodeFromSto_GCode_Search_210, new ModulesFormInfo("P001.M030.F003", "P001.DLL"));
+            ModulesFormInfoList.Add(PopupFormType.PopupGrid_H, new ModulesFormInfo("P001.M030.F001", "P001.DLL"));
+            ModulesFormInfoList.Add(PopupFormType.GridList, new ModulesFormInfo("P001.M030.F001", "P001.DLL"));
         }
         #endregion
     }

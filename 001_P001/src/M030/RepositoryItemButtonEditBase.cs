@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Collections;
 using ClientSys;
 using ClientUtility;
-using MIVETRO.PublicModule;
+using HX.PublicModule;
 
 namespace P001.M030
 {
@@ -28,11 +28,11 @@ namespace P001.M030
             get { return popupTypeStyle; }
         }
 
-        private Fields[] fieldsList;
+        private P001.M010.Fields[] fieldsList;
         /// <summary>
         /// 数据字段数组
         /// </summary>
-        public Fields[] FieldsList
+        public P001.M010.Fields[] FieldsList
         {
             set { fieldsList = value; }
             get { return fieldsList; }

@@ -1,6 +1,6 @@
 using ClientUtility;
 using ClientSys;
-using MIVETRO.PublicModule;
+using HX.PublicModule;
 
 
 namespace P001.M030

@@ -14,7 +14,7 @@ using P001.GALSATIX;
 
 namespace P001.M040
 {
-   public class F001 : FormSizeView
+   public class F001 : StyleCore.StyleView.FormSizeView
     {
        private Hashtable ht;
        private DataTable dt;
@@ -141,7 +141,7 @@ namespace P001.M040
             ,new Fields("Unit", "Unit")
           };
           this.pceb_GoodsCode.PopupTypeStyle = PopupType.款号;
-          this.pceb_GoodsCode.QueryResultValue += new QueryResultValueEventHandler(pceb_GoodsCode_QueryResultValue);
+          this.pceb_GoodsCode.QueryResultValue += new DevExpress.XtraEditors.Controls.QueryResultValueEventHandler(pceb_GoodsCode_QueryResultValue);
 
           this.gv_Goods.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(gv_GoodsCode_FocusedRowChanged);
           

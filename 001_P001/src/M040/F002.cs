@@ -10,7 +10,7 @@ namespace P001.M040
     /// <summary>
     /// 尺寸视图明细
     /// </summary>
-    public class F002 : FormSizeView
+    public class F002 : StyleCore.StyleView.FormSizeView
     {
         private int sheetID = -1;
         private Hashtable ht;

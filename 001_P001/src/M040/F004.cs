@@ -26,7 +26,7 @@ namespace P001.M040
     /// This is a dialog for entering quantities per size. Goods rows are on the left and the size
     /// rows of the focused goods are on the right.
     /// </summary>
-    public class F004 : FormSizeView
+    public class F004 : StyleCore.StyleView.FormSizeView
     {
         private int sheetID = -1;
         private int status = 0;

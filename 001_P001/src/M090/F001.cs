@@ -7,7 +7,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Repository;
 using ClientUtility;
 using ClientSys;
-using MIVETRO.PublicModule;
+using HX.PublicModule;
 using P001.M010;
 
 namespace P001.M090

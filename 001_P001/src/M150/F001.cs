@@ -14,7 +14,7 @@ namespace P001.M150
     /// <summary>
     /// Lists the documents related to one document and opens the chosen one from its row button.
     /// </summary>
-    public class F001 : MIVETRO.PublicModule.FormBase
+    public class F001 : HX.PublicModule.FormBase
     {
         private DevExpress.XtraGrid.GridControl gc_excel;
         private DevExpress.XtraGrid.Views.Grid.GridView gv_excel;

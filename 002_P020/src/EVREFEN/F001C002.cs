@@ -12,7 +12,7 @@ using System.Windows.Forms;
 
 namespace P020.EVREFEN
 {
-    public class F001C002 : MIVETRO.PublicModule.ModuleControl
+    public class F001C002 : HX.PublicModule.ModuleControl
     {
         private DevExpress.XtraEditors.PanelControl panelControl2;
         private DevExpress.XtraEditors.CheckEdit ceALL;

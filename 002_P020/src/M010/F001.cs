@@ -182,22 +182,22 @@ namespace P020.M010
             popbtn_GCodeCode.DataSource = bsDetail;
             popbtn_GCodeCode.DataMember = "GCodeCode";
             popbtn_GCodeCode.PopupTypeStyle = P001.M030.PopupFormType.GoodsStockPop;//存货档案
-            popbtn_GCodeCode.FieldsList = new P001.M030.Fields[] { new P001.M030.Fields("GCodeID", "GCodeID"),
-                           new P001.M030.Fields("GCodeCode", "GCodeCode"),
-                           new P001.M030.Fields("GoodsName", "GoodsName"),
-                           new P001.M030.Fields("GoodsCode", "GoodsCode"),
-                           new P001.M030.Fields("SizeName", "GSName"),
-                           new P001.M030.Fields("Unit", "Unit"),
-                           new P001.M030.Fields("Price", "Price"),
-                           new P001.M030.Fields("BrandName", "BrandName"),
-                           new P001.M030.Fields("BBname", "BBname"),
-                           new P001.M030.Fields("BMName", "BMName"),
-                           new P001.M030.Fields("BSName", "BSName"),
-                           new P001.M030.Fields("RelName", "RelName"),
-                           new P001.M030.Fields("SeriesTypeName", "SeriesTypeName"),
-                           new P001.M030.Fields("GoodsPropertyOneName", "GoodsPropertyOneName"),
-                           new P001.M030.Fields("GoodsPropertyTwoName", "GoodsPropertyTwoName"),
-                           new P001.M030.Fields("GoodsPropertyThreeName", "GoodsPropertyThreeName")};
+            popbtn_GCodeCode.FieldsList = new P001.M010.Fields[] { new P001.M010.Fields("GCodeID", "GCodeID"),
+                           new P001.M010.Fields("GCodeCode", "GCodeCode"),
+                           new P001.M010.Fields("GoodsName", "GoodsName"),
+                           new P001.M010.Fields("GoodsCode", "GoodsCode"),
+                           new P001.M010.Fields("SizeName", "GSName"),
+                           new P001.M010.Fields("Unit", "Unit"),
+                           new P001.M010.Fields("Price", "Price"),
+                           new P001.M010.Fields("BrandName", "BrandName"),
+                           new P001.M010.Fields("BBname", "BBname"),
+                           new P001.M010.Fields("BMName", "BMName"),
+                           new P001.M010.Fields("BSName", "BSName"),
+                           new P001.M010.Fields("RelName", "RelName"),
+                           new P001.M010.Fields("SeriesTypeName", "SeriesTypeName"),
+                           new P001.M010.Fields("GoodsPropertyOneName", "GoodsPropertyOneName"),
+                           new P001.M010.Fields("GoodsPropertyTwoName", "GoodsPropertyTwoName"),
+                           new P001.M010.Fields("GoodsPropertyThreeName", "GoodsPropertyThreeName")};
 
             // The type codes select the decimal places used for quantity and price; quantities and
             // their footer sums share "1001".

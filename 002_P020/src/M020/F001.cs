@@ -3,7 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using System.Collections;
 using RemotingUtility;
-using MIVETRO.PublicModule;
+using HX.PublicModule;
 using DevReport;
 using System.Collections.Generic;
 using DevExpress.XtraEditors;
@@ -358,18 +358,18 @@ namespace P020.M020
 			popbtn_GCodeCode.PopupTypeStyle = P001.M030.PopupFormType.商品资料_原商品;
 			// Picking an item fills these detail columns. Price and OriPrice both take the item's
 			// Price, so OriPrice keeps the original as a fallback for a missing store price.
-			popbtn_GCodeCode.FieldsList = new P001.M030.Fields[]
+			popbtn_GCodeCode.FieldsList = new P001.M010.Fields[]
 															{
-																new P001.M030.Fields("GCodeID", "GCodeID"), 
-																new P001.M030.Fields("GCodeCode", "GCodeCode"), 
-																new P001.M030.Fields("GoodsName", "GoodsName"),
-																new P001.M030.Fields("GoodsCode", "GoodsCode"), 
-																new P001.M030.Fields("SizeName", "GSName"), 
-																new P001.M030.Fields("SeriesTypeName", "SeriesTypeName"),
-																new P001.M030.Fields("Price", "Price"),
-                                                                new P001.M030.Fields("OriPrice", "Price"),
-                                                                new P001.M030.Fields("Unit", "Unit"),
-                                                                new P001.M030.Fields("BalPrice", "CostPrice")															}; 
+																new P001.M010.Fields("GCodeID", "GCodeID"), 
+																new P001.M010.Fields("GCodeCode", "GCodeCode"), 
+																new P001.M010.Fields("GoodsName", "GoodsName"),
+																new P001.M010.Fields("GoodsCode", "GoodsCode"), 
+																new P001.M010.Fields("SizeName", "GSName"), 
+																new P001.M010.Fields("SeriesTypeName", "SeriesTypeName"),
+																new P001.M010.Fields("Price", "Price"),
+                                                                new P001.M010.Fields("OriPrice", "Price"),
+                                                                new P001.M010.Fields("Unit", "Unit"),
+                                                                new P001.M010.Fields("BalPrice", "CostPrice")															}; 
 
 			// "1001" selects the quantity decimal setting and "1002" the amount setting. The
 			// matching footer sum formats below must use the same codes.
@@ -1828,7 +1828,7 @@ namespace P020.M020
 			{
 				return;
 			}
-			MIVETRO.PublicModule.FormCopy frmCopy = (MIVETRO.PublicModule.FormCopy)ClientUtility.SheetManage.CreateInstance("P020.DLL", "P020.M020.F003", null);
+			HX.PublicModule.FormCopy frmCopy = (HX.PublicModule.FormCopy)ClientUtility.SheetManage.CreateInstance("P020.DLL", "P020.M020.F003", null);
 			if (frmCopy != null)
 			{
 				frmCopy.SheetCopyEvent += new FormCopy.SheetCopy(CopySheet);

@@ -10,7 +10,7 @@ namespace P020.M020
     /// Browse screen for inventory count adjustment sheets: filters on the top panel, results in
     /// the grid, buttons on the right-hand panel.
     /// </summary>
-    public class F002 : MIVETRO.PublicModule.FormBase
+    public class F002 : HX.PublicModule.FormBase
     {
         private DSF001 dsTemp;
         private BindingSource bsTemp;

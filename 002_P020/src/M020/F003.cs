@@ -10,7 +10,7 @@ using DevExpress.XtraEditors;
 
 namespace P020.M020
 {
-    public partial class F003 : MIVETRO.PublicModule.FormCopy
+    public partial class F003 : HX.PublicModule.FormCopy
     {
         #region 属性
         private BindingSource bsMain = new BindingSource();

@@ -1692,8 +1692,8 @@ namespace P020.M030
             this.popbtn_GCodeCode.DataSource = this.bsDetail;
             this.popbtn_GCodeCode.DataMember = "GCodeCode";
             this.popbtn_GCodeCode.PopupTypeStyle = P001.M030.PopupFormType.NotRepeat;
-            this.popbtn_GCodeCode.FieldsList = new P001.M030.Fields[] { 
-                new P001.M030.Fields("GCodeID", "GCodeID"), new P001.M030.Fields("GCodeCode", "GCodeCode"), new P001.M030.Fields("GoodsName", "GoodsName"), new P001.M030.Fields("GoodsCode", "GoodsCode"), new P001.M030.Fields("SizeName", "GSName"), new P001.M030.Fields("Unit", "Unit"), new P001.M030.Fields("StoID", "StoID"), new P001.M030.Fields("StoName", "StoName"), new P001.M030.Fields("StoCode", "StoCode")
+            this.popbtn_GCodeCode.FieldsList = new P001.M010.Fields[] { 
+                new P001.M010.Fields("GCodeID", "GCodeID"), new P001.M010.Fields("GCodeCode", "GCodeCode"), new P001.M010.Fields("GoodsName", "GoodsName"), new P001.M010.Fields("GoodsCode", "GoodsCode"), new P001.M010.Fields("SizeName", "GSName"), new P001.M010.Fields("Unit", "Unit"), new P001.M010.Fields("StoID", "StoID"), new P001.M010.Fields("StoName", "StoName"), new P001.M010.Fields("StoCode", "StoCode")
              };
             // Decimal formats are read from option keys 1001 for quantity and 1002 for cost.
             string editMask = "1001";

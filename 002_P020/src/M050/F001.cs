@@ -47,7 +47,7 @@ namespace P020.M050
         private string openParam = "";
         HX.PublicModule.ModuleControl mc = null;
         F001C001 c1 = null;
-        F001C002 c2 = null;
+        P020.EVREFEN.F001C002 c2 = null;
         /// <summary>
         /// 必需的设计器变量。
         /// </summary>
@@ -134,7 +134,7 @@ namespace P020.M050
                 {
                     // Both panels share the same da and ds, so rows loaded by one are visible to
                     // the other.
-                    c2 = new F001C002(da, ds);
+                    c2 = new P020.EVREFEN.F001C002(da, ds);
                     this.xtraTabControl.SelectedTabPage.Controls.Add(c2);
                 }
                 mc = c2;

@@ -7,7 +7,7 @@ namespace P020.M050
 	/// <summary>
 	/// 库存账进销存报表(按商品)控件类
 	/// </summary>
-	public class F001C001 : MIVETRO.PublicModule.ModuleControl
+	public class F001C001 : HX.PublicModule.ModuleControl
 	{
 		public RemotingUtility.IRDataAccess da = null;
 		private System.Windows.Forms.ImageList imageList1;

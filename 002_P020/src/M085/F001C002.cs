@@ -7,7 +7,7 @@ namespace P020.M085
     /// <summary>
     /// 预留查询
     /// </summary>
-    public partial class F001C002 : MIVETRO.PublicModule.ModuleControl
+    public partial class F001C002 : HX.PublicModule.ModuleControl
     {
         #region 变量
 

@@ -313,15 +313,15 @@ namespace P020.M090
             popbtn_GCodeCode.PopupTypeStyle = P001.M030.PopupFormType.SimplePopUp;
             // Maps picker fields to grid columns. Source "GSName" fills SizeName, "Price" fills
             // OldPrice, and "VIPPrice" fills OldVipPrice.
-            popbtn_GCodeCode.FieldsList = new P001.M030.Fields[] {
-                new P001.M030.Fields("GCodeID", "GCodeID"),
-                new P001.M030.Fields("GCodeCode", "GCodeCode"),
-                new P001.M030.Fields("GoodsName", "GoodsName"),
-                new P001.M030.Fields("GoodsCode", "GoodsCode"),
-                new P001.M030.Fields("SizeName", "GSName"),
-                new P001.M030.Fields("Unit", "Unit"),
-                new P001.M030.Fields("OldPrice", "Price"),
-                new P001.M030.Fields("OldVipPrice", "VIPPrice") };
+            popbtn_GCodeCode.FieldsList = new P001.M010.Fields[] {
+                new P001.M010.Fields("GCodeID", "GCodeID"),
+                new P001.M010.Fields("GCodeCode", "GCodeCode"),
+                new P001.M010.Fields("GoodsName", "GoodsName"),
+                new P001.M010.Fields("GoodsCode", "GoodsCode"),
+                new P001.M010.Fields("SizeName", "GSName"),
+                new P001.M010.Fields("Unit", "Unit"),
+                new P001.M010.Fields("OldPrice", "Price"),
+                new P001.M010.Fields("OldVipPrice", "VIPPrice") };
 
             rite_Price.DecimalType = "1002";
             colOldPrice.SummaryItem.DisplayFormat = colNewPrice.SummaryItem.DisplayFormat =

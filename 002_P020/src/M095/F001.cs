@@ -11,7 +11,7 @@ using RemotingUtility;
 
 namespace P020.M095
 {
-    public class F001 : MIVETRO.PublicModule.FormBase
+    public class F001 : HX.PublicModule.FormBase
     {
         private bool flag = false;
         private BindingSource bsMain = new BindingSource();
@@ -287,12 +287,12 @@ namespace P020.M095
             this.popbtn_GCodeCode.IsQusery = true;
             this.popbtn_GCodeCode.DataMember = "GoodsGroupCode";
             this.popbtn_GCodeCode.PopupTypeStyle = P001.M030.PopupFormType.UC_GoodsGroup1_Search_110;
-            this.popbtn_GCodeCode.FieldsList = new P001.M030.Fields[] { 
-                new P001.M030.Fields("GoodsGroupID", "GoodsGroupID"),
-                new P001.M030.Fields("GoodsGroupCode", "GoodsGroupCode"), 
-                new P001.M030.Fields("GoodsGroupName", "GoodsGroupName"),
-                new P001.M030.Fields("Unit", "Unit"),
-                new P001.M030.Fields("OldPrice", "Price")};
+            this.popbtn_GCodeCode.FieldsList = new P001.M010.Fields[] { 
+                new P001.M010.Fields("GoodsGroupID", "GoodsGroupID"),
+                new P001.M010.Fields("GoodsGroupCode", "GoodsGroupCode"), 
+                new P001.M010.Fields("GoodsGroupName", "GoodsGroupName"),
+                new P001.M010.Fields("Unit", "Unit"),
+                new P001.M010.Fields("OldPrice", "Price")};
 
             // A new blank sheet is created only for users holding permission 20090999. Other users
             // start with an empty form.

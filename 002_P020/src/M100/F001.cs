@@ -362,19 +362,19 @@ namespace P020.M100
             // take the goods' CostPrice. F001_ColumnChanged may then replace Price with the
             // warehouse balance price.
             this.popbtn_GCodeCode.FieldsList =
-              new P001.M030.Fields[]{
-                                  new P001.M030.Fields("GCodeID","GCodeID"),
-                                  new P001.M030.Fields("GCodeCode","GCodeCode"),
-                                  new P001.M030.Fields("GoodsName","GoodsName"),
-                                  new P001.M030.Fields("GoodsCode","GoodsCode"),
-                                  new P001.M030.Fields("SizeCode","GSCode"),
-                                  new P001.M030.Fields("SizeName","GSName"),
-                                  new P001.M030.Fields("Price","CostPrice"),
-                                  new P001.M030.Fields("CostPrice","CostPrice"),
-                                  new P001.M030.Fields("FlatPrice","CostPrice"),
-                                  new P001.M030.Fields("Unit","Unit"),
-                                  new P001.M030.Fields("StoID","StoID"),
-                                  new P001.M030.Fields("StoCode","StoCode"),
+              new P001.M010.Fields[]{
+                                  new P001.M010.Fields("GCodeID","GCodeID"),
+                                  new P001.M010.Fields("GCodeCode","GCodeCode"),
+                                  new P001.M010.Fields("GoodsName","GoodsName"),
+                                  new P001.M010.Fields("GoodsCode","GoodsCode"),
+                                  new P001.M010.Fields("SizeCode","GSCode"),
+                                  new P001.M010.Fields("SizeName","GSName"),
+                                  new P001.M010.Fields("Price","CostPrice"),
+                                  new P001.M010.Fields("CostPrice","CostPrice"),
+                                  new P001.M010.Fields("FlatPrice","CostPrice"),
+                                  new P001.M010.Fields("Unit","Unit"),
+                                  new P001.M010.Fields("StoID","StoID"),
+                                  new P001.M010.Fields("StoCode","StoCode"),
            };
            //自动填充
             this.ds.Tables["BST_StockAdjustDetail"].ColumnChanged += new DataColumnChangeEventHandler(F001_ColumnChanged);

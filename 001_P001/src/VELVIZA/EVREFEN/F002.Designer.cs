@@ -3,7 +3,7 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using VELVIZA.GALSATIX;
+using P001.GALSATIX;
 using RemotingUtility;
 using System;
 using System.Collections;
@@ -12,7 +12,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace VELVIZA.EVREFEN
+namespace P001.EVREFEN
 {
 
     public class F002 : HX.PublicModule.ModuleControl

@@ -4,7 +4,7 @@ using System.Data;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Windows.Forms;
 
-namespace VELVIZA.GALSATIX
+namespace P001.GALSATIX
 {
     /// <summary>
     /// 浏览器控制

@@ -2,7 +2,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors;
 
-namespace VELVIZA.GALSATIX
+namespace P001.GALSATIX
 {
     /// <summary>
     /// 小数点格式类

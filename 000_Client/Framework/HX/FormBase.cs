@@ -1,0 +1,331 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using ClientSys;
+using RemotingUtility;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace HX.PublicModule
+{
+    /// <summary>
+    /// Base form of sheets, lists, query hosts and import forms: a toolbar whose buttons call the virtuals,
+    /// saving of the listed tables of ds in one transaction, the sheet event log and the import staging tables.
+    /// </summary>
+    public class FormBase : DevExpress.XtraEditors.XtraForm
+    {
+        static readonly string[] ToolNames = { "Help", "Table", "Exit", "First", "Previous", "Next", "Last", "Save", "Add", "Delete", "Search", "Print", "Refresh" };
+        static readonly string[] ToolCaptions = { "帮助", "表格", "退出", "首条", "上条", "下条", "末条", "保存", "增加", "删除", "查询", "打印", "新单" };
+
+        /// <summary>The toolbar; its items are named as in SetButton ("Save", "Add", …).</summary>
+        public readonly ToolStrip ToolBar = new ToolStrip();
+        public DataSet dsEvent = new DataSet("dsEvent");
+        public DataSet dsImport = new DataSet("dsImport");
+        public IRDataAccess da;
+        public DataSet ds;
+        public string[] Tables;
+        public string MainTableName;
+        public string DetailTableName;
+        public object[] GridViewObjs;
+        public bool FormCheckOut { get; set; }
+        public string ImportMainTableName { get { return "ImportMainTable"; } }
+        public string ImportDetailTableName { get { return "ImportTable"; } }
+        public string SheetName { get { return Text; } set { Text = value; } }
+
+        object[] bindingSourceObjs;
+        bool loaded;
+        string lastSheetState;
+
+        public FormBase()
+        {
+            DataTable main = dsImport.Tables.Add(ImportMainTableName);
+            AddColumns(main, "SheetID", typeof(int), "SheetCode", typeof(long), "SheetTypeID", typeof(int), "StoCode", typeof(string), "LocID", typeof(int), "UserID", typeof(int));
+            DataTable detail = dsImport.Tables.Add(ImportDetailTableName);
+            AddColumns(detail, "SheetTypeID", typeof(int), "SheetID", typeof(int), "DetailID", typeof(int), "GCodeCode", typeof(string), "Quantity", typeof(decimal),
+                "Price", typeof(decimal), "VipPrice", typeof(decimal), "StoCode", typeof(string), "LocID", typeof(int), "UserID", typeof(int), "ShowOrder", typeof(int));
+            for (int i = 0; i < ToolNames.Length; i++)
+            {
+                ToolStripButton b = new ToolStripButton(ToolCaptions[i]) { Name = ToolNames[i], Visible = false };
+                string name = ToolNames[i];
+                b.Click += (s, e) => ToolClick(name);
+                ToolBar.Items.Add(b);
+            }
+            ToolBar.Dock = DockStyle.Top;
+            Controls.Add(ToolBar);
+        }
+
+        static void AddColumns(DataTable t, params object[] nameTypes)
+        {
+            for (int i = 0; i < nameTypes.Length; i += 2) t.Columns.Add((string)nameTypes[i], (Type)nameTypes[i + 1]);
+        }
+
+        /// <summary>The sheet's BindingSources; the first one is the header: its current row and status drive the toolbar.</summary>
+        public object[] BindingSourceObjs
+        {
+            get { return bindingSourceObjs; }
+            set
+            {
+                BindingSource old = MainBindingSource;
+                if (old != null) { old.CurrentChanged -= SheetStateChanged; old.ListChanged -= SheetStateChanged; }
+                bindingSourceObjs = value;
+                BindingSource bs = MainBindingSource;
+                if (bs != null) { bs.CurrentChanged += SheetStateChanged; bs.ListChanged += SheetStateChanged; }
+            }
+        }
+
+        BindingSource MainBindingSource { get { return bindingSourceObjs != null && bindingSourceObjs.Length > 0 ? bindingSourceObjs[0] as BindingSource : null; } }
+
+        DataRowView CurrentMainRow { get { BindingSource bs = MainBindingSource; return bs != null && bs.Position >= 0 && bs.Position < bs.Count ? bs.Current as DataRowView : null; } }
+
+        void SheetStateChanged(object sender, EventArgs e)
+        {
+            if (!loaded) return;
+            DataRowView drv = CurrentMainRow;
+            string state = drv == null ? "" : drv.Row.GetHashCode() + ":" + (drv.Row.Table.Columns.Contains("StatusID") ? Convert.ToString(drv["StatusID"]) : "");
+            if (e is ListChangedEventArgs && state == lastSheetState) return;
+            lastSheetState = state;
+            SetBarTool();
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            LoadForm();
+            SetBarTool();
+            loaded = true;
+        }
+
+        void ToolClick(string name)
+        {
+            switch (name)
+            {
+                case "Exit": Close(); break;
+                case "First": First(); break;
+                case "Previous": Previous(); break;
+                case "Next": Next(); break;
+                case "Last": Last(); break;
+                case "Save": Save(); break;
+                case "Add": Add(); break;
+                case "Delete": Delete(); break;
+                case "Search": Search(); break;
+                case "Print": Print(); break;
+                case "Refresh": Refresh(); break;
+            }
+        }
+
+        /// <summary>Shows only the toolbar buttons named in the comma list.</summary>
+        public void SetButton(string buttons)
+        {
+            string[] names = (buttons ?? "").Split(',').Select(s => s.Trim()).ToArray();
+            foreach (ToolStripItem item in ToolBar.Items) item.Visible = names.Contains(item.Name);
+        }
+
+        public virtual void InitData() { }
+        public virtual void LoadForm() { }
+
+        /// <summary>Default toolbar: Help, Table, Exit and every action the form overrides.</summary>
+        public virtual void SetBarTool()
+        {
+            string list = "Help,Table,Exit";
+            foreach (string n in new[] { "First", "Previous", "Next", "Last", "Save", "Add", "Delete", "Search", "Print", "Refresh" })
+                if (GetType().GetMethod(n, Type.EmptyTypes).DeclaringType != typeof(FormBase)) list += "," + n;
+            SetButton(list);
+        }
+
+        public virtual void Search() { }
+        public virtual void Print() { }
+        public virtual void Add() { }
+        public virtual void Delete() { }
+        public virtual void First() { }
+        public virtual void Previous() { }
+        public virtual void Next() { }
+        public virtual void Last() { }
+        public virtual void Clear() { }
+        public new virtual void Refresh() { base.Refresh(); }
+        public virtual bool NewSheet() { return true; }
+        public virtual bool CreateNewSheet() { return true; }
+        public virtual bool CheckData() { return true; }
+        public virtual void RemoveAllTableRowEvents() { }
+        public virtual void AddAllTableRowEvents() { }
+
+        /// <summary>Toolbar Save: saves the sheet; true when it was saved.</summary>
+        public virtual bool Save() { return Save(false) == 0; }
+
+        /// <summary>
+        /// Checks (CheckData), numbers a new sheet (CreateNewSheet) and saves the listed tables of ds with the event
+        /// rows in one transaction. 0 = saved (changes accepted), 2 = not saved (check failed or the server refused; a message says why).
+        /// </summary>
+        public int Save(bool refresh)
+        {
+            if (ds == null) return 2;
+            EndEdits();
+            if (loaded) RemoveAllTableRowEvents();
+            try
+            {
+                if (!CheckData() || !CreateNewSheet()) return 2;
+                FixNewSheetEvents();
+                string[] names = SaveTableNames();
+                if (names.Any(n => ds.Tables[n].GetChanges() != null))
+                    da.SaveDataSet(User.HostName, ds, names);
+                ds.AcceptChanges();
+                return 0;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return 2;
+            }
+            finally
+            {
+                if (loaded) { AddAllTableRowEvents(); lastSheetState = null; SetBarTool(); }
+            }
+        }
+
+        string[] SaveTableNames()
+        {
+            var names = (Tables ?? new[] { MainTableName, DetailTableName }).Where(n => n != null && ds.Tables.Contains(n)).ToList();
+            if (ds.Tables.Contains("BP_SheetEvent") && !names.Contains("BP_SheetEvent")) names.Add("BP_SheetEvent");
+            return names.ToArray();
+        }
+
+        // Events logged before a new sheet got its number (SheetID -1) belong to the sheet numbered since.
+        void FixNewSheetEvents()
+        {
+            DataRowView drv = CurrentMainRow;
+            DataTable ev = ds.Tables["BP_SheetEvent"];
+            if (ev == null || drv == null || !drv.Row.Table.Columns.Contains("SheetID")) return;
+            foreach (DataRow r in ev.Select("SheetID = -1", "", DataViewRowState.Added))
+            {
+                r["SheetID"] = drv["SheetID"];
+                if (drv.Row.Table.Columns.Contains("SheetCode")) r["SheetCode"] = drv["SheetCode"];
+            }
+        }
+
+        protected void EndEdits()
+        {
+            if (GridViewObjs != null)
+                foreach (GridView gv in GridViewObjs.OfType<GridView>()) { gv.CloseEditor(); gv.UpdateCurrentRow(); }
+            if (bindingSourceObjs != null)
+                foreach (BindingSource bs in bindingSourceObjs.OfType<BindingSource>()) bs.EndEdit();
+        }
+
+        bool HasSheetChanges()
+        {
+            return ds != null && SaveTableNames().Any(n => ds.Tables[n].GetChanges() != null);
+        }
+
+        /// <summary>Before leaving the current sheet: 0 nothing to save, 1 saved after the user said Yes, 2 not saved (No/Cancel or the save failed).</summary>
+        public int DataSetChange()
+        {
+            EndEdits();
+            if (!HasSheetChanges()) return 0;
+            if (MessageBox.Show("单据已修改，是否保存？", "系统提示", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question) != DialogResult.Yes) return 2;
+            Save();
+            return HasSheetChanges() ? 2 : 1;
+        }
+
+        /// <summary>A sheet can be edited while it is active (status 0) and the permission allows it.</summary>
+        public bool GetEdit(int statusId, string permissionCode)
+        {
+            return statusId == 0 && ClientUtility.PermissionManage.Permission(permissionCode, false);
+        }
+
+        /// <summary>Logs an action on a sheet (0 create, 1 save, 2 post, 3 undo post, 4 cancel, 5 undo cancel) in ds.BP_SheetEvent; saved with the sheet.</summary>
+        public void AddEvent(string sheetTypeId, string sheetTypeName, string sheetId, string sheetCode, int eventType, string remark)
+        {
+            DataTable t = ds.Tables["BP_SheetEvent"];
+            if (t == null)
+            {
+                t = ds.Tables.Add("BP_SheetEvent");
+                AddColumns(t, "LocID", typeof(int), "SheetTypeID", typeof(int), "SheetTypeName", typeof(string), "SheetID", typeof(int), "SheetCode", typeof(string),
+                    "OperatorID", typeof(int), "ActionID", typeof(int), "OperateDate", typeof(DateTime), "Remark", typeof(string));
+            }
+            DataRow r = t.NewRow();
+            Set(r, "LocID", User.LocationID);
+            Set(r, "SheetTypeID", sheetTypeId);
+            Set(r, "SheetTypeName", sheetTypeName);
+            Set(r, "SheetID", sheetId);
+            Set(r, "SheetCode", sheetCode);
+            Set(r, "OperatorID", User.UserID);
+            Set(r, "ActionID", eventType);
+            Set(r, "OperateDate", DateTime.Now);
+            Set(r, "Remark", remark);
+            t.Rows.Add(r);
+        }
+
+        static void Set(DataRow r, string column, object value)
+        {
+            if (r.Table.Columns.Contains(column)) r[column] = value == null || (value is string && (string)value == "" && r.Table.Columns[column].DataType != typeof(string)) ? DBNull.Value : value;
+        }
+
+        /// <summary>Sets header columns to the sum of detail columns of the current sheet; map "HeaderCol,DetailTable.DetailCol|…".</summary>
+        public void SumToParent(DataSet ds, BindingSource bsMain, string mainTableName, string map)
+        {
+            DataRowView drv = bsMain.Current as DataRowView;
+            if (drv == null) return;
+            foreach (string pair in map.Split('|'))
+            {
+                string[] p = pair.Split(',');
+                string[] detail = p[1].Split('.');
+                decimal sum = 0;
+                foreach (DataRow r in ds.Tables[detail[0]].Select("", "", DataViewRowState.CurrentRows))
+                    if (Equals(r["SheetID"].ToString(), drv["SheetID"].ToString()) && r[detail[1]] != DBNull.Value) sum += Convert.ToDecimal(r[detail[1]]);
+                if (drv[p[0]] == DBNull.Value || Convert.ToDecimal(drv[p[0]]) != sum) drv[p[0]] = sum;
+            }
+        }
+
+        /// <summary>Column-change handler for sheet tables: a status change updates the toolbar.</summary>
+        public void GridColumnChanged(object sender, DataColumnChangeEventArgs e)
+        {
+            if (loaded && e.Column.ColumnName == "StatusID") { lastSheetState = null; SetBarTool(); }
+        }
+
+        /// <summary>Writes the staged rows of dsImport (ImportMainTable, ImportTable) to the server; the staging copy is emptied afterwards.</summary>
+        public bool SaveDataByImport()
+        {
+            try
+            {
+                string[] names = { ImportMainTableName, ImportDetailTableName };
+                da.SaveDataSet(User.HostName, dsImport, names.Where(n => dsImport.Tables[n].GetChanges() != null).ToArray());
+                return true;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+            finally
+            {
+                dsImport.Clear();
+            }
+        }
+
+        /// <summary>"SheetID,SheetCode" of a new sheet of MainTableName from the server.</summary>
+        public string[] CreateSheetCode()
+        {
+            return da.GetSerialNumber(User.HostName, Convert.ToInt32(User.LocationID), MainTableName).ToString().Split(',');
+        }
+
+        public void ExportDetailToExcel(GridView view, string sheetTypeCode)
+        {
+            Export(view, sheetTypeCode, true);
+        }
+
+        /// <summary>Asks for a file and writes the grid view's rows to it (Excel or CSV).</summary>
+        internal static void Export(GridView view, string code, bool excel)
+        {
+            using (SaveFileDialog dlg = new SaveFileDialog())
+            {
+                dlg.Filter = excel ? "Excel(*.xls)|*.xls" : "CSV(*.csv)|*.csv";
+                dlg.FileName = code + (excel ? ".xls" : ".csv");
+                if (dlg.ShowDialog() != DialogResult.OK) return;
+                if (excel) view.ExportToXls(dlg.FileName); else view.ExportToCsv(dlg.FileName);
+                MessageBox.Show("导出成功！", "系统提示");
+            }
+        }
+
+        /// <summary>Grid layouts are not stored on this client, so there is no saved style to remove.</summary>
+        public void ClearStyle() { }
+    }
+}
