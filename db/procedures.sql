@@ -156,7 +156,7 @@ END$$
 CREATE PROCEDURE Search_20070_2(IN StoID VARCHAR(4000), IN BrandID VARCHAR(20), IN BBCode VARCHAR(20), IN BMCode VARCHAR(20), IN RelID VARCHAR(20), IN BSCode VARCHAR(20),
   IN GoodsName VARCHAR(100), IN HelpCode VARCHAR(100), IN GoodsCode VARCHAR(100), IN GCodeCode VARCHAR(100), IN Filter0 VARCHAR(10))
 BEGIN
-  SELECT * FROM (
+  SELECT * FROM (SELECT * FROM (
     SELECT j.GCodeID, j.GoodsID, j.HelpCode, j.GCodeCode, j.GoodsName, j.Color, j.GSName, sum(j.BalQuantity) BalQuantity, j.Unit,
       cast(avg(j.Price) AS DECIMAL(18,4)) Price, sum(j.BalQuantity * j.Price) Price_e,
       cast(CASE WHEN sum(j.BalQuantity) = 0 THEN avg(j.BalPrice) ELSE sum(j.BalQuantity * j.BalPrice) / sum(j.BalQuantity) END AS DECIMAL(18,4)) BalPrice,
@@ -172,7 +172,7 @@ BEGIN
       AND (ifnull(GCodeCode, '') = '' OR j.GCodeCode LIKE concat('%', GCodeCode, '%') OR j.BarCode = GCodeCode)
     GROUP BY j.GCodeID, j.GoodsID, j.HelpCode, j.GCodeCode, j.GoodsName, j.Color, j.GSName, j.Unit, j.GoodsCode, j.GSCode
     HAVING Filter0 NOT IN ('True', 'true', '1') OR sum(j.BalQuantity) <> 0
-    ORDER BY j.GoodsCode, j.GCodeCode) View_JXCALL;
+    ORDER BY j.GoodsCode, j.GCodeCode) g) View_JXCALL;
 END$$
 
 -- one SKU per listed warehouse
@@ -186,7 +186,7 @@ END$$
 CREATE PROCEDURE Search_20050_2(IN StoID VARCHAR(4000), IN BrandID VARCHAR(20), IN BBTypeID VARCHAR(20), IN BMTypeID VARCHAR(20), IN BSTypeID VARCHAR(20), IN RelID VARCHAR(20),
   IN GoodsName VARCHAR(100), IN HelpCode VARCHAR(100), IN GoodsCode VARCHAR(100), IN GCodeCode VARCHAR(100), IN Filter0 VARCHAR(10))
 BEGIN
-  SELECT * FROM (
+  SELECT * FROM (SELECT * FROM (
     SELECT j.HelpCode, j.GCodeCode, j.GoodsName, j.Color, j.GSName, j.BrandName, j.RelName, j.Unit, cast(avg(j.Price) AS DECIMAL(18,4)) Price,
       sum(j.BalQuantity) BalQuantity, sum(j.Quantity) Quantity,
       cast(CASE WHEN sum(j.BalQuantity) = 0 THEN avg(j.BalPrice) ELSE sum(j.BalQuantity * j.BalPrice) / sum(j.BalQuantity) END AS DECIMAL(18,4)) BalPrice,
@@ -202,7 +202,7 @@ BEGIN
       AND (ifnull(GCodeCode, '') = '' OR j.GCodeCode LIKE concat('%', GCodeCode, '%') OR j.BarCode = GCodeCode)
     GROUP BY j.HelpCode, j.GCodeCode, j.GoodsName, j.Color, j.GSName, j.BrandName, j.RelName, j.Unit, j.GoodsCode, j.GSCode, j.GCodeID, j.GoodsID
     HAVING Filter0 NOT IN ('True', 'true', '1') OR sum(j.BalQuantity) <> 0
-    ORDER BY j.GoodsCode, j.GCodeCode) View_JXCALL;
+    ORDER BY j.GoodsCode, j.GCodeCode) g) View_JXCALL;
 END$$
 
 CREATE PROCEDURE Search_20050_3(IN StoID VARCHAR(4000), IN GCodeID VARCHAR(20))
@@ -218,7 +218,7 @@ CREATE PROCEDURE Search_20080(IN StoID VARCHAR(20), IN Brand VARCHAR(20), IN BBT
 BEGIN
   DECLARE d1 DATETIME DEFAULT ifnull(fn_Date(p_start), '1900-01-01');
   DECLARE d2 DATETIME DEFAULT ifnull(fn_Date(p_end), '9999-12-31');
-  SELECT * FROM (
+  SELECT * FROM (SELECT * FROM (
     SELECT v.GoodsCode, v.GoodsName, v.GCodeCode, v.GSName SizeName,
       sum(CASE WHEN m.MoveDate < d1 THEN m.Quantity ELSE 0 END) BeginQuantity, sum(CASE WHEN m.MoveDate < d1 THEN m.Quantity * m.Price ELSE 0 END) BeginAmount,
       sum(CASE WHEN m.MoveDate >= d1 AND m.MoveDate < d2 AND m.Quantity > 0 THEN m.Quantity ELSE 0 END) InQuantity,
@@ -234,7 +234,7 @@ BEGIN
       AND (ifnull(GoodsCode, '') = '' OR v.GoodsCode LIKE concat('%', GoodsCode, '%'))
       AND (ifnull(GCodeCode, '') = '' OR v.GCodeCode LIKE concat('%', GCodeCode, '%') OR v.BarCode = GCodeCode)
     GROUP BY v.GCodeID, v.GoodsCode, v.GoodsName, v.GCodeCode, v.GSName
-    ORDER BY v.GoodsCode, v.GCodeCode) Total;
+    ORDER BY v.GoodsCode, v.GCodeCode) g) Total;
 END$$
 
 -- open documents reserving stock
@@ -267,27 +267,27 @@ END$$
 CREATE PROCEDURE BST_InventorySmallSheet_BarCode(IN QueryCode VARCHAR(500), IN StoID VARCHAR(20))
 BEGIN
   SET @bc_sto = StoID;
-  SET @bc_sql = concat('select * from (select FGT_GoodsCode.GCodeID, upper(v.GCodeCode) GCodeCode, v.GoodsCode, v.GoodsName, v.Unit, v.BrandName, v.BBName BBname, v.BMName, v.BSName,',
+  SET @bc_sql = concat('select * from (select * from (select FGT_GoodsCode.GCodeID, upper(v.GCodeCode) GCodeCode, v.GoodsCode, v.GoodsName, v.Unit, v.BrandName, v.BBName BBname, v.BMName, v.BSName,',
     ' v.RelName, v.SeriesName SeriesTypeName, p1.Name GoodsPropertyOneName, p2.Name GoodsPropertyTwoName, p3.Name GoodsPropertyThreeName,',
     ' ifnull(sp.Price, v.Price) Price, ifnull(j.BalQuantity, 0) BalQuantity, v.GSName SizeName',
     ' from FGT_GoodsCode join View_GoodsCode v on v.GCodeID = FGT_GoodsCode.GCodeID join View_ArchiveGoodsCode a on a.GCodeID = FGT_GoodsCode.GCodeID',
     ' left join FGD_GoodsProperty1 p1 on p1.ID = a.GoodsProperty1 left join FGD_GoodsProperty2 p2 on p2.ID = a.GoodsProperty2 left join FGD_GoodsProperty3 p3 on p3.ID = a.GoodsProperty3',
     ' left join FGT_GoodsCode_StoPrice sp on sp.GCodeID = FGT_GoodsCode.GCodeID and sp.StoID = ?',
     ' left join BP_JXC_New j on j.GCodeID = FGT_GoodsCode.GCodeID and j.StoID = ?',
-    ' where ', QueryCode, ' limit 1) Goods');
+    ' where ', QueryCode, ' limit 1) g) Goods');
   PREPARE st FROM @bc_sql; EXECUTE st USING @bc_sto, @bc_sto; DEALLOCATE PREPARE st;
 END$$
 
 CREATE PROCEDURE BST_StockAdjustSheet_BarCode(IN QueryCode VARCHAR(500), IN StoID VARCHAR(20))
 BEGIN
   SET @bc_sto = StoID;
-  SET @bc_sql = concat('select * from (select FGT_GoodsCode.GCodeID, upper(FGT_GoodsCode.GCodeCode) GCodeCode, g.GoodsCode, g.GoodsName, g.Unit,',
+  SET @bc_sql = concat('select * from (select * from (select FGT_GoodsCode.GCodeID, upper(FGT_GoodsCode.GCodeCode) GCodeCode, g.GoodsCode, g.GoodsName, g.Unit,',
     ' ifnull(nullif(j.BalPrice, 0), FGT_GoodsCode.CostPrice) Price, FGT_GoodsCode.CostPrice, ifnull(j.BalQuantity, 0) BalQuantity,',
     ' z.SizeCode, z.SizeName, ifnull(sp.Price, FGT_GoodsCode.Price) LSPrice',
     ' from FGT_GoodsCode join FGT_Goods g on g.GoodsID = FGT_GoodsCode.GoodsID left join FGR_GoodsGroupSize z on z.SizeID = FGT_GoodsCode.GSizeID',
     ' left join FGT_GoodsCode_StoPrice sp on sp.GCodeID = FGT_GoodsCode.GCodeID and sp.StoID = ?',
     ' left join BP_JXC_New j on j.GCodeID = FGT_GoodsCode.GCodeID and j.StoID = ?',
-    ' where ', QueryCode, ' limit 1) Goods');
+    ' where ', QueryCode, ' limit 1) g) Goods');
   PREPARE st FROM @bc_sql; EXECUTE st USING @bc_sto, @bc_sto; DEALLOCATE PREPARE st;
 END$$
 
@@ -336,7 +336,7 @@ BEGIN
     SET @o = (SELECT ifnull(max(ShowOrder), 0) FROM BST_InventorySmallDetail WHERE BST_InventorySmallDetail.SheetID = sid);
     INSERT INTO BST_InventorySmallDetail (SheetID, DetailID, GCodeID, OldQuantity, NewQuantity, DiffQuantity, ShowOrder)
     SELECT sid, @n := @n + 1, x.GCodeID, ifnull(j.BalQuantity, 0), x.Q, x.Q - ifnull(j.BalQuantity, 0), @o := @o + 1
-    FROM (SELECT fn_GCodeID(i.GCodeCode) GCodeID, cast(ifnull(nullif(i.Quantity, ''), 0) AS DECIMAL(18,4)) Q, i.ID FROM ImportTable i
+    FROM (SELECT fn_GCodeID(i.GCodeCode) GCodeID, ifnull(i.Quantity, 0) Q, i.ID FROM ImportTable i
           WHERE i.SheetTypeID = 20010 AND i.LocID = SheetLocID AND i.UserID = MakerID ORDER BY i.ShowOrder, i.ID) x
     LEFT JOIN BP_JXC_New j ON j.GCodeID = x.GCodeID AND j.StoID = sto ORDER BY x.ID;
     UPDATE BST_InventorySmallSheet h SET h.DiffQuantity = (SELECT ifnull(sum(d.DiffQuantity), 0) FROM BST_InventorySmallDetail d WHERE d.SheetID = sid) WHERE h.SheetID = sid;
@@ -380,7 +380,7 @@ BEGIN
   FROM ImportMainTable m WHERE m.SheetTypeID = 20010 AND m.LocID = SheetLocID AND m.UserID = MakerID;
   INSERT INTO BST_InventorySmallDetail (SheetID, DetailID, GCodeID, OldQuantity, NewQuantity, DiffQuantity, ShowOrder)
   SELECT x.SheetID, x.DetailID, x.GCodeID, ifnull(j.BalQuantity, 0), x.Q, x.Q - ifnull(j.BalQuantity, 0), x.ShowOrder
-  FROM (SELECT i.SheetID, i.DetailID, i.ShowOrder, fn_GCodeID(i.GCodeCode) GCodeID, cast(ifnull(nullif(i.Quantity, ''), 0) AS DECIMAL(18,4)) Q FROM ImportTable i
+  FROM (SELECT i.SheetID, i.DetailID, i.ShowOrder, fn_GCodeID(i.GCodeCode) GCodeID, ifnull(i.Quantity, 0) Q FROM ImportTable i
         WHERE i.SheetTypeID = 20010 AND i.LocID = SheetLocID AND i.UserID = MakerID) x
   JOIN BST_InventorySmallSheet h ON h.SheetID = x.SheetID LEFT JOIN BP_JXC_New j ON j.GCodeID = x.GCodeID AND j.StoID = h.InveStoID;
   SELECT group_concat(m.SheetID) INTO ids FROM ImportMainTable m WHERE m.SheetTypeID = 20010 AND m.LocID = SheetLocID AND m.UserID = MakerID;
@@ -408,7 +408,7 @@ BEGIN
     INSERT INTO BST_CostAdjustDetail (SheetID, DetailID, GCodeID, StoID, ShowOrder, OldPrice, NewPrice, DiffCost, DiffPrice, Quantity)
     SELECT sid, @n := @n + 1, x.GCodeID, x.StoID, @o := @o + 1, ifnull(j.BalPrice, 0), x.P, (x.P - ifnull(j.BalPrice, 0)) * ifnull(j.BalQuantity, 0),
       x.P - ifnull(j.BalPrice, 0), ifnull(j.BalQuantity, 0)
-    FROM (SELECT fn_GCodeID(i.GCodeCode) GCodeID, cast(ifnull(nullif(i.Price, ''), 0) AS DECIMAL(18,4)) P, i.ID,
+    FROM (SELECT fn_GCodeID(i.GCodeCode) GCodeID, ifnull(i.Price, 0) P, i.ID,
             ifnull((SELECT min(s.StoID) FROM FOT_Storage s WHERE s.StoName = i.StoCode OR s.StoCode = i.StoCode OR concat(s.StoID) = i.StoCode), -1) StoID
           FROM ImportTable i WHERE i.SheetTypeID = 20030 AND i.LocID = SheetLocID AND i.UserID = MakerID ORDER BY i.ShowOrder, i.ID) x
     JOIN BST_CostAdjustSheet h ON h.SheetID = sid
@@ -439,7 +439,7 @@ BEGIN
     SET @o = (SELECT ifnull(max(ShowOrder), 0) FROM BST_PriceChangeDetail WHERE BST_PriceChangeDetail.SheetID = sid);
     INSERT INTO BST_PriceChangeDetail (SheetID, DetailID, GCodeID, ShowOrder, OldPrice, NewPrice, OldVipPrice, NewVipPrice, DiffPrice)
     SELECT sid, @n := @n + 1, x.GCodeID, @o := @o + 1, gc.Price, x.P, gc.VIPPrice, x.VP, x.P - gc.Price
-    FROM (SELECT fn_GCodeID(i.GCodeCode) GCodeID, cast(ifnull(nullif(i.Price, ''), 0) AS DECIMAL(18,4)) P, cast(ifnull(nullif(i.VipPrice, ''), 0) AS DECIMAL(18,4)) VP, i.ID
+    FROM (SELECT fn_GCodeID(i.GCodeCode) GCodeID, ifnull(i.Price, 0) P, ifnull(i.VipPrice, 0) VP, i.ID
           FROM ImportTable i WHERE i.SheetTypeID = 20090 AND i.LocID = SheetLocID AND i.UserID = MakerID ORDER BY i.ShowOrder, i.ID) x
     JOIN FGT_GoodsCode gc ON gc.GCodeID = x.GCodeID ORDER BY x.ID;
     UPDATE BST_PriceChangeSheet h SET h.DiffPrice = (SELECT ifnull(sum(d.DiffPrice), 0) FROM BST_PriceChangeDetail d WHERE d.SheetID = sid) WHERE h.SheetID = sid;
@@ -468,7 +468,7 @@ BEGIN
     INSERT INTO BST_PriceChangeGoodsGroupDetail (SheetID, DetailID, GoodsGroupID, ShowOrder, OldPrice, NewPrice, DiffPrice)
     SELECT sid, @n := @n + 1, y.GoodsGroupID, @o := @o + 1, gg.Price, y.P, y.P - gg.Price
     FROM (SELECT v.GoodsGroupID, max(x.P) P, min(x.ID) ID
-          FROM (SELECT fn_GCodeID(i.GCodeCode) GCodeID, cast(ifnull(nullif(i.Price, ''), 0) AS DECIMAL(18,4)) P, i.ID FROM ImportTable i
+          FROM (SELECT fn_GCodeID(i.GCodeCode) GCodeID, ifnull(i.Price, 0) P, i.ID FROM ImportTable i
                 WHERE i.SheetTypeID = 20095 AND i.LocID = SheetLocID AND i.UserID = MakerID) x
           JOIN View_GoodsCode v ON v.GCodeID = x.GCodeID GROUP BY v.GoodsGroupID) y
     JOIN FGT_GoodsGroup gg ON gg.GoodsGroupID = y.GoodsGroupID ORDER BY y.ID;

@@ -161,7 +161,7 @@ CREATE TABLE BST_StockAdjustDetail (SheetID INT, DetailID INT, GCodeID INT, StoI
 
 -- ---------- event log, import staging ----------
 CREATE TABLE BP_SheetEvent (EventID INT AUTO_INCREMENT PRIMARY KEY, LocID INT, SheetTypeID INT, SheetTypeName VARCHAR(100), SheetID INT, SheetCode VARCHAR(50), OperatorID INT, ActionID INT, OperateDate DATETIME, Remark VARCHAR(500));
-CREATE TABLE ImportTable (ID INT AUTO_INCREMENT PRIMARY KEY, SheetTypeID INT, SheetID INT, DetailID INT, GCodeCode VARCHAR(100), Quantity VARCHAR(50), Price VARCHAR(50), VipPrice VARCHAR(50), StoCode VARCHAR(100), LocID INT, UserID INT, ShowOrder INT);
+CREATE TABLE ImportTable (ID INT AUTO_INCREMENT PRIMARY KEY, SheetTypeID INT, SheetID INT, DetailID INT, GCodeCode VARCHAR(100), Quantity DECIMAL(18,4), Price DECIMAL(18,4), VipPrice DECIMAL(18,4), StoCode VARCHAR(100), LocID INT, UserID INT, ShowOrder INT);
 CREATE TABLE ImportMainTable (ID INT AUTO_INCREMENT PRIMARY KEY, SheetID INT, SheetCode BIGINT, SheetTypeID INT, StoCode VARCHAR(100), LocID INT, UserID INT);
 
 -- ---------- views ----------

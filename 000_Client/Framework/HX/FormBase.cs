@@ -82,6 +82,7 @@ namespace HX.PublicModule
         {
             if (!loaded) return;
             DataRowView drv = CurrentMainRow;
+            if (drv != null && (drv.Row.RowState == DataRowState.Deleted || drv.Row.RowState == DataRowState.Detached)) drv = null;
             string state = drv == null ? "" : drv.Row.GetHashCode() + ":" + (drv.Row.Table.Columns.Contains("StatusID") ? Convert.ToString(drv["StatusID"]) : "");
             if (e is ListChangedEventArgs && state == lastSheetState) return;
             lastSheetState = state;
@@ -91,6 +92,7 @@ namespace HX.PublicModule
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
+            ToolBar.SendToBack();
             LoadForm();
             SetBarTool();
             loaded = true;
@@ -299,12 +301,6 @@ namespace HX.PublicModule
             {
                 dsImport.Clear();
             }
-        }
-
-        /// <summary>"SheetID,SheetCode" of a new sheet of MainTableName from the server.</summary>
-        public string[] CreateSheetCode()
-        {
-            return da.GetSerialNumber(User.HostName, Convert.ToInt32(User.LocationID), MainTableName).ToString().Split(',');
         }
 
         public void ExportDetailToExcel(GridView view, string sheetTypeCode)

@@ -64,7 +64,6 @@ namespace HX.PublicModule
             Controls.Add(pop_Send);
             Controls.Add(panelControl2);
             Controls.Add(panelHead);
-            ToolBar.SendToBack();
             btn_OK.Click += (s, e) => ChangeStatus(0, 4, 2, "您确定要单据过帐吗？");
             btn_UndoOK.Click += (s, e) => ChangeStatus(1, 5, 3, "您确定要撤销过账吗？");
             btn_Print.Click += (s, e) => Print();
@@ -288,6 +287,12 @@ namespace HX.PublicModule
                 SetIf(r, "ShowOrder", n);
                 t.Rows.Add(r);
             }
+        }
+
+        /// <summary>"SheetID,SheetCode" of a new sheet of MainTableName from the server.</summary>
+        public string[] CreateSheetCode()
+        {
+            return da.GetSerialNumber(User.HostName, Convert.ToInt32(User.LocationID), MainTableName).ToString().Split(',');
         }
 
         public override void Add() { AddNewDetail(); }

@@ -58,10 +58,11 @@ namespace DevExpress.XtraGrid.Views.Grid.Handler
             view.ShowEditor();
             var ed = view.ActiveEditor;
             var tb = ed == null ? null : FindTextBox(ed);
-            if (tb == null) return;
-            ed.EditValue = e.KeyChar.ToString();
-            tb.SelectionStart = tb.TextLength;
             e.Handled = true;
+            if (tb == null || tb.ReadOnly || (ed as DevExpress.XtraEditors.TextEdit)?.Properties.Mask.Accepts(e.KeyChar) == false) return;
+            tb.Text = e.KeyChar.ToString(); // through TextChanged: parsed value, IsModified, OldEditValue kept
+            ed.IsModified = true;
+            tb.SelectionStart = tb.TextLength;
         }
 
         static TextBoxBase FindTextBox(Control c)

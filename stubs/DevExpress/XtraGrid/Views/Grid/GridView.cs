@@ -67,6 +67,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         BaseEdit editor;
         object editRow, editOrig;
         GridColumn editColumn;
+        bool closing;
         RepositoryItem defaultItem;
         readonly HashSet<KeyValuePair<int, GridColumn>> selection = new HashSet<KeyValuePair<int, GridColumn>>();
         internal readonly GridViewInfo ViewInfo;
@@ -368,14 +369,16 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public void CloseEditor()
         {
-            if (editor == null) return;
+            if (editor == null || closing) return;
             var ed = editor;
-            if (ed.DoValidate() && editor == ed)
+            closing = true;
+            try
             {
-                try { PostEditor(); }
-                catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is ArgumentException || ex is OverflowException || ex is DataException) { }
+                if (ed.DoValidate() && editor == ed) PostEditor();
             }
-            HideEditor();
+            catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is ArgumentException || ex is OverflowException || ex is DataException) { }
+            finally { closing = false; }
+            if (editor == ed) HideEditor();
         }
 
         public void HideEditor()
@@ -403,7 +406,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (cm != null && cm.Count > 0) cm.EndCurrentEdit();
         }
 
-        void EditorLeave(object sender, EventArgs e) { if (sender == editor) CloseEditor(); }
+        void EditorLeave(object sender, EventArgs e) { if (sender == editor && (editor as PopupBaseEdit)?.IsPopupOpen != true) CloseEditor(); }
 
         void EditorKeyDown(object sender, KeyEventArgs e)
         {
