@@ -8,7 +8,7 @@ SQL=(mariadb --no-defaults --protocol=socket --socket="$SOCK" -uroot --default-c
 
 install_missing() {
   local missing=() p
-  for p in mono-devel xvfb xauth libgdiplus mariadb-server; do
+  for p in mono-devel xvfb xauth libgdiplus fonts-wqy-microhei mariadb-server; do
     dpkg -s "$p" >/dev/null 2>&1 || missing+=("$p")
   done
   if [ ${#missing[@]} -gt 0 ]; then

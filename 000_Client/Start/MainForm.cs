@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.Windows.Forms;
 using ClientSys;
 
@@ -12,6 +13,7 @@ namespace Client
         {
             Text = "客户端 - " + User.UserName + " @ " + User.LocationName;
             IsMdiContainer = true;
+            Size = new Size(1024, 768);
             WindowState = FormWindowState.Maximized;
             var menu = new MenuStrip();
             var sheets = new ToolStripMenuItem("单据");

@@ -87,9 +87,8 @@ namespace Client
         /// <summary>The lookup registries of P001 (they paste the signed-in user's ids, so they run after each sign-in).</summary>
         public static void RegisterModules()
         {
-            // Enable as soon as P001 builds:
-            // P001.M010.ModulesRegister.Register();
-            // if (P001.M030.ModulesFormRegister.ModulesFormInfoList.Count == 0) P001.M030.ModulesFormRegister.Register();
+            P001.M010.ModulesRegister.Register();
+            if (P001.M030.ModulesFormRegister.ModulesFormInfoList.Count == 0) P001.M030.ModulesFormRegister.Register();
         }
     }
 }

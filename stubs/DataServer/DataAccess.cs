@@ -144,8 +144,8 @@ namespace DataServer
         // CALL name(?, …): parameters in the declared order, matched by name ("@Name" -> Name or p_Name); NULL for those not given.
         DataSet Call(string spName, IList names, IList values)
         {
-            string sp = spName.Trim().Trim('[', ']');
-            if (sp.StartsWith("dbo.", StringComparison.OrdinalIgnoreCase)) sp = sp.Substring(4).Trim('[', ']');
+            string sp = spName.Replace("[", "").Replace("]", "").Trim();
+            if (sp.StartsWith("dbo.", StringComparison.OrdinalIgnoreCase)) sp = sp.Substring(4);
             var ps = Query("select PARAMETER_NAME, DATA_TYPE, PARAMETER_MODE from information_schema.parameters where SPECIFIC_SCHEMA = database() and SPECIFIC_NAME = @n and ROUTINE_TYPE = 'PROCEDURE' order by ORDINAL_POSITION",
                 c => c.Parameters.AddWithValue("@n", sp));
             var given = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);

@@ -131,6 +131,15 @@ namespace DataServer
             return l.Count - 1;
         }
 
+        // First index from i, outside parentheses and case…end, whose token satisfies stop.
+        static int Scan(List<Tok> l, int i, Func<Tok, bool> stop)
+        {
+            while (i < l.Count && !stop(l[i])) i = l[i].T == "(" ? Close(l, i) + 1 : Is(l[i], "case") ? CaseEnd(l, i) + 1 : i + 1;
+            return Math.Min(i, l.Count);
+        }
+
+        static bool Starts(Tok t) { return StatementStart.Contains(t.T) || t.T == ";"; }
+
         // Several statements in one string: split at ';' and at delete/update/insert/if at depth 0 (an if-batch keeps its branches).
         static List<List<Tok>> Split(List<Tok> l)
         {
@@ -140,26 +149,13 @@ namespace DataServer
             {
                 Tok t = l[i];
                 if (t.T == "(") { int e = Close(l, i); cur.AddRange(l.GetRange(i, e - i + 1)); i = e; continue; }
-                if (t.T == ";") { res.Add(cur); cur = new List<Tok>(); continue; }
-                if (cur.Count > 0 && StatementStart.Contains(t.T) && !Is(cur[0], "if")) { res.Add(cur); cur = new List<Tok>(); }
-                if (Is(t, "if") && cur.Count == 0)
+                if (Starts(t) && cur.Count > 0) { res.Add(cur); cur = new List<Tok>(); }
+                if (t.T == ";") continue;
+                if (Is(t, "if"))
                 {
-                    // condition, then-statement, else-statement
-                    int j = i + 1;
-                    while (j < l.Count && !(StatementStart.Contains(l[j].T) || Is(l[j], "select") && !Is(l[j - 1], "(")))
-                        j = l[j].T == "(" ? Close(l, j) + 1 : j + 1;
-                    int k = j + 1;
-                    while (k < l.Count && !Is(l[k], "else") && !StatementStart.Contains(l[k].T) && l[k].T != ";")
-                        k = l[k].T == "(" ? Close(l, k) + 1 : Is(l[k], "case") ? CaseEnd(l, k) + 1 : k + 1;
-                    int m = k;
-                    if (Is(At(l, k), "else"))
-                    {
-                        m = k + 2;
-                        while (m < l.Count && !StatementStart.Contains(l[m].T) && l[m].T != ";")
-                            m = l[m].T == "(" ? Close(l, m) + 1 : Is(l[m], "case") ? CaseEnd(l, m) + 1 : m + 1;
-                    }
-                    cur.AddRange(l.GetRange(i, Math.Min(m, l.Count) - i));
-                    res.Add(cur); cur = new List<Tok>();
+                    int k = Scan(l, Scan(l, i + 1, x => Starts(x) || Is(x, "select")) + 1, x => Starts(x) || Is(x, "else"));
+                    int m = Is(At(l, k), "else") ? Scan(l, k + 2, Starts) : k;
+                    res.Add(l.GetRange(i, m - i));
                     i = m - 1;
                     continue;
                 }
@@ -169,19 +165,16 @@ namespace DataServer
             return res.Where(s => s.Count > 0).ToList();
         }
 
+        // if <condition> <statement> [else <statement>] -> a MariaDB compound statement.
         List<Tok> Statement(List<Tok> l)
         {
             if (!Is(At(l, 0), "if")) return Top(Expr(l));
-            int j = 1;
-            while (j < l.Count && !(StatementStart.Contains(l[j].T) || Is(l[j], "select") && !Is(l[j - 1], "(")))
-                j = l[j].T == "(" ? Close(l, j) + 1 : j + 1;
-            int k = j + 1;
-            while (k < l.Count && !Is(l[k], "else"))
-                k = l[k].T == "(" ? Close(l, k) + 1 : Is(l[k], "case") ? CaseEnd(l, k) + 1 : k + 1;
+            int j = Scan(l, 1, x => StatementStart.Contains(x.T) || Is(x, "select"));
+            int k = Scan(l, j + 1, x => Is(x, "else"));
             var r = new List<Tok> { new Tok("BEGIN NOT ATOMIC IF", false) };
             r.AddRange(Top(Expr(l.GetRange(1, j - 1))));
             r.Add(new Tok("THEN", true));
-            r.AddRange(Top(Expr(l.GetRange(j, Math.Min(k, l.Count) - j))));
+            r.AddRange(Top(Expr(l.GetRange(j, k - j))));
             r.Add(new Tok(";", false));
             if (k < l.Count)
             {

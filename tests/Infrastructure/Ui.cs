@@ -18,16 +18,19 @@ namespace Tests.Infrastructure
         static Ui()
         {
             var ready = new ManualResetEvent(false);
+            Control c = null;
             var thread = new Thread(() =>
             {
-                invoker = new Control();
-                invoker.CreateControl();
+                c = new Control();
+                c.CreateControl();
+                IntPtr handle = c.Handle;
                 ready.Set();
                 Application.Run();
             }) { IsBackground = true, Name = "UI" };
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             ready.WaitOne();
+            invoker = c;
         }
 
         /// <summary>Runs f on the UI thread and returns its result (its exception is rethrown here).</summary>

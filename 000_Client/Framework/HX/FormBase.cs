@@ -71,7 +71,48 @@ namespace HX.PublicModule
                 bindingSourceObjs = value;
                 BindingSource bs = MainBindingSource;
                 if (bs != null) { bs.CurrentChanged += SheetStateChanged; bs.ListChanged += SheetStateChanged; }
+                if (value != null) foreach (BindingSource b in value.OfType<BindingSource>()) Track(b);
             }
+        }
+
+        readonly System.Collections.Generic.List<BindingSource> chained = new System.Collections.Generic.List<BindingSource>();
+        readonly System.Collections.Generic.Dictionary<BindingSource, DataRow> linkedParent = new System.Collections.Generic.Dictionary<BindingSource, DataRow>();
+
+        void Track(BindingSource b)
+        {
+            if (b == null || chained.Contains(b)) return;
+            chained.Add(b);
+            b.CurrentChanged += ParentChanged;
+            b.ListChanged += ParentChanged;
+        }
+
+        // A BindingSource chained to another through a relation follows the parent's current row only if the
+        // relation view was made for that row (Mono makes it once): remake it when the parent's current row changes.
+        void ParentChanged(object sender, EventArgs e)
+        {
+            BindingSource parent = (BindingSource)sender;
+            DataRowView drv = parent.Position >= 0 && parent.Position < parent.Count ? parent.Current as DataRowView : null;
+            DataRow row = drv == null ? null : drv.Row;
+            foreach (BindingSource child in chained.ToArray())
+            {
+                DataRow last;
+                if (child.DataSource != parent || string.IsNullOrEmpty(child.DataMember) || (linkedParent.TryGetValue(child, out last) && last == row)) continue;
+                linkedParent[child] = row;
+                if (row == null) continue;
+                if (ResetList != null) ResetList.Invoke(child, null);
+            }
+        }
+
+        static readonly System.Reflection.MethodInfo ResetList = typeof(BindingSource).GetMethod("ResetList", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+
+        // The form's other chained BindingSources (fields of the subclasses) are followed from load on.
+        void TrackFields()
+        {
+            for (Type t = GetType(); t != typeof(FormBase); t = t.BaseType)
+                foreach (var f in t.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
+                    if (typeof(BindingSource).IsAssignableFrom(f.FieldType)) Track(f.GetValue(this) as BindingSource);
+            foreach (BindingSource b in chained.ToArray())
+                if (b.DataSource is BindingSource) { Track((BindingSource)b.DataSource); ParentChanged(b.DataSource, EventArgs.Empty); }
         }
 
         BindingSource MainBindingSource { get { return bindingSourceObjs != null && bindingSourceObjs.Length > 0 ? bindingSourceObjs[0] as BindingSource : null; } }
@@ -93,6 +134,7 @@ namespace HX.PublicModule
         {
             base.OnLoad(e);
             ToolBar.SendToBack();
+            TrackFields();
             LoadForm();
             SetBarTool();
             loaded = true;

@@ -18,6 +18,20 @@ namespace HX.PublicModule
     /// </summary>
     public class FormBillEdit : FormBase
     {
+        // With no header row yet Mono gives a relation-chained BindingSource a plain list that lacks the detail
+        // table's columns and relations, so nothing could be chained to it; this one describes the detail rows anyway.
+        class RelationBindingSource : BindingSource
+        {
+            public override System.ComponentModel.PropertyDescriptorCollection GetItemProperties(System.ComponentModel.PropertyDescriptor[] listAccessors)
+            {
+                BindingSource parent = DataSource as BindingSource;
+                DataSet set = parent == null ? null : parent.DataSource as DataSet;
+                DataRelation rel = set == null || string.IsNullOrEmpty(DataMember) ? null : set.Relations[DataMember];
+                if (rel == null || List is System.ComponentModel.ITypedList) return base.GetItemProperties(listAccessors);
+                return ((System.ComponentModel.ITypedList)rel.ChildTable.DefaultView).GetItemProperties(listAccessors);
+            }
+        }
+
         public string SheetCode, SheetNameNoCode, SheetListCode, SheetSQLFormat, DetailSQLFormat, GridFirstEditFieldName,
             ReportTemplateName, SheetSumFieldFormat, SheetMastField, StoIDFieldName, ischeckColor, strGoodsGroupId;
         public int SizeBandShowIndex = -1;
@@ -28,7 +42,7 @@ namespace HX.PublicModule
         public GridControl gc_DetailControl;
         public GridView gv_DetailControl;
         public BindingSource bsMain = new BindingSource();
-        public BindingSource bsDetail = new BindingSource();
+        public BindingSource bsDetail = new RelationBindingSource();
         public Dictionary<string, SelectDataInfo> dictSMI = new Dictionary<string, SelectDataInfo>();
         public PanelControl panelHead = new PanelControl();
         public PanelControl panelControl2 = new PanelControl();
@@ -287,6 +301,28 @@ namespace HX.PublicModule
                 SetIf(r, "ShowOrder", n);
                 t.Rows.Add(r);
             }
+        }
+
+        /// <summary>Numbers a new sheet (SheetID -1): header, the listed tables' rows of it and the create event.</summary>
+        public override bool CreateNewSheet()
+        {
+            DataRowView m = Main;
+            if (m == null || Convert.ToInt32(m["SheetID"]) != -1) return true;
+            try
+            {
+                string[] code = CreateSheetCode();
+                m.Row["SheetID"] = code[0];
+                m.Row["SheetCode"] = code[1];
+                foreach (string t in Tables ?? new string[0])
+                    if (t != MainTableName && t != "BP_SheetEvent" && ds.Tables.Contains(t) && ds.Tables[t].Columns.Contains("SheetID"))
+                        foreach (DataRow r in ds.Tables[t].Select("SheetID = -1")) r["SheetID"] = code[0];
+                AddEvent(SheetCode, SheetNameNoCode, code[0], code[1], 0, "");
+            }
+            catch
+            {
+                return false;
+            }
+            return true;
         }
 
         /// <summary>"SheetID,SheetCode" of a new sheet of MainTableName from the server.</summary>
