@@ -61,6 +61,8 @@ namespace DataServer
         }
 
         // Runs sql and adds every result set to ds: the first named name, the next name1, name2 …
+        // With name null (procedures) a result set is named after the table its first column comes from
+        // (the procedures alias each result with the name the caller merges it under), else Table, Table1 …
         void Run(string sql, string name, DataSet ds, ICollection<string> bools, Action<MySqlCommand> prepare)
         {
             using (var c = Open())
@@ -73,7 +75,9 @@ namespace DataServer
                     do
                     {
                         if (rd.FieldCount == 0) continue;
-                        ds.Tables.Add(Read(rd, n == 0 ? name : name + n, bools));
+                        string own = name == null ? rd.GetColumnSchema()[0].BaseTableName : null;
+                        string tn = !string.IsNullOrEmpty(own) && !ds.Tables.Contains(own) ? own : (name ?? "Table") + (n == 0 ? "" : n.ToString());
+                        ds.Tables.Add(Read(rd, tn, bools));
                         n++;
                     } while (rd.NextResult());
                 }
@@ -163,7 +167,7 @@ namespace DataServer
                 args.Add("@p" + args.Count);
             }
             var ds = new DataSet();
-            Run("CALL `" + sp + "`(" + string.Join(", ", args) + ")", "Table", ds, null, c => c.Parameters.AddRange(pars.ToArray()));
+            Run("CALL `" + sp + "`(" + string.Join(", ", args) + ")", null, ds, null, c => c.Parameters.AddRange(pars.ToArray()));
             return ds;
         }
 
