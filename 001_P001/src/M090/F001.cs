@@ -24,6 +24,7 @@ namespace P001.M090
         public F001()
         {
             InitializeComponent();
+            InitData();
         }
 
         public F001(int gcodeid)
