@@ -17,7 +17,7 @@ namespace Tests
 {
     public class P001DialogTests
     {
-        public P001DialogTests() { Session.SignIn(); }
+        public P001DialogTests() { Session.SignIn(); Ui.Run(() => User.ParentForm.Show()); }
 
         static object F(object o, string n)
         {
@@ -221,7 +221,6 @@ namespace Tests
                 ((Control)F(f, "txt_Code")).Text = code;
                 f.Search();
                 Tick(f.ds.Tables[0], tick);
-                Console.WriteLine("DBG " + f.GetType() + " " + f.ds.Tables[0].TableName + " " + f.ds.Tables[0].Rows.Count + " " + f.ds.Tables[0].Select(tick).Length);
                 Click(f, "btn_OK");
             });
             return got;
@@ -239,7 +238,7 @@ namespace Tests
         {
             DataTable t = Searched(P001.M030.PopupFormType.库存, "A10001", "GCodeCode='A10001M' and StoID=1");
             Assert.Single(t.Rows);
-            Assert.Equal(20m, Convert.ToDecimal(t.Rows[0]["Quantity"]));
+            Assert.Equal(20m, Convert.ToDecimal(t.Rows[0]["BalQuantity"]));
         }
 
         [Fact]
