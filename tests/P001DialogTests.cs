@@ -325,5 +325,27 @@ namespace Tests
             Ui.Run(() => { Click(f, "btn_ok"); f.Dispose(); });
             Assert.Equal(new object[] { "S01", "A10001", "M", "5" }, got.Rows[0].ItemArray);
         }
+
+        [Fact]
+        public void SizeViewReturnsNonZeroSizes()
+        {
+            var d = new DataTable("Detail");
+            d.Columns.Add("SheetID", typeof(int)); d.Columns.Add("GCodeID", typeof(int)); d.Columns.Add("GoodsCode"); d.Columns.Add("NewQuantity", typeof(decimal));
+            d.Rows.Add(1, 1, "A10001", 5m); d.Rows.Add(1, 2, "A10001", 0m);
+            DataTable got = null;
+            Ui.Run(() =>
+            {
+                var m = new P001.M040.SizeViewManage { PopupTypeStyle = P001.M040.PopupFormType.Diff };
+                m.SizeViewChangeEvent += dt => got = dt;
+                m.FieldsList.Add("GCodeID", "GCodeID"); m.FieldsList.Add("NewQuantity", "NewQuantity");
+                m.ShowSizeViewForm(new Hashtable { { "SheetID", 1 }, { "Status", 0 }, { "StoID", 1 }, { "StoName", "总仓" }, { "StoCode", "S01" } }, d.Select(""));
+                var f = User.ParentForm.MdiChildren.Last(x => x is P001.M040.F002);
+                Application.DoEvents();
+                var gv = (GridView)F(f, "gv_GoodsCode");
+                for (int h = 0; h < gv.RowCount; h++) if ((string)gv.GetDataRow(h)["GCodeCode"] == "A10001L") gv.SetRowCellValue(h, "Quantity", 2m);
+                Click(f, "btn_OK");
+            });
+            Assert.Equal("A10001L:2 A10001S:5", string.Join(" ", got.Select("", "GCodeCode").Select(r => r["GCodeCode"] + ":" + Convert.ToDecimal(r["Quantity"]).ToString("0"))));
+        }
     }
 }
