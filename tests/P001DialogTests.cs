@@ -347,5 +347,26 @@ namespace Tests
             });
             Assert.Equal("A10001L:2 A10001S:5", string.Join(" ", got.Select("", "GCodeCode").Select(r => r["GCodeCode"] + ":" + Convert.ToDecimal(r["Quantity"]).ToString("0"))));
         }
+
+        [Fact]
+        public void PermissionSettingReturnsMovedRows()
+        {
+            Func<DataColumn[]> cols = () => new[] { new DataColumn("IsSelected", typeof(bool)), new DataColumn("ID", typeof(int)), new DataColumn("Name") };
+            Func<DevExpress.XtraGrid.Columns.GridColumn[]> grid = () => new[] { new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "IsSelected", Visible = true }, new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "Name", Visible = true } };
+            var all = new DataTable(); all.Columns.AddRange(cols()); all.Rows.Add(false, 1, "S01"); all.Rows.Add(false, 2, "S02"); all.Rows.Add(false, 3, "S03");
+            var mine = all.Clone(); mine.Rows.Add(false, 1, "S01"); mine.AcceptChanges();
+            Ui.Run(() =>
+            {
+                var ps = new P001.M020.PermissionSetting { TableLeftColumns = cols(), TableRightColumns = cols(), GridLeftColumns = grid(), GridRightColumns = grid(), StartLeftTable = all, StartRightTable = mine, DRResult = mine.Select(), StrAddMove = new[] { "ID", "Name" } };
+                var form = new Form(); form.Controls.Add(ps); Shown(form);
+                ps.SetTable("ID", new[] { "ID", "Name" }, new[] { "ID", "Name" });
+                var bs = (BindingSource)F(ps, "bsLeft");
+                bs.Position = bs.Find("ID", 3);
+                Click(ps, "sbSingleToRight");
+                ps.GetTable("ID", new[] { "ID", "Name" }, null);
+                form.Dispose();
+            });
+            Assert.Equal(new[] { "S01", "S03" }, mine.Select("", "ID").Select(r => (string)r["Name"]));
+        }
     }
 }
