@@ -172,11 +172,13 @@ CREATE VIEW View_GoodsCode AS
 SELECT gc.GCodeID, gc.GCodeCode, gc.BarCode, g.GoodsID, g.GoodsCode, g.GoodsName, g.HelpCode, gg.GoodsGroupID, gg.GoodsGroupCode, gg.GoodsGroupName, gg.FactoryCode,
   gg.BrandID, b.Code BrandCode, b.Name BrandName, gg.BBTypeID, bb.Code BBCode, bb.Name BBName, gg.BMTypeID, bm.Code BMCode, bm.Name BMName, gg.BSTypeID, bs.Code BSCode, bs.Name BSName,
   gc.GSizeID, sz.SizeCode GSCode, sz.SizeName GSName, sz.ShowOrder SizeShowOrder, g.ColorID, g.Color, g.Unit, gc.Price, gc.VIPPrice, gc.CostPrice, gc.Discount,
-  gg.SeriesID, se.Code SeriesCode, se.Name SeriesName, gg.GenderID, gg.RelID, r.RelName, gg.GoodsStatusID, gg.IsNoGoods, g.IsDeleted
+  gg.SeriesID, se.Code SeriesCode, se.Name SeriesName, gg.GenderID, gg.RelID, r.RelName, gg.GoodsStatusID, gg.IsNoGoods, g.IsDeleted,
+  se.Name SeriesTypeName, p1.Name GoodsPropertyOneName, p2.Name GoodsPropertyTwoName, p3.Name GoodsPropertyThreeName
 FROM FGT_GoodsCode gc JOIN FGT_Goods g ON g.GoodsID = gc.GoodsID JOIN FGT_GoodsGroup gg ON gg.GoodsGroupID = g.GoodsGroupID
 LEFT JOIN FGD_Brand b ON b.ID = gg.BrandID LEFT JOIN FGD_BrandBigType bb ON bb.ID = gg.BBTypeID LEFT JOIN FGD_BrandMidType bm ON bm.ID = gg.BMTypeID
 LEFT JOIN FGD_BrandSmallType bs ON bs.ID = gg.BSTypeID LEFT JOIN FGR_GoodsGroupSize sz ON sz.SizeID = gc.GSizeID LEFT JOIN FGD_SeriesType se ON se.ID = gg.SeriesID
-LEFT JOIN FOT_RelatedUnit r ON r.RelID = gg.RelID;
+LEFT JOIN FOT_RelatedUnit r ON r.RelID = gg.RelID LEFT JOIN FGD_GoodsProperty1 p1 ON p1.ID = g.GoodsProperty1
+LEFT JOIN FGD_GoodsProperty2 p2 ON p2.ID = g.GoodsProperty2 LEFT JOIN FGD_GoodsProperty3 p3 ON p3.ID = g.GoodsProperty3;
 
 CREATE VIEW View_NoGoodsCode AS SELECT * FROM View_GoodsCode WHERE IsNoGoods = 1;
 
