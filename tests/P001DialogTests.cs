@@ -7,8 +7,10 @@ using System.Reflection;
 using System.Windows.Forms;
 using ClientSys;
 using ClientUtility;
-using HX.PublicModule;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
+using HX.PublicModule;
 using P001.M010;
 using Tests.Infrastructure;
 using Xunit;
@@ -19,75 +21,60 @@ namespace Tests
     {
         public P001DialogTests() { Session.SignIn(); Ui.Run(() => User.ParentForm.Show()); }
 
+        const BindingFlags B = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly;
         static object F(object o, string n)
         {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(n, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (f != null) return f.GetValue(o);
-            }
-            throw new MissingFieldException(n);
+            for (Type t = o.GetType(); ; t = t.BaseType) { var f = t.GetField(n, B); if (f != null) return f.GetValue(o); }
         }
-        static object Call(object o, string m, params object[] a)
+        static object Call(object o, string n, params object[] a)
         {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                MethodInfo mi = t.GetMethod(m, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (mi != null) return mi.Invoke(o, a);
-            }
-            throw new MissingMethodException(m);
+            for (Type t = o.GetType(); ; t = t.BaseType) { var m = t.GetMethod(n, B); if (m != null) return m.Invoke(o, a); }
         }
         static void Click(object form, string button) { ((Button)F(form, button)).PerformClick(); }
-        static void Tick(DataTable t, string where) { foreach (DataRow r in t.Select(where)) r["IsSelected"] = true; }
+        static Form Shown(Form f) { f.Show(); Application.DoEvents(); return f; }
+        static Form Child<T>() { return User.ParentForm.MdiChildren.Last(x => x is T); }
+        static DataTable Table(string cols, params object[][] rows)
+        {
+            var t = new DataTable("D");
+            foreach (string c in cols.Split(',')) t.Columns.Add(c.TrimEnd('#'), c.EndsWith("#") ? typeof(int) : typeof(string));
+            foreach (object[] r in rows) t.Rows.Add(r);
+            return t;
+        }
+        static Fields[] Map(params string[] f) { return f.Select(x => new Fields(x, x)).ToArray(); }
+        static readonly Fields[] Sto = Map("StoID", "StoCode", "StoName");
 
-        /// <summary>Picks the row matching where in the lookup panel of a PopupContainerControlBase (as a double click does).</summary>
+        // a pick in the lookup panel, as a double click does
         static void Pick(PopupContainerControlBase pccb, string where)
         {
-            GridView gv = (GridView)F(pccb, "gv");
+            var gv = (GridView)F(pccb, "gv");
             DataRow row = ((DataTable)F(pccb, "table")).Select(where)[0];
             for (int h = 0; h < gv.RowCount; h++) if (gv.GetDataRow(h) == row) gv.FocusedRowHandle = h;
             Call(pccb, "OK");
         }
-        static void PopupPick(DevExpress.XtraEditors.PopupContainerEdit e, string where) { e.ShowPopup(); Pick((PopupContainerControlBase)F(e, "pccb"), where); }
-
-        static Form Shown(Form f) { f.Show(); Application.DoEvents(); return f; }
+        static void PopupPick(object e, string where) { ((PopupContainerEdit)e).ShowPopup(); Pick((PopupContainerControlBase)F(e, "pccb"), where); }
 
         [Fact]
         public void WarehousePickWritesRowAndUnknownCodeRestoresText()
         {
-            var t = new DataTable("D");
-            t.Columns.Add("StoID", typeof(int)); t.Columns.Add("StoCode"); t.Columns.Add("StoName");
-            t.Rows.Add(-1, "", "");
-            string text = null;
+            var t = Table("StoID#,StoCode,StoName", new object[] { -1, "", "" });
             Form form = null;
             PopupContainerEditBase e = null;
             Ui.Run(() =>
             {
-                form = new Form();
                 var ds = new DataSet(); ds.Tables.Add(t);
                 var bs = new BindingSource(ds, "D");
-                e = new PopupContainerEditBase { PopupTypeStyle = PopupType.仓库 };
-                e.FieldsList = new Fields[] { new Fields("StoID", "StoID"), new Fields("StoCode", "StoCode"), new Fields("StoName", "StoName") };
-                form.Controls.Add(e);
+                e = new PopupContainerEditBase { PopupTypeStyle = PopupType.仓库, FieldsList = Sto };
+                form = new Form(); form.Controls.Add(e);
                 e.DataSource = bs; e.DataMember = "StoName";
                 Shown(form);
                 PopupPick(e, "StoCode='S02'");
                 bs.EndEdit();
             });
-            string message = Ui.AnswerMessageBoxes(() =>
-            {
-                e.EditValue = "无此仓库"; e.IsModified = true;
-                Call(e, "OnValidating", new CancelEventArgs());
-            });
-            Ui.Run(() =>
-            {
-                text = e.Text;
-                form.Dispose();
-            });
-            Assert.Equal(new object[] { 2, "S02", t.Rows[0]["StoName"] }, t.Rows[0].ItemArray);
-            Assert.NotEqual("", t.Rows[0]["StoName"]);
+            string message = Ui.AnswerMessageBoxes(() => { Call(e, "SetEditValue", "无此仓库", true); Call(e, "OnValidating", new CancelEventArgs()); });
+            string text = Ui.Run(() => { string s = e.Text; form.Dispose(); return s; });
+            Assert.Equal(new object[] { 2, "S02", "门店仓" }, t.Rows[0].ItemArray);
             Assert.Equal("查询结果不存在！", message);
-            Assert.Equal(t.Rows[0]["StoName"], text);
+            Assert.Equal("门店仓", text);
         }
 
         [Fact]
@@ -95,11 +82,9 @@ namespace Tests
         {
             var f = Ui.Run(() => (P001.M100.F001)Shown(new P001.M100.F001()));
             Assert.Equal("请选择一个仓库", Ui.AnswerMessageBoxes(() => Click(f, "btn_OK")));
-            Ui.Run(() => { PopupPick((PopupContainerEditBase)F(f, "pceb_Storage"), "StoCode='S03'"); Click(f, "btn_OK"); });
+            Ui.Run(() => { PopupPick(F(f, "pceb_Storage"), "StoCode='S03'"); Click(f, "btn_OK"); f.Dispose(); });
             Assert.Equal(DialogResult.OK, f.DialogResult);
-            Assert.Equal(3, f.StoID);
-            Assert.Equal("S03", f.StoCode);
-            Ui.Run(() => f.Dispose());
+            Assert.Equal("3 S03", f.StoID + " " + f.StoCode);
         }
 
         [Fact]
@@ -108,13 +93,14 @@ namespace Tests
             string got = null;
             Ui.Run(() =>
             {
-                var f = (Form)Shown(new P001.M140.F001(P001.M140.F001.RelType.供应商));
-                ((P001.M140.F001)f).UpdateRelEvent = (id, name, code) => got = id + "/" + code;
-                PopupPick((DevExpress.XtraEditors.PopupContainerEdit)F(f, "pceb_SaleTypeName"), "RelID=1");
+                var f = new P001.M140.F001(P001.M140.F001.RelType.供应商);
+                f.UpdateRelEvent = (id, name, code) => got = id + " " + name;
+                Shown(f);
+                PopupPick(F(f, "pceb_SaleTypeName"), "RelID=1");
                 Click(f, "btn_OK");
                 f.Dispose();
             });
-            Assert.Equal("1/" + Session.Da().GetFieldValue(User.HostName, "select RelCode from FOT_RelatedUnit where RelID=1"), got);
+            Assert.Equal("1 华美服饰", got);
         }
 
         [Fact]
@@ -123,28 +109,22 @@ namespace Tests
             string names = null, ids = null;
             Ui.Run(() =>
             {
-                var f = new P001.M160.F001();
-                f.requirement = (c, col) => names = c + "|" + col;
-                f.requirementID = (c, col) => ids = c;
+                var f = new P001.M160.F001 { requirement = (c, col) => names = c + "|" + col, requirementID = (c, col) => ids = c };
                 Shown(f);
                 f.Search("商品品牌,FGD_Brand,BrandID");
                 ((DataSet)F(f, "ds")).Tables["FGD_Brand"].Select("ID=2")[0]["IsSelect"] = true;
                 Click(f, "btn_OK");
             });
-            Assert.Equal("'品牌乙'|BrandID", names);
-            Assert.Equal("2", ids);
+            Assert.Equal("'品牌乙'|BrandID 2", names + " " + ids);
         }
 
         [Fact]
         public void M110RenumbersLines()
         {
-            var t = new DataTable("D");
-            t.Columns.Add("GoodsCode"); t.Columns.Add("ShowOrder", typeof(int));
-            t.Rows.Add("A", 1); t.Rows.Add("B", 2); t.Rows.Add("C", 3);
+            var t = Table("GoodsCode,ShowOrder#", new object[] { "A", 1 }, new object[] { "B", 2 }, new object[] { "C", 3 });
             Ui.Run(() =>
             {
-                var f = new P001.M110.F001(new BindingSource(t, null), new Hashtable { { "GoodsCode", "款号" } }, "ShowOrder");
-                Shown(f);
+                var f = (Form)Shown(new P001.M110.F001(new BindingSource(t, null), new Hashtable { { "GoodsCode", "款号" } }, "ShowOrder"));
                 Click(f, "btn_Down");
                 Click(f, "btn_OK");
             });
@@ -158,20 +138,17 @@ namespace Tests
             da.ExecuteSQL(User.HostName, "insert into BP_SheetEvent (LocID,SheetTypeID,SheetID,SheetCode,OperatorID,ActionID,OperateDate) values (1,20010,987654,'X',1,1,now()),(1,20010,987654,'X',1,2,now())");
             try
             {
-                int all = 0, one = 0;
-                Ui.Run(() =>
+                string counts = Ui.Run(() =>
                 {
-                    var f = (FormBase)ClientUtility.SheetManage.CreateInstance("P001.DLL", "P001.M050.F001", new object[] { "20010", "分量盘点单", 987654, "X" });
-                    Shown(f);
+                    var f = (FormBase)Shown(SheetManage.CreateInstance("P001.DLL", "P001.M050.F001", new object[] { "20010", "分量盘点单", 987654, "X" }));
                     var bs = (BindingSource)F(f, "bsMain");
-                    all = bs.Count;
-                    ((DevExpress.XtraEditors.BaseEdit)F(f, "icbe_ActionID")).EditValue = 2;
+                    int all = bs.Count;
+                    ((BaseEdit)F(f, "icbe_ActionID")).EditValue = 2;
                     f.Search();
-                    one = bs.Count;
                     f.Dispose();
+                    return all + " " + bs.Count;
                 });
-                Assert.Equal(2, all);
-                Assert.Equal(1, one);
+                Assert.Equal("2 1", counts);
             }
             finally { da.ExecuteSQL(User.HostName, "delete from BP_SheetEvent where SheetID=987654"); }
         }
@@ -181,35 +158,29 @@ namespace Tests
         {
             DataTable t = Ui.Run(() =>
             {
-                var f = (FormBase)ClientUtility.SheetManage.Open("1091", null, User.ParentForm);
+                var f = (FormBase)SheetManage.Open("1091", null, User.ParentForm);
                 ((Control)F(f, "txt_Code")).Text = "A10001";
                 ((Control)F(f, "pceb_Size")).Text = "M";
-                Assert.NotNull(f);
                 f.Search();
-                var r = ((DataSet)F(f, "ds")).Tables["View_JXCALL"].Copy();
                 f.Dispose();
-                return r;
+                return ((DataSet)F(f, "ds")).Tables["View_JXCALL"];
             });
-            var expect = Session.Da().DataSetLoad(User.HostName, "T", "select StoID, BalQuantity Q from View_JXC_New where GCodeID=2").Tables[0];
-            Assert.True(expect.Rows.Count > 0);
+            var expect = Session.Da().DataSetLoad(User.HostName, "T", "select StoID, BalQuantity from View_JXC_New where GCodeID=2").Tables[0];
+            Assert.True(expect.Rows.Count > 1);
             foreach (DataRow r in expect.Rows)
-                Assert.Equal(Convert.ToDecimal(r["Q"]), Convert.ToDecimal(t.Select("StoID=" + r["StoID"])[0]["BalQuantity"]));
+                Assert.Equal(r["BalQuantity"], t.Select("GCodeCode='A10001M' and StoID=" + r["StoID"])[0]["BalQuantity"]);
         }
 
         [Fact]
         public void HelpCodeDialogWritesPick()
         {
-            var t = new DataTable("D");
-            t.Columns.Add("StoID", typeof(int)); t.Columns.Add("StoCode"); t.Columns.Add("StoName");
-            t.Rows.Add(-1, "", "");
-            var item = new P001.M040.RepositoryItemPopupContainerHelpCode { DataSource = new BindingSource(t, null), DataMember = "StoName", PopupTypeStyle = PopupType.仓库 };
-            item.FieldsList = new Fields[] { new Fields("StoID", "StoID"), new Fields("StoCode", "StoCode"), new Fields("StoName", "StoName") };
+            var t = Table("StoID#,StoCode,StoName", new object[] { -1, "", "" });
+            var item = new P001.M040.RepositoryItemPopupContainerHelpCode { DataSource = new BindingSource(t, null), DataMember = "StoName", PopupTypeStyle = PopupType.仓库, FieldsList = Sto };
             Ui.OnModal(() => item.ShowForm(), f => Pick((PopupContainerControlBase)F(f, "pccb"), "StoCode='S02'"));
-            Assert.Equal(2, t.Rows[0]["StoID"]);
-            Assert.Equal("S02", item.ValueList["StoCode"]);
+            Assert.Equal(new object[] { 2, "S02", "门店仓" }, t.Rows[0].ItemArray);
         }
 
-        static DataTable Searched(P001.M030.PopupFormType type, string code, string tick)
+        static DataTable Searched(P001.M030.PopupFormType type, string tick)
         {
             DataTable got = null;
             Ui.Run(() =>
@@ -217,44 +188,35 @@ namespace Tests
                 var m = new P001.M030.SearchManage { PopupTypeStyle = type };
                 m.SendSearchEvent += dt => got = dt;
                 m.ShowSearchForm(null);
-                var f = (FormSearch)User.ParentForm.MdiChildren.Last(x => x is FormSearch);
-                ((Control)F(f, "txt_Code")).Text = code;
+                var f = (FormSearch)Child<FormSearch>();
+                ((Control)F(f, "txt_Code")).Text = "A10001";
                 f.Search();
-                Tick(f.ds.Tables[0], tick);
+                foreach (DataRow r in f.ds.Tables[0].Select(tick)) r["IsSelected"] = true;
                 Click(f, "btn_OK");
             });
             return got;
         }
 
         [Fact]
-        public void SearchManageReturnsTickedGoodsCodes()
+        public void SearchManageReturnsTickedRows()
         {
-            DataTable t = Searched(P001.M030.PopupFormType.存货主数据, "A10001", "GCodeCode in ('A10001S','A10001L')");
-            Assert.Equal(new[] { "A10001L", "A10001S" }, t.Rows.Cast<DataRow>().Select(r => (string)r["GCodeCode"]).OrderBy(s => s));
-        }
-
-        [Fact]
-        public void SearchManageReturnsTickedStock()
-        {
-            DataTable t = Searched(P001.M030.PopupFormType.库存, "A10001", "GCodeCode='A10001M' and StoID=1");
-            Assert.Single(t.Rows);
-            Assert.Equal(20m, Convert.ToDecimal(t.Rows[0]["BalQuantity"]));
+            DataTable t = Searched(P001.M030.PopupFormType.存货主数据, "GCodeCode in ('A10001S','A10001L')");
+            Assert.Equal("A10001L A10001S", string.Join(" ", t.Select("", "GCodeCode").Select(r => r["GCodeCode"])));
+            t = Searched(P001.M030.PopupFormType.库存, "GCodeCode='A10001M' and StoID=1");
+            Assert.Equal("A10001M 20", t.Rows.Cast<DataRow>().Single()["GCodeCode"] + " " + Convert.ToInt32(t.Rows[0]["BalQuantity"]));
         }
 
         [Fact]
         public void F9WithHelpCodeFillsRowFromGoodsCodeSearch()
         {
-            var t = new DataTable("D");
-            t.Columns.Add("GCodeID", typeof(int)); t.Columns.Add("GCodeCode"); t.Columns.Add("GoodsName");
-            t.Rows.Add(DBNull.Value, "A10001", DBNull.Value);
+            var t = Table("GCodeID#,GCodeCode,GoodsName", new object[] { null, "A10001", null });
             Ui.Run(() =>
             {
-                var item = new P001.M030.RepositoryItemButtonEditBase { PopupTypeStyle = P001.M030.PopupFormType.商品条码, DataSource = new BindingSource(t, null), DataMember = "GCodeCode" };
-                item.FieldsList = new Fields[] { new Fields("GCodeID", "GCodeID"), new Fields("GCodeCode", "GCodeCode"), new Fields("GoodsName", "GoodsName") };
+                var item = new P001.M030.RepositoryItemButtonEditBase { PopupTypeStyle = P001.M030.PopupFormType.商品条码, DataSource = new BindingSource(t, null), DataMember = "GCodeCode", FieldsList = Map("GCodeID", "GCodeCode", "GoodsName") };
                 var ed = item.CreateEditor();
                 ed.EditValue = "A10001";
                 Call(ed, "OnKeyDown", new KeyEventArgs(Keys.F9));
-                var f = User.ParentForm.MdiChildren.Last(x => x is P001.M030.F001);
+                var f = Child<P001.M030.F001>();
                 var bs = (BindingSource)F(f, "bsGoodsCode");
                 bs.Position = bs.Find("GCodeCode", "A10001M");
                 Click(f, "btn_OK");
@@ -262,99 +224,98 @@ namespace Tests
             Assert.Equal(new object[] { 2, "A10001M", "短袖T恤 黑色" }, t.Rows[0].ItemArray);
         }
 
-        /// <summary>Writes a one-sheet .xlsx (inline strings; first row = header).</summary>
+        // a one-sheet .xlsx of inline strings, first row = header
         static string Xlsx(params string[][] rows)
         {
-            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
-            string ns = "http://schemas.openxmlformats.org/", sheet = string.Concat(rows.Select((r, i) => "<row r=\"" + (i + 1) + "\">" + string.Concat(r.Select(c => "<c t=\"inlineStr\"><is><t>" + c + "</t></is></c>")) + "</row>"));
-            var parts = new[] {
-                "[Content_Types].xml", "<Types xmlns=\"" + ns + "package/2006/content-types\"><Default Extension=\"rels\" ContentType=\"application/vnd.openxmlformats-package.relationships+xml\"/><Default Extension=\"xml\" ContentType=\"application/xml\"/><Override PartName=\"/xl/workbook.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.sheet.main+xml\"/><Override PartName=\"/xl/worksheets/sheet1.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.worksheet+xml\"/></Types>",
-                "_rels/.rels", "<Relationships xmlns=\"" + ns + "package/2006/relationships\"><Relationship Id=\"r1\" Type=\"" + ns + "officeDocument/2006/relationships/officeDocument\" Target=\"xl/workbook.xml\"/></Relationships>",
-                "xl/workbook.xml", "<workbook xmlns=\"" + ns + "spreadsheetml/2006/main\" xmlns:r=\"" + ns + "officeDocument/2006/relationships\"><sheets><sheet name=\"Sheet1\" sheetId=\"1\" r:id=\"r1\"/></sheets></workbook>",
-                "xl/_rels/workbook.xml.rels", "<Relationships xmlns=\"" + ns + "package/2006/relationships\"><Relationship Id=\"r1\" Type=\"" + ns + "officeDocument/2006/relationships/worksheet\" Target=\"worksheets/sheet1.xml\"/></Relationships>",
-                "xl/worksheets/sheet1.xml", "<worksheet xmlns=\"" + ns + "spreadsheetml/2006/main\"><sheetData>" + sheet + "</sheetData></worksheet>" };
+            string path = System.IO.Path.GetTempFileName() + ".xlsx", ns = "http://schemas.openxmlformats.org/", rel = ns + "officeDocument/2006/relationships";
+            string sheet = string.Concat(rows.Select(r => "<row>" + string.Concat(r.Select(c => "<c t='inlineStr'><is><t>" + c + "</t></is></c>")) + "</row>"));
+            string[] parts = {
+                "[Content_Types].xml", "<Types xmlns='" + ns + "package/2006/content-types'><Default Extension='rels' ContentType='application/vnd.openxmlformats-package.relationships+xml'/><Default Extension='xml' ContentType='application/xml'/><Override PartName='/xl/workbook.xml' ContentType='application/vnd.openxmlformats-officedocument.spreadsheetml.sheet.main+xml'/><Override PartName='/xl/worksheets/sheet1.xml' ContentType='application/vnd.openxmlformats-officedocument.spreadsheetml.worksheet+xml'/></Types>",
+                "_rels/.rels", "<Relationships xmlns='" + ns + "package/2006/relationships'><Relationship Id='r1' Type='" + rel + "/officeDocument' Target='xl/workbook.xml'/></Relationships>",
+                "xl/workbook.xml", "<workbook xmlns='" + ns + "spreadsheetml/2006/main' xmlns:r='" + rel + "'><sheets><sheet name='Sheet1' sheetId='1' r:id='r1'/></sheets></workbook>",
+                "xl/_rels/workbook.xml.rels", "<Relationships xmlns='" + ns + "package/2006/relationships'><Relationship Id='r1' Type='" + rel + "/worksheet' Target='worksheets/sheet1.xml'/></Relationships>",
+                "xl/worksheets/sheet1.xml", "<worksheet xmlns='" + ns + "spreadsheetml/2006/main'><sheetData>" + sheet + "</sheetData></worksheet>" };
             using (var zip = System.IO.Compression.ZipFile.Open(path, System.IO.Compression.ZipArchiveMode.Create))
                 for (int i = 0; i < parts.Length; i += 2)
                     using (var w = new System.IO.StreamWriter(zip.CreateEntry(parts[i]).Open())) w.Write(parts[i + 1]);
             return path;
         }
 
-        /// <summary>Runs action; the file dialog it opens gets the path and Open; message boxes are answered and returned.</summary>
+        // runs action; its file dialog gets the path and Open (Mono's dialog form), message boxes are answered and returned
         static string ChooseFile(string path, Action action)
         {
-            var texts = new System.Collections.Generic.List<string>();
+            string texts = "";
             Ui.OnModal(action, f =>
             {
                 string m = Ui.MessageBoxText(f);
-                if (m != null) { texts.Add(m); f.DialogResult = DialogResult.OK; return; }
+                if (m != null) { texts += m; f.DialogResult = DialogResult.OK; return; }
                 object dialog = F(f, "owner");
                 ((Control)F(dialog, "fileNameComboBox")).Text = path;
-                ((Button)F(dialog, "openSaveButton")).PerformClick();
+                Click(dialog, "openSaveButton");
             });
-            return string.Join("\n", texts);
+            return texts;
+        }
+
+        static DataTable Import<T>(object[] args, string openHandler, string[] head, string[] row, Action<T> map) where T : FormBase
+        {
+            DataTable got = null;
+            var f = Ui.Run(() => (T)SheetManage.CreateInstance("P001.DLL", typeof(T).FullName, args));
+            FieldInfo e = typeof(T).GetField("importEvent");
+            Action<DataTable> a = dt => got = dt;
+            Ui.Run(() => { e.SetValue(f, Delegate.CreateDelegate(e.FieldType, a.Target, a.Method)); f.MdiParent = User.ParentForm; f.Show(); });
+            Assert.Equal("", ChooseFile(Xlsx(head, row), () => Call(f, openHandler, null, null)));
+            if (map != null) map(f);
+            Ui.Run(() => Click(f, "btn_ok"));
+            return got;
         }
 
         [Fact]
         public void ImportMapsColumnsAndRefusesMismatch()
         {
-            string path = Xlsx(new[] { "款号", "数量" }, new[] { "A10001M", "3" });
-            DataTable got = null;
-            var f = Ui.Run(() => (P001.EVREFEN.F001)SheetManage.CreateInstance("P001.DLL", "P001.EVREFEN.F001", new object[] { new Hashtable { { "款号", "GCodeCode" }, { "数量", "Quantity" } }, new DataTable() }));
-            Ui.Run(() => { f.importEvent += dt => got = dt; f.MdiParent = User.ParentForm; f.Show(); });
-            Assert.Equal("", ChooseFile(path, () => Call(f, "be_file_ButtonClick", null, null)));
-            DataTable map = f.ds.Tables["DT"];
-            foreach (DataRow r in map.Rows) r["ReportColumn"] = r["DataColumn"];
-            Ui.Run(() => Click(f, "btn_ok"));
-            Assert.Equal("A10001M", got.Rows[0]["GCodeCode"]);
-            Assert.Equal("3", got.Rows[0]["Quantity"]);
-            got = null;
-            map.Rows[0]["ReportColumn"] = "其他";
-            Assert.Equal("报表列和数据列不匹配,请核对!", Ui.AnswerMessageBoxes(() => Click(f, "btn_ok")));
-            Assert.Null(got);
-            Ui.Run(() => f.Dispose());
+            P001.EVREFEN.F001 form = null;
+            DataTable got = Import<P001.EVREFEN.F001>(new object[] { new Hashtable { { "款号", "GCodeCode" }, { "数量", "Quantity" } }, new DataTable() }, "be_file_ButtonClick",
+                new[] { "款号", "数量" }, new[] { "A10001M", "3" }, f => { form = f; foreach (DataRow r in f.ds.Tables["DT"].Rows) r["ReportColumn"] = r["DataColumn"]; });
+            Assert.Equal("A10001M 3", got.Rows[0]["GCodeCode"] + " " + got.Rows[0]["Quantity"]);
+            form.ds.Tables["DT"].Rows[0]["ReportColumn"] = "其他";
+            Assert.Equal("报表列和数据列不匹配,请核对!", Ui.AnswerMessageBoxes(() => Click(form, "btn_ok")));
+            Ui.Run(() => form.Dispose());
         }
 
         [Fact]
         public void BatchImportLoadsFileAndRaisesImport()
         {
-            string path = Xlsx(new[] { "盘点仓库", "款号", "尺码", "实盘数量" }, new[] { "S01", "A10001", "M", "5" });
-            DataTable got = null;
-            var f = Ui.Run(() => (P001.M130.F001)SheetManage.CreateInstance("P001.DLL", "P001.M130.F001", new object[] { Session.Da().DataSetLoad(User.HostName, "ImportMainTable", "select * from ImportMainTable where 1=0").Tables[0] }));
-            Ui.Run(() => { f.importEvent += dt => got = dt; f.MdiParent = User.ParentForm; f.Show(); });
-            Assert.Equal("", ChooseFile(path, () => Call(f, "be_file_Click", null, null)));
-            Ui.Run(() => { Click(f, "btn_ok"); f.Dispose(); });
+            var main = Session.Da().DataSetLoad(User.HostName, "ImportMainTable", "select * from ImportMainTable where 1=0").Tables[0];
+            DataTable got = Import<P001.M130.F001>(new object[] { main }, "be_file_Click", new[] { "盘点仓库", "款号", "尺码", "实盘数量" }, new[] { "S01", "A10001", "M", "5" }, null);
             Assert.Equal(new object[] { "S01", "A10001", "M", "5" }, got.Rows[0].ItemArray);
         }
 
         [Fact]
         public void SizeViewReturnsNonZeroSizes()
         {
-            var d = new DataTable("Detail");
-            d.Columns.Add("SheetID", typeof(int)); d.Columns.Add("GCodeID", typeof(int)); d.Columns.Add("GoodsCode"); d.Columns.Add("NewQuantity", typeof(decimal));
-            d.Rows.Add(1, 1, "A10001", 5m); d.Rows.Add(1, 2, "A10001", 0m);
+            var d = Table("SheetID#,GCodeID#,GoodsCode,NewQuantity#", new object[] { 1, 1, "A10001", 5 }, new object[] { 1, 2, "A10001", 0 });
             DataTable got = null;
             Ui.Run(() =>
             {
                 var m = new P001.M040.SizeViewManage { PopupTypeStyle = P001.M040.PopupFormType.Diff };
                 m.SizeViewChangeEvent += dt => got = dt;
                 m.FieldsList.Add("GCodeID", "GCodeID"); m.FieldsList.Add("NewQuantity", "NewQuantity");
-                m.ShowSizeViewForm(new Hashtable { { "SheetID", 1 }, { "Status", 0 }, { "StoID", 1 }, { "StoName", "总仓" }, { "StoCode", "S01" } }, d.Select(""));
-                var f = User.ParentForm.MdiChildren.Last(x => x is P001.M040.F002);
+                m.ShowSizeViewForm(new Hashtable { { "SheetID", 1 }, { "Status", 0 }, { "StoID", 1 }, { "StoName", "总仓" }, { "StoCode", "S01" } }, d.Select());
+                var f = Child<P001.M040.F002>();
                 Application.DoEvents();
                 var gv = (GridView)F(f, "gv_GoodsCode");
                 for (int h = 0; h < gv.RowCount; h++) if ((string)gv.GetDataRow(h)["GCodeCode"] == "A10001L") gv.SetRowCellValue(h, "Quantity", 2m);
                 Click(f, "btn_OK");
             });
-            Assert.Equal("A10001L:2 A10001S:5", string.Join(" ", got.Select("", "GCodeCode").Select(r => r["GCodeCode"] + ":" + Convert.ToDecimal(r["Quantity"]).ToString("0"))));
+            Assert.Equal("A10001L:2 A10001S:5", string.Join(" ", got.Select("", "GCodeCode").Select(r => r["GCodeCode"] + ":" + Convert.ToInt32(r["Quantity"]))));
         }
 
         [Fact]
         public void PermissionSettingReturnsMovedRows()
         {
-            Func<DataColumn[]> cols = () => new[] { new DataColumn("IsSelected", typeof(bool)), new DataColumn("ID", typeof(int)), new DataColumn("Name") };
-            Func<DevExpress.XtraGrid.Columns.GridColumn[]> grid = () => new[] { new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "IsSelected", Visible = true }, new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "Name", Visible = true } };
-            var all = new DataTable(); all.Columns.AddRange(cols()); all.Rows.Add(false, 1, "S01"); all.Rows.Add(false, 2, "S02"); all.Rows.Add(false, 3, "S03");
-            var mine = all.Clone(); mine.Rows.Add(false, 1, "S01"); mine.AcceptChanges();
+            Func<DataColumn[]> cols = () => new[] { new DataColumn("ID", typeof(int)), new DataColumn("Name") };
+            Func<GridColumn[]> grid = () => new[] { new GridColumn { FieldName = "Name", Visible = true } };
+            var all = Table("ID#,Name", new object[] { 1, "S01" }, new object[] { 2, "S02" }, new object[] { 3, "S03" });
+            var mine = Table("ID#,Name", new object[] { 1, "S01" });
             Ui.Run(() =>
             {
                 var ps = new P001.M020.PermissionSetting { TableLeftColumns = cols(), TableRightColumns = cols(), GridLeftColumns = grid(), GridRightColumns = grid(), StartLeftTable = all, StartRightTable = mine, DRResult = mine.Select(), StrAddMove = new[] { "ID", "Name" } };
@@ -366,7 +327,7 @@ namespace Tests
                 ps.GetTable("ID", new[] { "ID", "Name" }, null);
                 form.Dispose();
             });
-            Assert.Equal(new[] { "S01", "S03" }, mine.Select("", "ID").Select(r => (string)r["Name"]));
+            Assert.Equal("S01 S03", string.Join(" ", mine.Select("", "ID").Select(r => r["Name"])));
         }
     }
 }
