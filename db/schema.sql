@@ -212,7 +212,7 @@ FROM BP_JXC_New j LEFT JOIN (SELECT StoID, GCodeID, sum(Quantity) Quantity FROM 
 CREATE VIEW View_JXCALL AS
 SELECT s.LocID, j.StoID, s.StoCode, s.StoName, v.GCodeID, v.GCodeCode, v.BarCode, v.GoodsID, v.GoodsCode, v.GoodsName, v.HelpCode, v.GoodsGroupID,
   v.BrandID, v.BrandCode, v.BrandName, v.BBTypeID, v.BBCode, v.BBName, v.BMTypeID, v.BMCode, v.BMName, v.BSTypeID, v.BSCode, v.BSName,
-  v.GSizeID, v.GSCode, v.GSName, v.SizeShowOrder, v.Color, v.Unit, ifnull(sp.Price, v.Price) Price, v.CostPrice, v.RelID, v.RelName, v.IsDeleted,
+  v.GSizeID, v.GSCode, v.GSName, v.SizeShowOrder, v.Color, v.Unit, ifnull(sp.Price, v.Price) Price, v.VIPPrice, v.CostPrice, v.RelID, v.RelName, v.IsDeleted,
   j.BalQuantity, j.YLQuantity, j.BalQuantity - j.YLQuantity Quantity, ifnull(t.Quantity, 0) ZTQuantity, j.BalPrice
 FROM View_JXC_New j JOIN View_GoodsCode v ON v.GCodeID = j.GCodeID JOIN FOT_Storage s ON s.StoID = j.StoID
 LEFT JOIN FGT_GoodsCode_StoPrice sp ON sp.GCodeID = j.GCodeID AND sp.StoID = j.StoID

@@ -72,9 +72,7 @@ namespace Tests
             });
             string message = Ui.AnswerMessageBoxes(() => { Call(e, "SetEditValue", "无此仓库", true); Call(e, "OnValidating", new CancelEventArgs()); });
             string text = Ui.Run(() => { string s = e.Text; form.Dispose(); return s; });
-            Assert.Equal(new object[] { 2, "S02", "门店仓" }, t.Rows[0].ItemArray);
-            Assert.Equal("查询结果不存在！", message);
-            Assert.Equal("门店仓", text);
+            Assert.Equal("2 S02 门店仓 门店仓 查询结果不存在！", string.Join(" ", t.Rows[0].ItemArray) + " " + text + " " + message);
         }
 
         [Fact]
@@ -93,9 +91,7 @@ namespace Tests
             string got = null;
             Ui.Run(() =>
             {
-                var f = new P001.M140.F001(P001.M140.F001.RelType.供应商);
-                f.UpdateRelEvent = (id, name, code) => got = id + " " + name;
-                Shown(f);
+                var f = (P001.M140.F001)Shown(new P001.M140.F001(P001.M140.F001.RelType.供应商) { UpdateRelEvent = (id, name, code) => got = id + " " + name });
                 PopupPick(F(f, "pceb_SaleTypeName"), "RelID=1");
                 Click(f, "btn_OK");
                 f.Dispose();
@@ -203,7 +199,7 @@ namespace Tests
             DataTable t = Searched(P001.M030.PopupFormType.存货主数据, "GCodeCode in ('A10001S','A10001L')");
             Assert.Equal("A10001L A10001S", string.Join(" ", t.Select("", "GCodeCode").Select(r => r["GCodeCode"])));
             t = Searched(P001.M030.PopupFormType.库存, "GCodeCode='A10001M' and StoID=1");
-            Assert.Equal("A10001M 20", t.Rows.Cast<DataRow>().Single()["GCodeCode"] + " " + Convert.ToInt32(t.Rows[0]["BalQuantity"]));
+            Assert.Equal("A10001M 20 89", t.Rows.Cast<DataRow>().Single()["GCodeCode"] + " " + Convert.ToInt32(t.Rows[0]["BalQuantity"]) + " " + Convert.ToInt32(t.Rows[0]["VIPPrice"]));
         }
 
         [Fact]
@@ -230,8 +226,6 @@ namespace Tests
             string path = System.IO.Path.GetTempFileName() + ".xlsx", ns = "http://schemas.openxmlformats.org/", rel = ns + "officeDocument/2006/relationships";
             string sheet = string.Concat(rows.Select(r => "<row>" + string.Concat(r.Select(c => "<c t='inlineStr'><is><t>" + c + "</t></is></c>")) + "</row>"));
             string[] parts = {
-                "[Content_Types].xml", "<Types xmlns='" + ns + "package/2006/content-types'><Default Extension='rels' ContentType='application/vnd.openxmlformats-package.relationships+xml'/><Default Extension='xml' ContentType='application/xml'/><Override PartName='/xl/workbook.xml' ContentType='application/vnd.openxmlformats-officedocument.spreadsheetml.sheet.main+xml'/><Override PartName='/xl/worksheets/sheet1.xml' ContentType='application/vnd.openxmlformats-officedocument.spreadsheetml.worksheet+xml'/></Types>",
-                "_rels/.rels", "<Relationships xmlns='" + ns + "package/2006/relationships'><Relationship Id='r1' Type='" + rel + "/officeDocument' Target='xl/workbook.xml'/></Relationships>",
                 "xl/workbook.xml", "<workbook xmlns='" + ns + "spreadsheetml/2006/main' xmlns:r='" + rel + "'><sheets><sheet name='Sheet1' sheetId='1' r:id='r1'/></sheets></workbook>",
                 "xl/_rels/workbook.xml.rels", "<Relationships xmlns='" + ns + "package/2006/relationships'><Relationship Id='r1' Type='" + rel + "/worksheet' Target='worksheets/sheet1.xml'/></Relationships>",
                 "xl/worksheets/sheet1.xml", "<worksheet xmlns='" + ns + "spreadsheetml/2006/main'><sheetData>" + sheet + "</sheetData></worksheet>" };
