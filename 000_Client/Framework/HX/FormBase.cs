@@ -113,6 +113,16 @@ namespace HX.PublicModule
                     if (typeof(BindingSource).IsAssignableFrom(f.FieldType)) Track(f.GetValue(this) as BindingSource);
             foreach (BindingSource b in chained.ToArray())
                 if (b.DataSource is BindingSource) { Track((BindingSource)b.DataSource); ParentChanged(b.DataSource, EventArgs.Empty); }
+            // Mono may leave a position at -1 when rows are merged into an emptied table (ds.Clear, then Merge): move to the first row.
+            foreach (BindingSource b in chained.ToArray())
+            {
+                DataView dv = b.List as DataView;
+                if (dv != null) dv.Table.RowChanged += (s, e) =>
+                {
+                    if (e.Action == DataRowAction.Add && b.Position < 0 && IsHandleCreated)
+                        BeginInvoke((MethodInvoker)(() => { if (b.Position < 0 && b.Count > 0) b.Position = 0; }));
+                };
+            }
         }
 
         BindingSource MainBindingSource { get { return bindingSourceObjs != null && bindingSourceObjs.Length > 0 ? bindingSourceObjs[0] as BindingSource : null; } }
