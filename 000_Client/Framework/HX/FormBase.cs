@@ -103,6 +103,7 @@ namespace HX.PublicModule
             }
         }
 
+        static readonly System.Reflection.FieldInfo PositionHandler = typeof(BindingManagerBase).GetField("onPositionChangedHandler", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
         static readonly System.Reflection.MethodInfo ResetList = typeof(BindingSource).GetMethod("ResetList", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
 
         // The form's other chained BindingSources (fields of the subclasses) are followed from load on.
@@ -113,9 +114,15 @@ namespace HX.PublicModule
                     if (typeof(BindingSource).IsAssignableFrom(f.FieldType)) Track(f.GetValue(this) as BindingSource);
             foreach (BindingSource b in chained.ToArray())
                 if (b.DataSource is BindingSource) { Track((BindingSource)b.DataSource); ParentChanged(b.DataSource, EventArgs.Empty); }
-            // Mono may leave a position at -1 when rows are merged into an emptied table (ds.Clear, then Merge): move to the first row.
+            // Mono raises PositionChanged on every list reset, also when the position stays (a handler that reloads rows then
+            // recurses without end), and may leave it at -1 when rows are merged into an emptied table: raise it, as .NET does,
+            // only when the position changes, and move to the first row.
             foreach (BindingSource b in chained.ToArray())
             {
+                CurrencyManager cm = b.CurrencyManager;
+                EventHandler inner = PositionHandler == null ? null : (EventHandler)PositionHandler.GetValue(cm);
+                int last = cm.Position;
+                if (inner != null) PositionHandler.SetValue(cm, (EventHandler)((s, e) => { if (cm.Position != last) { last = cm.Position; inner(s, e); } }));
                 DataView dv = b.List as DataView;
                 if (dv != null) dv.Table.RowChanged += (s, e) =>
                 {
