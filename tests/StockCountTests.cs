@@ -100,6 +100,8 @@ namespace Tests
             Assert.Matches("^[0-9]{14}$", (string)Value("select SheetCode from BST_InventorySmallSheet where SheetID=" + id));
             Assert.Equal(2L, Convert.ToInt64(Value("select count(*) from BST_InventorySmallDetail where SheetID=" + id)));
             Assert.Equal(2m, Value("select NewQuantity from BST_InventorySmallDetail where SheetID=" + id + " and GCodeID=4"));
+            Assert.Equal(20m, Value("select OldQuantity from BST_InventorySmallDetail where SheetID=" + id + " and GCodeID=2"));
+            Assert.Equal(-23m, Value("select DiffQuantity from BST_InventorySmallSheet where SheetID=" + id));
             Ui.AnswerMessageBoxes(() => Click(f, "btn_OK"));
             Assert.Equal(1, Value("select StatusID from BST_InventorySmallSheet where SheetID=" + id));
             Ui.AnswerMessageBoxes(() => Click(f, "btn_UndoOK"));
@@ -139,6 +141,7 @@ namespace Tests
         public void AdjustSheetShowsDifferencesAndPostsCountedStock()
         {
             Session.SignIn();
+            Sql("insert into FOT_LockStock (StoID, GCodeID, Quantity, LockDate) values (1, 3, 14, now())");
             FormBase f = Open("20020");
             string msg = Ui.AnswerMessageBoxes(() =>
             {
@@ -152,13 +155,14 @@ namespace Tests
             Assert.Equal("", msg);
             int id = Ui.Run(() => Convert.ToInt32(Head(f)["SheetID"]));
             Assert.Equal(7, Value("select StatusID from BST_InventoryAdjustSheet where SheetID=" + id));
-            Assert.Equal(2m, Ui.Run(() => f.ds.Tables["BST_InventoryAdjustDetail"].Rows[0]["DiffQuantity"]));
+            Assert.Equal(3m, Ui.Run(() => f.ds.Tables["BST_InventoryAdjustDetail"].Rows[0]["DiffQuantity"]));
             Ui.AnswerMessageBoxes(() => Click(f, "btn_OK"));
             Assert.Equal(1, Value("select StatusID from BST_InventoryAdjustSheet where SheetID=" + id));
             Assert.Equal(17m, Value("select BalQuantity from BP_JXC_New where GCodeID=3 and StoID=1"));
             Ui.AnswerMessageBoxes(() => Click(f, "btn_UndoOK"));
             Assert.Equal(0, Value("select StatusID from BST_InventoryAdjustSheet where SheetID=" + id));
             Assert.Equal(15m, Value("select BalQuantity from BP_JXC_New where GCodeID=3 and StoID=1"));
+            Sql("delete from FOT_LockStock where StoID=1 and GCodeID=3");
         }
 
         [Fact]
