@@ -84,6 +84,14 @@ namespace HX.PublicModule
             chained.Add(b);
             b.CurrentChanged += ParentChanged;
             b.ListChanged += ParentChanged;
+            b.PositionChanged += FirstRow;
+        }
+
+        // Mono raises PositionChanged at -1 when a cleared list is refilled (.NET is on the first row by then): move there first.
+        static void FirstRow(object sender, EventArgs e)
+        {
+            BindingSource b = (BindingSource)sender;
+            if (b.Position < 0 && b.Count > 0) b.Position = 0;
         }
 
         // A BindingSource chained to another through a relation follows the parent's current row only if the
@@ -115,20 +123,13 @@ namespace HX.PublicModule
             foreach (BindingSource b in chained.ToArray())
                 if (b.DataSource is BindingSource) { Track((BindingSource)b.DataSource); ParentChanged(b.DataSource, EventArgs.Empty); }
             // Mono raises PositionChanged on every list reset, also when the position stays (a handler that reloads rows then
-            // recurses without end), and may leave it at -1 when rows are merged into an emptied table: raise it, as .NET does,
-            // only when the position changes, and move to the first row.
+            // recurses without end): raise it, as .NET does, only when the position changes.
             foreach (BindingSource b in chained.ToArray())
             {
                 CurrencyManager cm = b.CurrencyManager;
                 EventHandler inner = PositionHandler == null ? null : (EventHandler)PositionHandler.GetValue(cm);
                 int last = cm.Position;
                 if (inner != null) PositionHandler.SetValue(cm, (EventHandler)((s, e) => { if (cm.Position != last) { last = cm.Position; inner(s, e); } }));
-                DataView dv = b.List as DataView;
-                if (dv != null) dv.Table.RowChanged += (s, e) =>
-                {
-                    if (e.Action == DataRowAction.Add && b.Position < 0 && IsHandleCreated)
-                        BeginInvoke((MethodInvoker)(() => { if (b.Position < 0 && b.Count > 0) b.Position = 0; }));
-                };
             }
         }
 
