@@ -84,6 +84,14 @@ namespace HX.PublicModule
             chained.Add(b);
             b.CurrentChanged += ParentChanged;
             b.ListChanged += ParentChanged;
+            b.PositionChanged += FirstRow;
+        }
+
+        // Mono raises PositionChanged at -1 when a cleared list is refilled (.NET is on the first row by then): move there first.
+        static void FirstRow(object sender, EventArgs e)
+        {
+            BindingSource b = (BindingSource)sender;
+            if (b.Position < 0 && b.Count > 0) b.Position = 0;
         }
 
         // A BindingSource chained to another through a relation follows the parent's current row only if the
@@ -103,6 +111,7 @@ namespace HX.PublicModule
             }
         }
 
+        static readonly System.Reflection.FieldInfo PositionHandler = typeof(BindingManagerBase).GetField("onPositionChangedHandler", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
         static readonly System.Reflection.MethodInfo ResetList = typeof(BindingSource).GetMethod("ResetList", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
 
         // The form's other chained BindingSources (fields of the subclasses) are followed from load on.
@@ -113,6 +122,15 @@ namespace HX.PublicModule
                     if (typeof(BindingSource).IsAssignableFrom(f.FieldType)) Track(f.GetValue(this) as BindingSource);
             foreach (BindingSource b in chained.ToArray())
                 if (b.DataSource is BindingSource) { Track((BindingSource)b.DataSource); ParentChanged(b.DataSource, EventArgs.Empty); }
+            // Mono raises PositionChanged on every list reset, also when the position stays (a handler that reloads rows then
+            // recurses without end): raise it, as .NET does, only when the position changes.
+            foreach (BindingSource b in chained.ToArray())
+            {
+                CurrencyManager cm = b.CurrencyManager;
+                EventHandler inner = PositionHandler == null ? null : (EventHandler)PositionHandler.GetValue(cm);
+                int last = cm.Position;
+                if (inner != null) PositionHandler.SetValue(cm, (EventHandler)((s, e) => { if (cm.Position != last) { last = cm.Position; inner(s, e); } }));
+            }
         }
 
         BindingSource MainBindingSource { get { return bindingSourceObjs != null && bindingSourceObjs.Length > 0 ? bindingSourceObjs[0] as BindingSource : null; } }
