@@ -1,0 +1,76 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ClientSys;
+using ClientUtility;
+using HX.PublicModule;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Tests.Infrastructure;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>20075 goods bins, 20090/20095/20195 retail price changes, opened as the menu opens them.</summary>
+    public class PriceChangeTests
+    {
+        static T F<T>(object o, string name) { return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o); }
+        static object Value(string sql) { return Session.Da().GetFieldValue(User.HostName, sql); }
+        static decimal Price(string gcode, int sto) { return Convert.ToDecimal(Value("select p.Price from FGT_GoodsCode_StoPrice p join FGT_GoodsCode g on g.GCodeID = p.GCodeID where g.GCodeCode = '" + gcode + "' and p.StoID = " + sto)); }
+        static string Press(Form f, string button, params DialogResult[] answers) { return Ui.AnswerMessageBoxes(() => F<Control>(f, button).GetType().GetMethod("PerformClick").Invoke(F<Control>(f, button), null), answers); }
+        static string Save(Form f) { return Ui.AnswerMessageBoxes(() => ((FormBase)f).ToolBar.Items["Save"].PerformClick()); }
+        static int SheetID(Form f) { return Convert.ToInt32(((DataRowView)F<BindingSource>(f, "bsMain").Current)["SheetID"]); }
+
+        /// <summary>Types into a grid cell through its in-place editor (lookups run on validation).</summary>
+        static void Cell(GridView gv, int row, string col, string value)
+        {
+            gv.FocusedRowHandle = row; gv.FocusedColumn = gv.Columns[col];
+            gv.ShowEditor(); gv.ActiveEditor.Controls.OfType<TextBox>().First().Text = value; gv.CloseEditor();
+        }
+
+        /// <summary>Ticks the stores in the store popup of 20090 and presses its OK.</summary>
+        static void PickStores(Form f, params string[] codes)
+        {
+            Ui.Run(() =>
+            {
+                F<PopupContainerEdit>(f, "popup_Pos").ShowPopup();
+                foreach (DataRow r in F<DataSet>(f, "ds").Tables["FOT_Storage"].Rows) r["IsSelected"] = codes.Contains(r["StoCode"].ToString());
+                F<SimpleButton>(f, "btnOK").PerformClick();
+            });
+        }
+
+        static Form Open(string code)
+        {
+            Session.SignIn();
+            return Ui.Run(() => { User.ParentForm.Show(); return SheetManage.Open(code, null, User.ParentForm); });
+        }
+
+        [Fact]
+        public void Sheet20090ChangesStorePrice()
+        {
+            Form f = Open("20090");
+            PickStores(f, "S02");
+            var gv = F<GridView>(f, "gv_Detail");
+            Ui.Run(() => { Cell(gv, 0, "GCodeCode", "A10001M"); gv.SetRowCellValue(0, "NewPrice", 188m); gv.SetRowCellValue(0, "NewVipPrice", 170m); });
+            Assert.Equal("", Save(f));
+            int id = SheetID(f);
+            Assert.Equal(1, Convert.ToInt32(Value("select count(*) from BST_PriceChangeDetail where SheetID = " + id)));
+            Press(f, "btn_OK", DialogResult.OK);
+            Assert.Equal(1, Convert.ToInt32(Value("select StatusID from BST_PriceChangeSheet where SheetID = " + id)));
+            Assert.Equal(188m, Price("A10001M", 2));
+            Ui.Run(() => f.Close());
+        }
+
+        [Fact]
+        public void Sheet20090LineWithoutGoodsBlocksPost()
+        {
+            Form f = Open("20090");
+            PickStores(f, "S02");
+            string text = Press(f, "btn_OK", DialogResult.OK);
+            Assert.Contains("序号为[1]的条目，未填写商品", text);
+            Ui.Run(() => f.Close());
+        }
+    }
+}
