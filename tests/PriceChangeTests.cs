@@ -18,6 +18,7 @@ namespace Tests
     {
         static T F<T>(object o, string name) { return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o); }
         static object Value(string sql) { return Session.Da().GetFieldValue(User.HostName, sql); }
+        static void Restore(string sql) { Session.Da().ExecuteSQL(User.HostName, sql); }
         static decimal Price(string gcode, int sto) { return Convert.ToDecimal(Value("select p.Price from FGT_GoodsCode_StoPrice p join FGT_GoodsCode g on g.GCodeID = p.GCodeID where g.GCodeCode = '" + gcode + "' and p.StoID = " + sto)); }
         static string Press(Form f, string button, params DialogResult[] answers) { return Ui.AnswerMessageBoxes(() => F<Control>(f, button).GetType().GetMethod("PerformClick").Invoke(F<Control>(f, button), null), answers); }
         static string Save(Form f) { return Ui.AnswerMessageBoxes(() => ((FormBase)f).ToolBar.Items["Save"].PerformClick()); }
@@ -28,6 +29,15 @@ namespace Tests
         {
             gv.FocusedRowHandle = row; gv.FocusedColumn = gv.Columns[col];
             gv.ShowEditor(); gv.ActiveEditor.Controls.OfType<TextBox>().First().Text = value; gv.CloseEditor();
+        }
+
+        /// <summary>Presses the read-only goods-group cell's button and picks the group in the search form it opens.</summary>
+        static void PickGroup(GridView gv, int row, string code)
+        {
+            gv.FocusedRowHandle = row; gv.FocusedColumn = gv.Columns["GoodsGroupCode"]; gv.ShowEditor();
+            var ed = (ButtonEdit)gv.ActiveEditor; ed.PerformClick(ed.Properties.Buttons[0]);
+            var s = Application.OpenForms.OfType<P001.M030.F007>().Last();
+            s.SearchData(code); F<SimpleButton>(s, "btn_OK").PerformClick(); gv.CloseEditor();
         }
 
         /// <summary>Ticks the stores in the store popup of 20090 and presses its OK.</summary>
@@ -60,6 +70,7 @@ namespace Tests
             Press(f, "btn_OK", DialogResult.OK);
             Assert.Equal(1, Convert.ToInt32(Value("select StatusID from BST_PriceChangeSheet where SheetID = " + id)));
             Assert.Equal(188m, Price("A10001M", 2));
+            Restore("update FGT_GoodsCode_StoPrice set Price = 95, VIPPrice = 85 where GCodeID = 2 and StoID = 2");
             Ui.Run(() => f.Close());
         }
 
@@ -70,6 +81,29 @@ namespace Tests
             PickStores(f, "S02");
             string text = Press(f, "btn_OK", DialogResult.OK);
             Assert.Contains("序号为[1]的条目，未填写商品", text);
+            Ui.Run(() => f.Close());
+        }
+    
+        [Fact]
+        public void Sheet20095MergesAndChangesGroupPrices()
+        {
+            Form f = Open("20095");
+            PickStores(f, "S01", "S02");
+            var gv = F<GridView>(f, "gv_Detail");
+            Ui.Run(() =>
+            {
+                PickGroup(gv, 0, "B200"); gv.SetRowCellValue(0, "NewPrice", 219m);
+                ((FormBase)f).ToolBar.Items["Add"].PerformClick();
+                PickGroup(gv, 1, "B200"); gv.SetRowCellValue(1, "NewPrice", 219m);
+            });
+            Assert.Contains("的商品重复,系统将自动合并", Save(f));
+            int id = SheetID(f);
+            Assert.Equal(1, Convert.ToInt32(Value("select count(*) from BST_PriceChangeGoodsGroupDetail where SheetID = " + id)));
+            Press(f, "btn_OK", DialogResult.OK);
+            Assert.Equal(1, Convert.ToInt32(Value("select StatusID from BST_PriceChangeGoodsGroupSheet where SheetID = " + id)));
+            Assert.Equal(219m, Price("B2000128", 1));
+            Assert.Equal(219m, Price("B2000130", 2));
+            Restore("update FGT_GoodsCode_StoPrice set Price = 199 where GCodeID in (7, 8)");
             Ui.Run(() => f.Close());
         }
     }

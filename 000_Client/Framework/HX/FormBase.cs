@@ -84,6 +84,14 @@ namespace HX.PublicModule
             chained.Add(b);
             b.CurrentChanged += ParentChanged;
             b.ListChanged += ParentChanged;
+            b.PositionChanged += FirstRow;
+        }
+
+        // Mono raises PositionChanged at -1 when a cleared list is refilled (.NET is on the first row by then): move there first.
+        static void FirstRow(object sender, EventArgs e)
+        {
+            BindingSource b = (BindingSource)sender;
+            if (b.Position < 0 && b.Count > 0) b.Position = 0;
         }
 
         // A BindingSource chained to another through a relation follows the parent's current row only if the
@@ -138,6 +146,15 @@ namespace HX.PublicModule
             LoadForm();
             SetBarTool();
             loaded = true;
+            if (ds != null) foreach (DataTable t in ds.Tables) t.RowChanged += RowsArrived;
+        }
+
+        // Mono's view of the header stays silent when rows are merged into it after it was emptied (.NET moves to the
+        // first row): when the merged rows are accepted, move there.
+        void RowsArrived(object sender, DataRowChangeEventArgs e)
+        {
+            BindingSource bs = MainBindingSource;
+            if (bs != null && e.Action == DataRowAction.Commit && bs.Position < 0 && bs.Count > 0) bs.ResetBindings(false);
         }
 
         void ToolClick(string name)

@@ -322,7 +322,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         internal bool CanEdit(GridColumn col)
         {
-            return col != null && OptionsBehavior.Editable && col.OptionsColumn.AllowEdit && !col.OptionsColumn.ReadOnly && col.OptionsColumn.AllowFocus;
+            return col != null && OptionsBehavior.Editable && col.OptionsColumn.AllowEdit && col.OptionsColumn.AllowFocus;
         }
 
         public void ShowEditor()
@@ -336,6 +336,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             var item = col.ColumnEdit ?? (defaultItem ?? (defaultItem = new RepositoryItemTextEdit()));
             editRow = GetRow(h); editColumn = col; editOrig = GetValue(editRow, col.FieldName);
             var ed = item.CreateEditor();
+            if (col.OptionsColumn.ReadOnly && ed is TextEdit) ((TextEdit)ed).Box.ReadOnly = true; // read-only cells open read-only (buttons work)
             ed.EditValue = editOrig;
             ed.IsModified = false;
             ed.CausesValidation = false;
