@@ -31,6 +31,14 @@ namespace Tests
             gv.ShowEditor(); gv.ActiveEditor.Controls.OfType<TextBox>().First().Text = value; gv.CloseEditor();
         }
 
+        /// <summary>Types into a cell and presses Enter in its editor (lookups of the bill-edit form run on Enter).</summary>
+        static void Enter(GridView gv, int row, string col, string value)
+        {
+            gv.FocusedRowHandle = row; gv.FocusedColumn = gv.Columns[col]; gv.ShowEditor();
+            gv.ActiveEditor.Controls.OfType<TextBox>().First().Text = value;
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(gv.ActiveEditor, new object[] { new KeyEventArgs(Keys.Return) });
+        }
+
         /// <summary>Presses the read-only goods-group cell's button and picks the group in the search form it opens.</summary>
         static void PickGroup(GridView gv, int row, string code)
         {
@@ -104,6 +112,24 @@ namespace Tests
             Assert.Equal(219m, Price("B2000128", 1));
             Assert.Equal(219m, Price("B2000130", 2));
             Restore("update FGT_GoodsCode_StoPrice set Price = 199 where GCodeID in (7, 8)");
+            Ui.Run(() => f.Close());
+        }
+    
+        [Fact]
+        public void Sheet20195ChangesGroupPricesOfItsWarehouses()
+        {
+            Form f = Open("20195");
+            PickStores(f, "S01", "S02");
+            var gv = F<GridView>(f, "gv_Detail");
+            Ui.Run(() => { Enter(gv, 0, "HelpCode", "B200"); gv.SetRowCellValue(0, "NewPrice", 229m); gv.SetRowCellValue(0, "NewVipPrice", 209m); });
+            Assert.Equal(199m, Ui.Run(() => Convert.ToDecimal(gv.GetRowCellValue(0, "OldPrice"))));
+            Assert.Equal("", Save(f));
+            int id = SheetID(f);
+            Assert.Equal("您确定要单据过帐吗？", Press(f, "btn_OK", DialogResult.OK));
+            Assert.Equal(1, Convert.ToInt32(Value("select StatusID from BST_PriceChangeGoodsGroupSheet where SheetID = " + id)));
+            Assert.Equal(229m, Price("B2000128", 2));
+            Assert.Equal(209m, Convert.ToDecimal(Value("select VIPPrice from FGT_GoodsCode_StoPrice where GCodeID = 8 and StoID = 1")));
+            Restore("update FGT_GoodsCode_StoPrice set Price = 199, VIPPrice = 179 where GCodeID in (7, 8)");
             Ui.Run(() => f.Close());
         }
     }
