@@ -132,5 +132,30 @@ namespace Tests
             Restore("update FGT_GoodsCode_StoPrice set Price = 199, VIPPrice = 179 where GCodeID in (7, 8)");
             Ui.Run(() => f.Close());
         }
+    
+        [Fact]
+        public void Sheet20075BinFillsOtherLinesAndPosts()
+        {
+            Form f = Open("20075");
+            var gv = F<GridView>(f, "gv_Detail");
+            Assert.Equal("您确定要单据过帐吗？\n仓库不能为空", Press(f, "btn_OK", DialogResult.OK));
+            Ui.Run(() =>
+            {
+                var sto = F<TextEdit>(f, "txt_StoName"); sto.Text = "S02";
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(sto, new object[] { new KeyEventArgs(Keys.Return) });
+                Enter(gv, 0, "HelpCode", "A100"); gv.CloseEditor();
+                ((FormBase)f).ToolBar.Items["Add"].PerformClick();
+                Enter(gv, 1, "HelpCode", "B200"); gv.CloseEditor();
+                Enter(gv, 0, "DomainName", "B区01货架"); gv.CloseEditor();
+            });
+            Assert.Equal("B区01货架", Ui.Run(() => gv.GetRowCellValue(1, "DomainName")));
+            Assert.Equal("", Save(f));
+            int id = SheetID(f);
+            Assert.Equal("您确定要单据过帐吗？", Press(f, "btn_OK", DialogResult.OK));
+            Assert.Equal(1, Convert.ToInt32(Value("select StatusID from BST_GoodsDomainSheet where SheetID = " + id)));
+            Assert.Equal(2, Convert.ToInt32(Value("select count(*) from WarehouseGoodsGroup where StoID = 2 and WarehouseID = 3")));
+            Restore("delete from WarehouseGoodsGroup where StoID = 2");
+            Ui.Run(() => f.Close());
+        }
     }
 }
