@@ -48,7 +48,7 @@ namespace Tests
             s.SearchData(code); F<SimpleButton>(s, "btn_OK").PerformClick(); gv.CloseEditor();
         }
 
-        /// <summary>Ticks the stores in the store popup of 20090 and presses its OK.</summary>
+        /// <summary>Ticks the stores in the sheet's store popup and presses its OK.</summary>
         static void PickStores(Form f, params string[] codes)
         {
             Ui.Run(() =>
