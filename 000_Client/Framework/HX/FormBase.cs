@@ -156,6 +156,15 @@ namespace HX.PublicModule
             LoadForm();
             SetBarTool();
             loaded = true;
+            if (ds != null) foreach (DataTable t in ds.Tables) t.RowChanged += RowsArrived;
+        }
+
+        // Mono's view of the header stays silent when rows are merged into it after it was emptied (.NET moves to the
+        // first row): when the merged rows are accepted, move there.
+        void RowsArrived(object sender, DataRowChangeEventArgs e)
+        {
+            BindingSource bs = MainBindingSource;
+            if (bs != null && e.Action == DataRowAction.Commit && bs.Position < 0 && bs.Count > 0) bs.ResetBindings(false);
         }
 
         void ToolClick(string name)
