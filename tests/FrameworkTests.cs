@@ -85,7 +85,6 @@ namespace Tests
             // A new sheet whose line the database refuses (remark too long): nothing of it is stored.
             string msg = Ui.AnswerMessageBoxes(() =>
             {
-                f.ToolBar.Items["Refresh"].PerformClick();
                 f.Dispose();
                 f = OpenSheet();
                 Scan(f, "6901000000013", 2);
@@ -119,6 +118,30 @@ namespace Tests
             Assert.Equal("", Ui.AnswerMessageBoxes(() => { none = f.DataSetChange(); f.Dispose(); }));
             Assert.Equal(new[] { 2, 1, 0 }, new[] { no, yes, none });
             Assert.Equal(1, Count("BST_StockAdjustDetail", id));
+        }
+
+        [Fact]
+        public void ToolbarFollowsReloadedSheetStatus()
+        {
+            SignIn();
+            int id = 0; string posted = null; bool saveAfterPost = true, saveAfterUndo = false;
+            Ui.AnswerMessageBoxes(() =>
+            {
+                FormBase f = OpenSheet();
+                Scan(f, "6901000000031", 1);
+                f.ToolBar.Items["Save"].PerformClick();
+                id = Convert.ToInt32(Head(f)["SheetID"]);
+                F<DevExpress.XtraEditors.SimpleButton>(f, "btn_ok").PerformClick();
+                posted = Head(f)["StatusID"] + "," + F<GridView>(f, "gv_Detail").RowCount;
+                saveAfterPost = f.ToolBar.Items["Save"].Available;
+                F<DevExpress.XtraEditors.SimpleButton>(f, "btn_UndoOK").PerformClick();
+                saveAfterUndo = f.ToolBar.Items["Save"].Available;
+                f.Dispose();
+            }, DialogResult.OK);
+            Assert.Equal("1,1", posted);
+            Assert.False(saveAfterPost);
+            Assert.True(saveAfterUndo);
+            Assert.Equal(0, Value("select StatusID from BST_StockAdjustSheet where SheetID=" + id));
         }
 
         [Fact]

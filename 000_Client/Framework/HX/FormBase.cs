@@ -84,6 +84,14 @@ namespace HX.PublicModule
             chained.Add(b);
             b.CurrentChanged += ParentChanged;
             b.ListChanged += ParentChanged;
+            b.PositionChanged += FirstRow;
+        }
+
+        // Mono raises PositionChanged at -1 when a cleared list is refilled (.NET is on the first row by then): move there first.
+        static void FirstRow(object sender, EventArgs e)
+        {
+            BindingSource b = (BindingSource)sender;
+            if (b.Position < 0 && b.Count > 0) b.Position = 0;
         }
 
         // A BindingSource chained to another through a relation follows the parent's current row only if the
