@@ -82,6 +82,16 @@ namespace Tests
             Assert.Equal(5m, Value("select Quantity from BST_StockAdjustSheet where SheetID=" + id));
             Assert.Equal("0,1,1", Value("select group_concat(ActionID order by ActionID) from BP_SheetEvent where SheetTypeID=20100 and SheetID=" + id));
 
+            // The last line deleted: the sheet, now without lines, is saved and stays current.
+            Ui.AnswerMessageBoxes(() =>
+            {
+                f.ToolBar.Items["Delete"].PerformClick();
+                f.ToolBar.Items["Save"].PerformClick();
+                Assert.Equal(id, Convert.ToInt32(Head(f)["SheetID"]));
+            }, DialogResult.OK);
+            Assert.Equal(0, Count("BST_StockAdjustDetail", id));
+            Assert.Equal(0m, Value("select Quantity from BST_StockAdjustSheet where SheetID=" + id));
+
             // A new sheet whose line the database refuses (remark too long): nothing of it is stored.
             string msg = Ui.AnswerMessageBoxes(() =>
             {

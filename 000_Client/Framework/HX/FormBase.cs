@@ -84,14 +84,27 @@ namespace HX.PublicModule
             chained.Add(b);
             b.CurrentChanged += ParentChanged;
             b.ListChanged += ParentChanged;
-            b.PositionChanged += FirstRow;
+            PassPositionMovesOnly(b);
         }
 
-        // Mono raises PositionChanged at -1 when a cleared list is refilled (.NET is on the first row by then): move there first.
-        static void FirstRow(object sender, EventArgs e)
+        static readonly System.Reflection.FieldInfo PositionHandler = typeof(BindingManagerBase).GetField("onPositionChangedHandler", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+
+        // Mono's CurrencyManager raises PositionChanged on every list reset, also at -1 while a refilled list has rows
+        // (.NET only when the position moves): forms that reload the sheet on PositionChanged would fail or loop.
+        // The BindingSource is told of real moves only.
+        static void PassPositionMovesOnly(BindingSource b)
         {
-            BindingSource b = (BindingSource)sender;
-            if (b.Position < 0 && b.Count > 0) b.Position = 0;
+            CurrencyManager cm = b.CurrencyManager;
+            EventHandler all = PositionHandler == null ? null : PositionHandler.GetValue(cm) as EventHandler;
+            if (all == null) return;
+            int last = cm.Position;
+            Delegate[] list = all.GetInvocationList();
+            for (int i = 0; i < list.Length; i++)
+            {
+                EventHandler h = (EventHandler)list[i];
+                if (h.Target == b) list[i] = (EventHandler)((s, e) => { if (cm.Position != last) { last = cm.Position; h(s, e); } });
+            }
+            PositionHandler.SetValue(cm, Delegate.Combine(list));
         }
 
         // A BindingSource chained to another through a relation follows the parent's current row only if the
