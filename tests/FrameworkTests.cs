@@ -157,15 +157,14 @@ namespace Tests
         [Fact]
         public void PermissionBySystemUserAndRole()
         {
+            bool sys = false, granted = false, refused = true, quiet = true;
             SignIn();
-            Assert.True(PermissionManage.Permission("20035001", true));
+            Assert.Equal("", Ui.AnswerMessageBoxes(() => sys = PermissionManage.Permission("20035001", true)));
             SignIn("user1");
-            Assert.True(PermissionManage.Permission("20100999", true));
-            bool refused = true;
+            Assert.Equal("", Ui.AnswerMessageBoxes(() => granted = PermissionManage.Permission("20100999", true)));
             Assert.Contains("20035001", Ui.AnswerMessageBoxes(() => refused = PermissionManage.Permission("20035001", true)));
-            Assert.False(refused);
-            Assert.Equal("", Ui.AnswerMessageBoxes(() => refused = PermissionManage.Permission("20035001", false)));
-            Assert.False(refused);
+            Assert.Equal("", Ui.AnswerMessageBoxes(() => quiet = PermissionManage.Permission("20035001", false)));
+            Assert.Equal(new[] { true, true, false, false }, new[] { sys, granted, refused, quiet });
         }
 
         [Fact]
