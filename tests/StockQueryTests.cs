@@ -72,6 +72,7 @@ namespace Tests
                 Control c = SearchBrand("20070", "S02");
                 GridView gv = F<GridView>(c, "gvTotal"), gvSto = F<GridView>(c, "gvSto");
                 Assert.Equal(4, gv.RowCount);
+                Assert.Equal(4m, gvSto.GetRowCellValue(0, "BalQuantity")); // first row A10001M, focused by the search
                 gv.FocusedRowHandle = 1;
                 Assert.Equal("A10001S", gv.GetFocusedRowCellValue("GCodeCode"));
                 Assert.Equal(3m, gv.GetFocusedRowCellValue("BalQuantity"));

@@ -59,6 +59,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         CurrencyManager cm;
         IBindingList boundList;
+        BindingSource boundSource;
         BindingContext ownContext;
         PropertyDescriptorCollection props;
         int lastFocused = GridControl.InvalidRowHandle;
@@ -118,9 +119,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             HideEditor();
             if (boundList != null) boundList.ListChanged -= OnListChanged;
             if (cm != null) cm.PositionChanged -= OnPositionChanged;
+            if (boundSource != null) boundSource.PositionChanged -= FocusFirstRow;
             cm = null; boundList = null;
             object src = GridControl?.DataSource;
-            if (src is BindingSource bs) cm = bs.CurrencyManager;
+            boundSource = src as BindingSource;
+            if (boundSource != null) { cm = boundSource.CurrencyManager; boundSource.PositionChanged += FocusFirstRow; }
             else if (src != null)
             {
                 var ctx = GridControl.BindingContext ?? (ownContext ?? (ownContext = new BindingContext()));
@@ -155,6 +158,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             SyncFocus();
             LayoutChanged();
         }
+
+        // Mono raises PositionChanged at -1 while a reset list already has rows (BindingSource.Current then throws in later
+        // handlers): a grid with rows has a focused row, so it focuses the first one before the form's handlers run.
+        void FocusFirstRow(object sender, EventArgs e) { if (cm != null && cm.Position < 0 && cm.Count > 0) cm.Position = 0; }
 
         void OnPositionChanged(object sender, EventArgs e)
         {
