@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -53,7 +52,7 @@ namespace Tests
             return tab.TabPages[1].Controls[0];
         }
 
-        static void Search(Control c) { c.FindForm().Controls.OfType<ToolStrip>().First().Items["Search"].PerformClick(); }
+        static void Search(Control c) { ((HX.PublicModule.FormBase)c.FindForm()).ToolBar.Items["Search"].PerformClick(); }
 
         static Control SearchBrand(string code, string sto)
         {
