@@ -84,14 +84,15 @@ namespace HX.PublicModule
             chained.Add(b);
             b.CurrentChanged += ParentChanged;
             b.ListChanged += ParentChanged;
-            CurrencyManager cm = b.CurrencyManager;
-            EventHandler h = PositionHandlers == null ? null : PositionHandlers.GetValue(cm) as EventHandler;
-            if (h != null) PositionHandlers.SetValue(cm, (EventHandler)((s, e) => { if (cm.Position >= 0 || cm.Count == 0) h(s, e); }));
+            b.PositionChanged += FirstRow;
         }
 
-        // Mono raises PositionChanged at -1 while an emptied list is refilled (Reset), just before it moves to 0;
-        // the forms read Current there (which throws), so the BindingSource does not pass that transient event on.
-        static readonly System.Reflection.FieldInfo PositionHandlers = typeof(BindingManagerBase).GetField("onPositionChangedHandler", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+        // Mono raises PositionChanged at -1 when a cleared list is refilled (.NET is on the first row by then): move there first.
+        static void FirstRow(object sender, EventArgs e)
+        {
+            BindingSource b = (BindingSource)sender;
+            if (b.Position < 0 && b.Count > 0) b.Position = 0;
+        }
 
         // A BindingSource chained to another through a relation follows the parent's current row only if the
         // relation view was made for that row (Mono makes it once): remake it when the parent's current row changes.
