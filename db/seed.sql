@@ -26,7 +26,7 @@ INSERT INTO SYS_Option (OptionID, OptionValue) VALUES ('1001','2'),('1002','2'),
 INSERT INTO SYS_ReportTemplateMain (ID, Name) VALUES ('20010','分量盘点单'),('20030','成本调整单'),('20090','零售价调整单(尺码)'),('20095','零售价调整单(商品)');
 INSERT INTO SYS_ReportTemplate (ID, ENName, CHName, ShowOrder) VALUES
 ('20010','GoodsCode','款号',1),('20010','SizeName','尺码',2),('20010','NewQuantity','实盘数量',3),
-('20030','GoodsCode','款号',1),('20030','SizeName','尺码',2),('20030','NewPrice','新成本',3),('20030','StoName','仓库',4),
+('20030','款号','GoodsCode',1),('20030','尺码','SizeName',2),('20030','新成本','NewPrice',3),('20030','仓库','StoName',4),
 ('20090','GoodsCode','款号',1),('20090','SizeName','尺码',2),('20090','Quantity','数量',3),('20090','NewPrice','新零售价',4),('20090','NewVipPrice','新会员价',5),
 ('20095','GoodsCode','款号',1),('20095','SizeName','尺码',2),('20095','Quantity','数量',3),('20095','NewPrice','新零售价',4);
 

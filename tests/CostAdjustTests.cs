@@ -43,7 +43,12 @@ namespace Tests
             gv.CloseEditor();
         }
 
-        static void Click(object form, string button) { F<Control>(form, button).GetType().GetMethod("PerformClick").Invoke(F<Control>(form, button), null); }
+        // Presses a button; one in a drop-down panel after dropping down its editor (popup) as a user does.
+        static void Click(object form, string button, string popup = null)
+        {
+            if (popup != null) F<DevExpress.XtraEditors.PopupBaseEdit>(form, popup).ShowPopup();
+            F<Button>(form, button).PerformClick();
+        }
 
         [Fact]
         public void CostSheetSavesPostsAndSetsBalancePrice()
@@ -64,6 +69,66 @@ namespace Tests
             Ui.AnswerMessageBoxes(() => Click(f, "btn_UndoOK"));
             Assert.Equal(0, Value("select StatusID from BST_CostAdjustSheet where SheetID=" + id));
             Assert.Equal(40m, Value("select BalPrice from BP_JXC_New where GCodeID=2 and StoID=1"));
+        }
+
+        [Fact]
+        public void CostSheetWithoutLinesCannotPost()
+        {
+            FormBase f = Open("20030");
+            string msg = Ui.AnswerMessageBoxes(() => { f.ToolBar.Items["Delete"].PerformClick(); Click(f, "btn_OK"); });
+            Assert.Contains("单据明细条目不能为空", msg);
+            Assert.Equal(-1, Ui.Run(() => f.ds.Tables["BST_CostAdjustSheet"].Rows[0]["SheetID"]));
+        }
+
+        // A workbook with one sheet whose first row holds the headers (inline strings).
+        static string Xlsx(params string[][] rows)
+        {
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
+            const string rel = "http://schemas.openxmlformats.org/officeDocument/2006/relationships", pk = "http://schemas.openxmlformats.org/package/2006/relationships";
+            var parts = new System.Collections.Generic.Dictionary<string, string>
+            {
+                ["[Content_Types].xml"] = "<Types xmlns=\"http://schemas.openxmlformats.org/package/2006/content-types\"><Default Extension=\"rels\" ContentType=\"application/vnd.openxmlformats-package.relationships+xml\"/><Default Extension=\"xml\" ContentType=\"application/xml\"/>"
+                    + "<Override PartName=\"/xl/workbook.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.sheet.main+xml\"/><Override PartName=\"/xl/worksheets/sheet1.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.worksheet+xml\"/></Types>",
+                ["_rels/.rels"] = "<Relationships xmlns=\"" + pk + "\"><Relationship Id=\"rId1\" Type=\"" + rel + "/officeDocument\" Target=\"xl/workbook.xml\"/></Relationships>",
+                ["xl/workbook.xml"] = "<workbook xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\" xmlns:r=\"" + rel + "\"><sheets><sheet name=\"Sheet1\" sheetId=\"1\" r:id=\"rId1\"/></sheets></workbook>",
+                ["xl/_rels/workbook.xml.rels"] = "<Relationships xmlns=\"" + pk + "\"><Relationship Id=\"rId1\" Type=\"" + rel + "/worksheet\" Target=\"worksheets/sheet1.xml\"/></Relationships>",
+                ["xl/worksheets/sheet1.xml"] = "<worksheet xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\"><sheetData>"
+                    + string.Concat(rows.Select(r => "<row>" + string.Concat(r.Select(c => "<c t=\"inlineStr\"><is><t>" + c + "</t></is></c>")) + "</row>")) + "</sheetData></worksheet>",
+            };
+            using (var zip = new System.IO.Compression.ZipArchive(System.IO.File.Create(path), System.IO.Compression.ZipArchiveMode.Create))
+                foreach (var p in parts)
+                    using (var w = new System.IO.StreamWriter(zip.CreateEntry(p.Key).Open())) w.Write(p.Value);
+            return path;
+        }
+
+        // Picks the file in the open-file dialog as a user does (file name box, then Open).
+        static void PickFile(Form dialog, string path)
+        {
+            var box = Descendants(dialog).OfType<ComboBox>().First(c => c.Name.Contains("ileName") || c.DropDownStyle == ComboBoxStyle.DropDown);
+            box.Text = path;
+            Descendants(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> Descendants(Control c) { foreach (Control x in c.Controls) { yield return x; foreach (Control y in Descendants(x)) yield return y; } }
+
+        [Fact]
+        public void CostSheetImportsFile()
+        {
+            string file = Xlsx(new[] { "款号", "尺码", "新成本", "仓库" }, new[] { "A10001", "L", "42", "总仓" }, new[] { "B20001", "30", "85", "门店仓" });
+            FormBase f = Open("20030");
+            var imp = Ui.Run(() => { Click(f, "btn_SendFromCase", "btn_Send"); return F<FormBase>(f, "frm"); });
+            string msg = "";
+            Ui.OnModal(() => imp.GetType().GetMethod("be_file_ButtonClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(imp, new object[] { null, null }), d => PickFile(d, file));
+            msg = Ui.AnswerMessageBoxes(() =>
+            {
+                foreach (DataRow r in imp.ds.Tables["DT"].Rows) r["ReportColumn"] = r["DataColumn"];
+                Click(imp, "btn_ok");
+            });
+            Assert.Equal("导入成功", msg);
+            DataRow[] lines = Ui.Run(() => f.ds.Tables["BST_CostAdjustDetail"].Select("", "ShowOrder"));
+            Assert.Equal(2, lines.Length);
+            Assert.Equal(new object[] { 3, 1, 42m }, new[] { lines[0]["GCodeID"], lines[0]["StoID"], lines[0]["NewPrice"] });
+            Assert.Equal(new object[] { 8, 2, 85m }, new[] { lines[1]["GCodeID"], lines[1]["StoID"], lines[1]["NewPrice"] });
         }
     }
 }
