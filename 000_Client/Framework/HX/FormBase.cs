@@ -82,6 +82,7 @@ namespace HX.PublicModule
         {
             if (b == null || chained.Contains(b)) return;
             chained.Add(b);
+            OnlyMoves(b.CurrencyManager);
             b.CurrentChanged += ParentChanged;
             b.ListChanged += ParentChanged;
             b.PositionChanged += FirstRow;
@@ -93,6 +94,17 @@ namespace HX.PublicModule
             BindingSource b = (BindingSource)sender;
             if (b.Position < 0 && b.Count > 0) b.Position = 0;
         }
+
+        // Mono raises PositionChanged on every reset of the list, also when the position stays (.NET only when it moves);
+        // forms that reload rows on PositionChanged would loop, so the manager passes the event on only when the position moved.
+        static void OnlyMoves(CurrencyManager cm)
+        {
+            EventHandler h = PositionHandlers == null ? null : PositionHandlers.GetValue(cm) as EventHandler;
+            int last = cm.Position;
+            if (h != null) PositionHandlers.SetValue(cm, (EventHandler)((s, e) => { if (cm.Position != last) { last = cm.Position; h(s, e); } }));
+        }
+
+        static readonly System.Reflection.FieldInfo PositionHandlers = typeof(BindingManagerBase).GetField("onPositionChangedHandler", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
 
         // A BindingSource chained to another through a relation follows the parent's current row only if the
         // relation view was made for that row (Mono makes it once): remake it when the parent's current row changes.
