@@ -130,5 +130,51 @@ namespace Tests
             Assert.Equal(new object[] { 3, 1, 42m }, new[] { lines[0]["GCodeID"], lines[0]["StoID"], lines[0]["NewPrice"] });
             Assert.Equal(new object[] { 8, 2, 85m }, new[] { lines[1]["GCodeID"], lines[1]["StoID"], lines[1]["NewPrice"] });
         }
+    
+        static void Key(object target, string method, Keys key) { target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, new object[] { new KeyEventArgs(key) }); }
+
+        [Fact]
+        public void CostSheetListFindsAndOpensSheet()
+        {
+            Session.Da().ExecuteSQL(User.HostName, "insert into BST_CostAdjustSheet (SheetID, SheetCode, SheetDate, MakerID, SheetLocID, StatusID, DefaultStoID) values (9031, '9031', curdate(), 1, 1, 0, 2)");
+            Session.Da().ExecuteSQL(User.HostName, "insert into BST_CostAdjustDetail (SheetID, DetailID, GCodeID, StoID, ShowOrder, OldPrice, NewPrice) values (9031, 1, 7, 2, 1, 81, 90)");
+            FormBase f = Open("20031");
+            Form sheet = Ui.Run(() =>
+            {
+                F<Control>(f, "txtSheetID").Text = "9031";
+                f.ToolBar.Items["Search"].PerformClick();
+                Assert.Equal("9031", f.ds.Tables["BST_CostAdjustSheet"].Rows.Cast<DataRow>().Single()["SheetCode"]);
+                Click(f, "btn_OK");
+                return Application.OpenForms.Cast<Form>().Last(x => x is P020.M030.F001);
+            });
+            DataRow line = Ui.Run(() => ((FormBase)sheet).ds.Tables["BST_CostAdjustDetail"].Rows.Cast<DataRow>().Single());
+            Assert.Equal(new object[] { 9031, 7, "B2000128", 90m }, new[] { line["SheetID"], line["GCodeID"], line["GCodeCode"], line["NewPrice"] });
+        }
+
+        [Fact]
+        public void BinSheetListsGoodsGroupStoresAndStoresPickedBin()
+        {
+            FormBase f = Open("20035");
+            var gg = F<SelectEdit>(f, "txt_GoodGroup");
+            Assert.Equal("请输入您需要查询的商品组！", Ui.AnswerMessageBoxes(() => F<Button>(f, "btn_Search").PerformClick()));
+            try
+            {
+                Assert.Equal("", Ui.AnswerMessageBoxes(() =>
+                {
+                    gg.Text = "A100";
+                    Key(gg, "OnKeyDown", Keys.Return);
+                    F<Button>(f, "btn_Search").PerformClick();
+                    DataTable t = f.ds.Tables["WarehouseGoodsGroup"];
+                    Assert.Equal("1:1,2:0", string.Join(",", t.Select("", "stoID").Select(r => r["stoID"] + ":" + r["WarehouseID"])));
+                    GridView gv = F<GridView>(f, "gv");
+                    gv.GridControl.Focus();
+                    gv.FocusedRowHandle = F<BindingSource>(f, "bsDetail").Find("stoID", 2);
+                    gv.FocusedColumn = gv.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().First(c => c.FieldName == "WarehouseName");
+                    Key(gv, "RaiseKeyDown", Keys.Return);
+                }));
+                Assert.Equal(3, Value("select WarehouseID from WarehouseGoodsGroup where StoID=2 and GoodsGroupID=1"));
+            }
+            finally { Session.Da().ExecuteSQL(User.HostName, "delete from WarehouseGoodsGroup where StoID=2 and GoodsGroupID=1"); }
+        }
     }
 }
