@@ -34,13 +34,13 @@ namespace Tests
             return Ui.Run(() => { User.ParentForm.Show(); return (FormBase)SheetManage.Open(code, null, User.ParentForm); });
         }
 
-        static void Type(GridView gv, int row, string field, string value)
+        static void Type(GridView gv, int row, string field, string value, bool close = true)
         {
             gv.FocusedRowHandle = row;
             gv.FocusedColumn = gv.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().First(c => c.FieldName == field);
             gv.ShowEditor();
-            gv.ActiveEditor.Controls.OfType<TextBox>().First().Text = value.ToString();
-            gv.CloseEditor();
+            gv.ActiveEditor.Controls.OfType<TextBox>().First().Text = value;
+            if (close) gv.CloseEditor();
         }
 
         // Presses a button; one in a drop-down panel after dropping down its editor (popup) as a user does.
@@ -175,6 +175,50 @@ namespace Tests
                 Assert.Equal(3, Value("select WarehouseID from WarehouseGoodsGroup where StoID=2 and GoodsGroupID=1"));
             }
             finally { Session.Da().ExecuteSQL(User.HostName, "delete from WarehouseGoodsGroup where StoID=2 and GoodsGroupID=1"); }
+        }
+    
+        // A 20130 sheet with the warehouses S01 and S02 ticked in the warehouse popup and one line: goods A100, colour (help code) as given, new cost 55.
+        static FormBase MultiStoreSheet(string colour)
+        {
+            FormBase f = Open("20130");
+            Ui.Run(() =>
+            {
+                F<DevExpress.XtraEditors.PopupBaseEdit>(f, "popup_Pos").ShowPopup();
+                foreach (DataRow r in f.ds.Tables["FOT_Storage"].Select("StoID in (1, 2)")) r["IsSelected"] = true;
+                F<Button>(f, "btnOK").PerformClick();
+                GridView gv = F<GridView>(f, "gv_Detail");
+                if (gv.RowCount == 0) f.ToolBar.Items["Add"].PerformClick();
+                foreach (var cell in new[] { new[] { "HelpCode", "A100" }, new[] { "ColorHelpCode", colour } })
+                {
+                    if (cell[1] == null) continue;
+                    Type(gv, 0, cell[0], cell[1], false);
+                    Key(gv, "RaiseKeyDown", Keys.Return);
+                }
+                Type(gv, 0, "NewBalPrice", "55");
+            });
+            return f;
+        }
+
+        [Fact]
+        public void MultiStoreCostSheetSavesAndPosts()
+        {
+            FormBase f = MultiStoreSheet("HS");
+            Assert.Equal("", Ui.AnswerMessageBoxes(() => f.ToolBar.Items["Save"].PerformClick()));
+            int id = Ui.Run(() => Convert.ToInt32(f.ds.Tables["BST_CostAdjustSizeSheet"].Rows[0]["SheetID"]));
+            Assert.Equal("1:40.0000:55.0000,2:41.0000:55.0000", Value("select group_concat(concat(StoID,':',BalPrice,':',NewBalPrice) order by StoID) from BST_CostAdjustSizeDetail_Sto where SheetID=" + id));
+            Ui.AnswerMessageBoxes(() => F<Button>(f, "btn_OK").PerformClick());
+            Assert.Equal(1, Value("select StatusID from BST_CostAdjustSizeSheet where SheetID=" + id));
+            Assert.Equal("55.0000,55.0000", Value("select group_concat(BalPrice) from BP_JXC_New where GCodeID=1 and StoID in (1,2)"));
+            Ui.AnswerMessageBoxes(() => F<Button>(f, "btn_UndoOK").PerformClick());
+            Assert.Equal("40.0000,41.0000", Value("select group_concat(BalPrice order by StoID) from BP_JXC_New where GCodeID=1 and StoID in (1,2)"));
+        }
+
+        [Fact]
+        public void MultiStoreCostLineWithoutColourIsRefused()
+        {
+            FormBase f = MultiStoreSheet(null);
+            Assert.Contains("序号为[1]的条目信息不全", Ui.AnswerMessageBoxes(() => F<Button>(f, "btn_OK").PerformClick()));
+            Assert.Equal(0, Value("select count(*) from BST_CostAdjustSizeSheet"));
         }
     }
 }
