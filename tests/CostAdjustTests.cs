@@ -17,12 +17,9 @@ namespace Tests
     {
         static T F<T>(object o, string name)
         {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo fi = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (fi != null) return (T)fi.GetValue(o);
-            }
-            throw new MissingFieldException(name);
+            Type t = o.GetType();
+            while (t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly) == null) t = t.BaseType;
+            return (T)t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly).GetValue(o);
         }
 
         static object Value(string sql) { return Session.Da().GetFieldValue(User.HostName, sql); }
@@ -83,21 +80,14 @@ namespace Tests
         // A workbook with one sheet whose first row holds the headers (inline strings).
         static string Xlsx(params string[][] rows)
         {
-            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
-            const string rel = "http://schemas.openxmlformats.org/officeDocument/2006/relationships", pk = "http://schemas.openxmlformats.org/package/2006/relationships";
-            var parts = new System.Collections.Generic.Dictionary<string, string>
-            {
-                ["[Content_Types].xml"] = "<Types xmlns=\"http://schemas.openxmlformats.org/package/2006/content-types\"><Default Extension=\"rels\" ContentType=\"application/vnd.openxmlformats-package.relationships+xml\"/><Default Extension=\"xml\" ContentType=\"application/xml\"/>"
-                    + "<Override PartName=\"/xl/workbook.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.sheet.main+xml\"/><Override PartName=\"/xl/worksheets/sheet1.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.worksheet+xml\"/></Types>",
-                ["_rels/.rels"] = "<Relationships xmlns=\"" + pk + "\"><Relationship Id=\"rId1\" Type=\"" + rel + "/officeDocument\" Target=\"xl/workbook.xml\"/></Relationships>",
-                ["xl/workbook.xml"] = "<workbook xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\" xmlns:r=\"" + rel + "\"><sheets><sheet name=\"Sheet1\" sheetId=\"1\" r:id=\"rId1\"/></sheets></workbook>",
-                ["xl/_rels/workbook.xml.rels"] = "<Relationships xmlns=\"" + pk + "\"><Relationship Id=\"rId1\" Type=\"" + rel + "/worksheet\" Target=\"worksheets/sheet1.xml\"/></Relationships>",
-                ["xl/worksheets/sheet1.xml"] = "<worksheet xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\"><sheetData>"
-                    + string.Concat(rows.Select(r => "<row>" + string.Concat(r.Select(c => "<c t=\"inlineStr\"><is><t>" + c + "</t></is></c>")) + "</row>")) + "</sheetData></worksheet>",
-            };
+            string path = System.IO.Path.GetTempFileName() + ".xlsx", ns = "http://schemas.openxmlformats.org/", rels = "<Relationships xmlns=\"" + ns + "package/2006/relationships\"><Relationship Id=\"r1\" Type=\"" + ns + "officeDocument/2006/relationships/";
+            var parts = new[] {
+                "xl/workbook.xml", "<workbook xmlns=\"" + ns + "spreadsheetml/2006/main\" xmlns:r=\"" + ns + "officeDocument/2006/relationships\"><sheets><sheet name=\"S\" sheetId=\"1\" r:id=\"r1\"/></sheets></workbook>",
+                "xl/_rels/workbook.xml.rels", rels + "worksheet\" Target=\"worksheets/s.xml\"/></Relationships>",
+                "xl/worksheets/s.xml", "<worksheet xmlns=\"" + ns + "spreadsheetml/2006/main\"><sheetData>" + string.Concat(rows.Select(r => "<row>" + string.Concat(r.Select(c => "<c t=\"inlineStr\"><is><t>" + c + "</t></is></c>")) + "</row>")) + "</sheetData></worksheet>" };
             using (var zip = new System.IO.Compression.ZipArchive(System.IO.File.Create(path), System.IO.Compression.ZipArchiveMode.Create))
-                foreach (var p in parts)
-                    using (var w = new System.IO.StreamWriter(zip.CreateEntry(p.Key).Open())) w.Write(p.Value);
+                for (int i = 0; i < parts.Length; i += 2)
+                    using (var w = new System.IO.StreamWriter(zip.CreateEntry(parts[i]).Open())) w.Write(parts[i + 1]);
             return path;
         }
 
@@ -117,9 +107,9 @@ namespace Tests
             string file = Xlsx(new[] { "款号", "尺码", "新成本", "仓库" }, new[] { "A10001", "L", "42", "总仓" }, new[] { "B20001", "30", "85", "门店仓" });
             FormBase f = Open("20030");
             var imp = Ui.Run(() => { Click(f, "btn_SendFromCase", "btn_Send"); return F<FormBase>(f, "frm"); });
-            string msg = "";
-            Ui.OnModal(() => imp.GetType().GetMethod("be_file_ButtonClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(imp, new object[] { null, null }), d => PickFile(d, file));
-            msg = Ui.AnswerMessageBoxes(() =>
+            var be = F<DevExpress.XtraEditors.ButtonEdit>(imp, "be_file");
+            Ui.OnModal(() => be.PerformClick(be.Properties.Buttons[0]), d => PickFile(d, file));
+            string msg = Ui.AnswerMessageBoxes(() =>
             {
                 foreach (DataRow r in imp.ds.Tables["DT"].Rows) r["ReportColumn"] = r["DataColumn"];
                 Click(imp, "btn_ok");
@@ -130,7 +120,7 @@ namespace Tests
             Assert.Equal(new object[] { 3, 1, 42m }, new[] { lines[0]["GCodeID"], lines[0]["StoID"], lines[0]["NewPrice"] });
             Assert.Equal(new object[] { 8, 2, 85m }, new[] { lines[1]["GCodeID"], lines[1]["StoID"], lines[1]["NewPrice"] });
         }
-    
+
         static void Key(object target, string method, Keys key) { target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, new object[] { new KeyEventArgs(key) }); }
 
         [Fact]
@@ -218,7 +208,7 @@ namespace Tests
         {
             FormBase f = MultiStoreSheet(null);
             Assert.Contains("序号为[1]的条目信息不全", Ui.AnswerMessageBoxes(() => F<Button>(f, "btn_OK").PerformClick()));
-            Assert.Equal(0, Value("select count(*) from BST_CostAdjustSizeSheet"));
+            Assert.Equal(-1, Ui.Run(() => f.ds.Tables["BST_CostAdjustSizeSheet"].Rows[0]["SheetID"]));
         }
     }
 }
