@@ -25,10 +25,10 @@ INSERT INTO SYS_Option (OptionID, OptionValue) VALUES ('1001','2'),('1002','2'),
 
 INSERT INTO SYS_ReportTemplateMain (ID, Name) VALUES ('20010','分量盘点单'),('20030','成本调整单'),('20090','零售价调整单(尺码)'),('20095','零售价调整单(商品)');
 INSERT INTO SYS_ReportTemplate (ID, ENName, CHName, ShowOrder) VALUES
-('20010','GoodsCode','款号',1),('20010','SizeName','尺码',2),('20010','NewQuantity','实盘数量',3),
+('20010','款号','GoodsCode',1),('20010','尺码','SizeName',2),('20010','实盘数量','NewQuantity',3),
 ('20030','款号','GoodsCode',1),('20030','尺码','SizeName',2),('20030','新成本','NewPrice',3),('20030','仓库','StoName',4),
-('20090','GoodsCode','款号',1),('20090','SizeName','尺码',2),('20090','Quantity','数量',3),('20090','NewPrice','新零售价',4),('20090','NewVipPrice','新会员价',5),
-('20095','GoodsCode','款号',1),('20095','SizeName','尺码',2),('20095','Quantity','数量',3),('20095','NewPrice','新零售价',4);
+('20090','款号','GoodsCode',1),('20090','尺码','SizeName',2),('20090','数量','Quantity',3),('20090','新零售价','NewPrice',4),('20090','新会员价','NewVipPrice',5),
+('20095','款号','GoodsCode',1),('20095','尺码','SizeName',2),('20095','数量','Quantity',3),('20095','新零售价','NewPrice',4);
 
 -- ---------- organisation, users, warehouses ----------
 INSERT INTO FOT_Organization (OrgID, OrgCode, OrgName, IsDeleted) VALUES (1,'ORG01','总公司',0);
