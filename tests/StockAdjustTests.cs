@@ -1,0 +1,118 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ClientSys;
+using ClientUtility;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using HX.PublicModule;
+using Tests.Infrastructure;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>Sheet 20100 (stock quantity adjustment) and its tracking (P001.M150.F001).</summary>
+    public class StockAdjustTests
+    {
+        static T F<T>(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo fi = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (fi != null) return (T)fi.GetValue(o);
+            }
+            throw new MissingFieldException(name);
+        }
+
+        static object Value(string sql) { return Session.Da().GetFieldValue(User.HostName, sql); }
+
+        static void Raise(Control c, string method, EventArgs e) { typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { e }); }
+
+        // A new 20100 sheet opened from the menu, with adjustment type 盘盈入库 and warehouse S01 typed into its lookup.
+        static FormBase NewSheet()
+        {
+            Session.SignIn();
+            return Ui.Run(() =>
+            {
+                User.ParentForm.Show();
+                var f = (FormBase)SheetManage.Open("20100", null, User.ParentForm);
+                var type = F<LookUpEdit>(f, "lue_InType");
+                type.EditValue = 11; type.DoValidate();
+                var sto = F<PopupContainerEdit>(f, "pceb_Storage");
+                sto.EditValue = "S01"; sto.IsModified = true; sto.DoValidate();
+                return f;
+            });
+        }
+
+        static string Scan(FormBase f, string barcode, string quantity)
+        {
+            return Ui.AnswerMessageBoxes(() =>
+            {
+                F<TextEdit>(f, "txt_BarCode").Text = barcode;
+                F<TextEdit>(f, "txt_BarQuantity").Text = quantity;
+                Raise(F<TextEdit>(f, "txt_BarQuantity"), "OnKeyPress", new KeyPressEventArgs('\r'));
+            });
+        }
+
+        static void Func(FormBase f, string button)
+        {
+            F<PopupContainerEdit>(f, "btn_Func").ShowPopup();
+            F<SimpleButton>(f, button).PerformClick();
+        }
+
+        [Fact]
+        public void ScannedLineSavesPostsAndRaisesStock()
+        {
+            FormBase f = NewSheet();
+            Assert.Equal("", Scan(f, "6901000000012", "3"));
+            DataRow line = Ui.Run(() => f.ds.Tables["BST_StockAdjustDetail"].Rows.Cast<DataRow>().Single(r => r.RowState != DataRowState.Deleted));
+            Assert.Equal("A10001M", line["GCodeCode"]);
+            Assert.Equal(20m, Convert.ToDecimal(line["CurrQuantity"]));
+            Assert.Equal(3m, Convert.ToDecimal(line["Quantity"]));
+            Assert.Equal("", Ui.AnswerMessageBoxes(() => f.ToolBar.Items["Save"].PerformClick()));
+            int id = Ui.Run(() => Convert.ToInt32(f.ds.Tables["BST_StockAdjustSheet"].Rows[0]["SheetID"]));
+            Assert.Equal(1L, Convert.ToInt64(Value("select count(*) from BST_StockAdjustDetail where Quantity=3 and GCodeID=2 and SheetID=" + id)));
+            Assert.Equal("您确认单据过帐吗?", Ui.AnswerMessageBoxes(() => F<SimpleButton>(f, "btn_ok").PerformClick()));
+            Assert.Equal(1, Value("select StatusID from BST_StockAdjustSheet where SheetID=" + id));
+            Assert.Equal(23m, Value("select BalQuantity from BP_JXC_New where GCodeID=2 and StoID=1"));
+            Ui.AnswerMessageBoxes(() => F<SimpleButton>(f, "btn_UndoOK").PerformClick());
+            Assert.Equal(0, Value("select StatusID from BST_StockAdjustSheet where SheetID=" + id));
+            Assert.Equal(20m, Value("select BalQuantity from BP_JXC_New where GCodeID=2 and StoID=1"));
+        }
+
+        [Fact]
+        public void UnknownBarcodeShowsMessage()
+        {
+            FormBase f = NewSheet();
+            Assert.Equal("查询结果不存在", Scan(f, "6909999999999", "1"));
+            Assert.Equal(1, Ui.Run(() => f.ds.Tables["BST_StockAdjustDetail"].Select("GCodeID=-1").Length));
+        }
+
+        [Fact]
+        public void TrackingListsRelatedDocumentsAndOpensTheSheet()
+        {
+            FormBase f = NewSheet();
+            Scan(f, "6901000000011", "2");
+            Ui.AnswerMessageBoxes(() => f.ToolBar.Items["Save"].PerformClick());
+            int id = Ui.Run(() => Convert.ToInt32(f.ds.Tables["BST_StockAdjustSheet"].Rows[0]["SheetID"]));
+            Form t = Ui.Run(() => { Func(f, "btn_Tracking"); return User.ParentForm.ActiveMdiChild; });
+            Assert.Equal("P001.M150.F001", t.GetType().FullName);
+            DataTable dt = F<DataTable>(t, "dt");
+            Assert.Contains(dt.Rows.Cast<DataRow>(), r => Convert.ToInt32(r["SheetTypeID"]) == 20100 && Convert.ToInt32(r["SheetID"]) == id);
+            Form opened = Ui.Run(() =>
+            {
+                GridView gv = F<GridView>(t, "gv_excel");
+                gv.FocusedRowHandle = 0;
+                gv.FocusedColumn = gv.Columns["SheetBtn"] ?? F<DevExpress.XtraGrid.Columns.GridColumn>(t, "colSheetBtn");
+                gv.ShowEditor();
+                Raise(gv.ActiveEditor, "OnClick", EventArgs.Empty);
+                return User.ParentForm.ActiveMdiChild;
+            });
+            Assert.Equal("P020.M100.F001", opened.GetType().FullName);
+            Assert.NotSame(f, opened);
+            Assert.Equal(id, Ui.Run(() => Convert.ToInt32(((FormBase)opened).ds.Tables["BST_StockAdjustSheet"].Rows[0]["SheetID"])));
+        }
+    }
+}
