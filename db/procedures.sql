@@ -255,12 +255,21 @@ BEGIN
     ORDER BY r.SheetDate, r.SheetCode) YL;
 END$$
 
--- documents related to a 20100 sheet: the sheet itself
+-- documents related to a 20100 sheet: the sheet itself, then the source sheets of the stock movements of its goods in its warehouse
 CREATE PROCEDURE Track_StockAdjust(IN SheetID VARCHAR(20))
 BEGIN
   SELECT * FROM (
     SELECT 20100 SheetTypeID, h.SheetID, '库存数量调整单' SheetTypeName, h.SheetCode, h.SheetDate, l.LocCode, l.LocName, '' YourRef, h.SheetCode MyRef, h.StatusID
-    FROM BST_StockAdjustSheet h LEFT JOIN FOT_Location l ON l.LocID = h.SheetLocID WHERE h.SheetID = SheetID) Track;
+    FROM BST_StockAdjustSheet h LEFT JOIN FOT_Location l ON l.LocID = h.SheetLocID WHERE h.SheetID = SheetID
+    UNION ALL
+    SELECT m.SheetTypeID, m.SheetID, ifnull(max(e.SheetTypeName), ifnull(max(sm.Caption), '')), ifnull(max(e.SheetCode), ifnull(max(b.SheetCode), '')), min(m.MoveDate),
+      max(l.LocCode), max(l.LocName), h.SheetCode, ifnull(max(e.SheetCode), ifnull(max(b.SheetCode), '')), ifnull(max(b.StatusID), 1)
+    FROM BST_StockAdjustSheet h JOIN BST_StockAdjustDetail d ON d.SheetID = h.SheetID
+    JOIN BP_StockMove m ON m.GCodeID = d.GCodeID AND m.StoID = CASE WHEN ifnull(d.StoID, -1) > 0 THEN d.StoID ELSE h.StoID END AND NOT (m.SheetTypeID = 20100 AND m.SheetID = h.SheetID)
+    LEFT JOIN FOT_Storage s ON s.StoID = m.StoID LEFT JOIN FOT_Location l ON l.LocID = s.LocID LEFT JOIN SYS_Module sm ON sm.ModuleCode = m.SheetTypeID
+    LEFT JOIN BP_SheetEvent e ON e.SheetTypeID = m.SheetTypeID AND e.SheetID = m.SheetID LEFT JOIN BBT_BuyReceiveSheet b ON m.SheetTypeID = 25010 AND b.SheetID = m.SheetID
+    WHERE h.SheetID = SheetID GROUP BY m.SheetTypeID, m.SheetID, h.SheetCode) Track
+  ORDER BY Track.SheetTypeID <> 20100 OR Track.SheetID <> SheetID, Track.SheetDate;
 END$$
 
 -- ================= barcode scans =================

@@ -74,6 +74,7 @@ namespace Tests
             Assert.Equal("", Ui.AnswerMessageBoxes(() => f.ToolBar.Items["Save"].PerformClick()));
             int id = Ui.Run(() => Convert.ToInt32(f.ds.Tables["BST_StockAdjustSheet"].Rows[0]["SheetID"]));
             Assert.Equal(1L, Convert.ToInt64(Value("select count(*) from BST_StockAdjustDetail where Quantity=3 and GCodeID=2 and SheetID=" + id)));
+            Assert.Equal(120m, Value("select Amount from BST_StockAdjustSheet where SheetID=" + id));
             Assert.Equal("您确认单据过帐吗?", Ui.AnswerMessageBoxes(() => F<SimpleButton>(f, "btn_ok").PerformClick()));
             Assert.Equal(1, Value("select StatusID from BST_StockAdjustSheet where SheetID=" + id));
             Assert.Equal(23m, Value("select BalQuantity from BP_JXC_New where GCodeID=2 and StoID=1"));
@@ -100,7 +101,8 @@ namespace Tests
             Form t = Ui.Run(() => { Func(f, "btn_Tracking"); return User.ParentForm.ActiveMdiChild; });
             Assert.Equal("P001.M150.F001", t.GetType().FullName);
             DataTable dt = F<DataTable>(t, "dt");
-            Assert.Contains(dt.Rows.Cast<DataRow>(), r => Convert.ToInt32(r["SheetTypeID"]) == 20100 && Convert.ToInt32(r["SheetID"]) == id);
+            Assert.Equal(new[] { "20100:" + id, "25010:1", "35010:2" }, dt.Rows.Cast<DataRow>().Select(r => r["SheetTypeID"] + ":" + r["SheetID"]));
+            Assert.Equal("20261101010001", dt.Rows[1]["SheetCode"]);
             Form opened = Ui.Run(() =>
             {
                 GridView gv = F<GridView>(t, "gv_excel");
