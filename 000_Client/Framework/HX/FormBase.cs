@@ -76,7 +76,14 @@ namespace HX.PublicModule
         }
 
         // Mono raises PositionChanged at -1 while rows came back (a cleared table merged again), where .NET is on the first row.
-        static void FirstRow(object sender, EventArgs e) { BindingSource bs = (BindingSource)sender; if (bs.Position < 0 && bs.Count > 0) bs.Position = 0; }
+        bool movingFirst;
+        void FirstRow(object sender, EventArgs e)
+        {
+            BindingSource bs = (BindingSource)sender;
+            if (movingFirst || bs.Position >= 0 || bs.Count == 0) return;
+            movingFirst = true;
+            try { bs.Position = 0; } finally { movingFirst = false; }
+        }
 
         readonly System.Collections.Generic.List<BindingSource> chained = new System.Collections.Generic.List<BindingSource>();
         readonly System.Collections.Generic.Dictionary<BindingSource, DataRow> linkedParent = new System.Collections.Generic.Dictionary<BindingSource, DataRow>();
