@@ -67,22 +67,12 @@ namespace HX.PublicModule
             set
             {
                 BindingSource old = MainBindingSource;
-                if (old != null) { old.PositionChanged -= FirstRow; old.CurrentChanged -= SheetStateChanged; old.ListChanged -= SheetStateChanged; }
+                if (old != null) { old.CurrentChanged -= SheetStateChanged; old.ListChanged -= SheetStateChanged; }
                 bindingSourceObjs = value;
                 BindingSource bs = MainBindingSource;
-                if (bs != null) { bs.PositionChanged += FirstRow; bs.CurrentChanged += SheetStateChanged; bs.ListChanged += SheetStateChanged; }
+                if (bs != null) { bs.CurrentChanged += SheetStateChanged; bs.ListChanged += SheetStateChanged; }
                 if (value != null) foreach (BindingSource b in value.OfType<BindingSource>()) Track(b);
             }
-        }
-
-        // Mono raises PositionChanged at -1 while rows came back (a cleared table merged again), where .NET is on the first row.
-        bool movingFirst;
-        void FirstRow(object sender, EventArgs e)
-        {
-            BindingSource bs = (BindingSource)sender;
-            if (movingFirst || bs.Position >= 0 || bs.Count == 0) return;
-            movingFirst = true;
-            try { bs.Position = 0; } finally { movingFirst = false; }
         }
 
         readonly System.Collections.Generic.List<BindingSource> chained = new System.Collections.Generic.List<BindingSource>();
