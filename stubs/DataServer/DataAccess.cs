@@ -276,7 +276,7 @@ namespace DataServer
         {
             DataTable t = row.Table;
             var db = Columns(t.TableName);
-            var cols = t.Columns.Cast<DataColumn>().Where(dc => string.IsNullOrEmpty(dc.Expression))
+            var cols = t.Columns.Cast<DataColumn>()
                 .Select(dc => new { dc, db = db.FirstOrDefault(d => string.Equals(d.Name, dc.ColumnName, StringComparison.OrdinalIgnoreCase)) })
                 .Where(x => x.db != null).ToList();
             DataColumn[] keys = t.PrimaryKey.Length > 0 ? t.PrimaryKey : new[] { t.Columns[0] };
