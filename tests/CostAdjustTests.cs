@@ -1,52 +1,18 @@
 using System;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
-using ClientSys;
-using ClientUtility;
 using DevExpress.XtraGrid.Views.Grid;
 using HX.PublicModule;
 using Tests.Infrastructure;
 using Xunit;
+using static Tests.Infrastructure.Forms;
 
 namespace Tests
 {
     /// <summary>Sheets 20030 (cost adjustment), 20031 (its list), 20035 (bins) and 20130 (cost adjustment, several warehouses).</summary>
     public class CostAdjustTests
     {
-        static T F<T>(object o, string name)
-        {
-            Type t = o.GetType();
-            while (t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly) == null) t = t.BaseType;
-            return (T)t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly).GetValue(o);
-        }
-
-        static object Value(string sql) { return Session.Da().GetFieldValue(User.HostName, sql); }
-
-        // Signs in and shows the main window as the start does (Application.Run), then opens the sheet as its menu does.
-        static FormBase Open(string code)
-        {
-            Session.SignIn();
-            return Ui.Run(() => { User.ParentForm.Show(); return (FormBase)SheetManage.Open(code, null, User.ParentForm); });
-        }
-
-        static void Type(GridView gv, int row, string field, string value, bool close = true)
-        {
-            gv.FocusedRowHandle = row;
-            gv.FocusedColumn = gv.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().First(c => c.FieldName == field);
-            gv.ShowEditor();
-            gv.ActiveEditor.Controls.OfType<TextBox>().First().Text = value;
-            if (close) gv.CloseEditor();
-        }
-
-        // Presses a button; one in a drop-down panel after dropping down its editor (popup) as a user does.
-        static void Click(object form, string button, string popup = null)
-        {
-            if (popup != null) F<DevExpress.XtraEditors.PopupBaseEdit>(form, popup).ShowPopup();
-            F<Button>(form, button).PerformClick();
-        }
-
         [Fact]
         public void CostSheetSavesPostsAndSetsBalancePrice()
         {
@@ -77,30 +43,6 @@ namespace Tests
             Assert.Equal(-1, Ui.Run(() => f.ds.Tables["BST_CostAdjustSheet"].Rows[0]["SheetID"]));
         }
 
-        // A workbook with one sheet whose first row holds the headers (inline strings).
-        static string Xlsx(params string[][] rows)
-        {
-            string path = System.IO.Path.GetTempFileName() + ".xlsx", ns = "http://schemas.openxmlformats.org/", rels = "<Relationships xmlns=\"" + ns + "package/2006/relationships\"><Relationship Id=\"r1\" Type=\"" + ns + "officeDocument/2006/relationships/";
-            var parts = new[] {
-                "xl/workbook.xml", "<workbook xmlns=\"" + ns + "spreadsheetml/2006/main\" xmlns:r=\"" + ns + "officeDocument/2006/relationships\"><sheets><sheet name=\"S\" sheetId=\"1\" r:id=\"r1\"/></sheets></workbook>",
-                "xl/_rels/workbook.xml.rels", rels + "worksheet\" Target=\"worksheets/s.xml\"/></Relationships>",
-                "xl/worksheets/s.xml", "<worksheet xmlns=\"" + ns + "spreadsheetml/2006/main\"><sheetData>" + string.Concat(rows.Select(r => "<row>" + string.Concat(r.Select(c => "<c t=\"inlineStr\"><is><t>" + c + "</t></is></c>")) + "</row>")) + "</sheetData></worksheet>" };
-            using (var zip = new System.IO.Compression.ZipArchive(System.IO.File.Create(path), System.IO.Compression.ZipArchiveMode.Create))
-                for (int i = 0; i < parts.Length; i += 2)
-                    using (var w = new System.IO.StreamWriter(zip.CreateEntry(parts[i]).Open())) w.Write(parts[i + 1]);
-            return path;
-        }
-
-        // Picks the file in the open-file dialog as a user does (file name box, then Open).
-        static void PickFile(Form dialog, string path)
-        {
-            var box = Descendants(dialog).OfType<ComboBox>().First(c => c.Name.Contains("ileName") || c.DropDownStyle == ComboBoxStyle.DropDown);
-            box.Text = path;
-            Descendants(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
-        }
-
-        static System.Collections.Generic.IEnumerable<Control> Descendants(Control c) { foreach (Control x in c.Controls) { yield return x; foreach (Control y in Descendants(x)) yield return y; } }
-
         [Fact]
         public void CostSheetImportsFile()
         {
@@ -108,7 +50,7 @@ namespace Tests
             FormBase f = Open("20030");
             var imp = Ui.Run(() => { Click(f, "btn_SendFromCase", "btn_Send"); return F<FormBase>(f, "frm"); });
             var be = F<DevExpress.XtraEditors.ButtonEdit>(imp, "be_file");
-            Ui.OnModal(() => be.PerformClick(be.Properties.Buttons[0]), d => PickFile(d, file));
+            ChooseFile(file, () => be.PerformClick(be.Properties.Buttons[0]));
             string msg = Ui.AnswerMessageBoxes(() =>
             {
                 foreach (DataRow r in imp.ds.Tables["DT"].Rows) r["ReportColumn"] = r["DataColumn"];
@@ -121,13 +63,11 @@ namespace Tests
             Assert.Equal(new object[] { 8, 2, 85m }, new[] { lines[1]["GCodeID"], lines[1]["StoID"], lines[1]["NewPrice"] });
         }
 
-        static void Key(object target, string method, Keys key) { target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, new object[] { new KeyEventArgs(key) }); }
-
         [Fact]
         public void CostSheetListFindsAndOpensSheet()
         {
-            Session.Da().ExecuteSQL(User.HostName, "insert into BST_CostAdjustSheet (SheetID, SheetCode, SheetDate, MakerID, SheetLocID, StatusID, DefaultStoID) values (9031, '9031', curdate(), 1, 1, 0, 2)");
-            Session.Da().ExecuteSQL(User.HostName, "insert into BST_CostAdjustDetail (SheetID, DetailID, GCodeID, StoID, ShowOrder, OldPrice, NewPrice) values (9031, 1, 7, 2, 1, 81, 90)");
+            Sql("insert into BST_CostAdjustSheet (SheetID, SheetCode, SheetDate, MakerID, SheetLocID, StatusID, DefaultStoID) values (9031, '9031', curdate(), 1, 1, 0, 2)");
+            Sql("insert into BST_CostAdjustDetail (SheetID, DetailID, GCodeID, StoID, ShowOrder, OldPrice, NewPrice) values (9031, 1, 7, 2, 1, 81, 90)");
             FormBase f = Open("20031");
             Form sheet = Ui.Run(() =>
             {
@@ -152,7 +92,7 @@ namespace Tests
                 Assert.Equal("", Ui.AnswerMessageBoxes(() =>
                 {
                     gg.Text = "A100";
-                    Key(gg, "OnKeyDown", Keys.Return);
+                    Return(gg);
                     F<Button>(f, "btn_Search").PerformClick();
                     DataTable t = f.ds.Tables["WarehouseGoodsGroup"];
                     Assert.Equal("1:1,2:0", string.Join(",", t.Select("", "stoID").Select(r => r["stoID"] + ":" + r["WarehouseID"])));
@@ -160,11 +100,11 @@ namespace Tests
                     gv.GridControl.Focus();
                     gv.FocusedRowHandle = F<BindingSource>(f, "bsDetail").Find("stoID", 2);
                     gv.FocusedColumn = gv.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().First(c => c.FieldName == "WarehouseName");
-                    Key(gv, "RaiseKeyDown", Keys.Return);
+                    Return(gv, "RaiseKeyDown");
                 }));
                 Assert.Equal(3, Value("select WarehouseID from WarehouseGoodsGroup where StoID=2 and GoodsGroupID=1"));
             }
-            finally { Session.Da().ExecuteSQL(User.HostName, "delete from WarehouseGoodsGroup where StoID=2 and GoodsGroupID=1"); }
+            finally { Sql("delete from WarehouseGoodsGroup where StoID=2 and GoodsGroupID=1"); }
         }
     
         // A 20130 sheet with the warehouses S01 and S02 ticked in the warehouse popup and one line: goods A100, colour (help code) as given, new cost 55.
@@ -182,7 +122,7 @@ namespace Tests
                 {
                     if (cell[1] == null) continue;
                     Type(gv, 0, cell[0], cell[1], false);
-                    Key(gv, "RaiseKeyDown", Keys.Return);
+                    Return(gv, "RaiseKeyDown");
                 }
                 Type(gv, 0, "NewBalPrice", "55");
             });

@@ -4,6 +4,7 @@ using ClientSys;
 using RemotingUtility;
 using Tests.Infrastructure;
 using Xunit;
+using static Tests.Infrastructure.Forms;
 
 namespace Tests
 {
@@ -11,7 +12,6 @@ namespace Tests
     public class DataServerTests
     {
         readonly IRDataAccess da = Session.Da();
-        object Value(string sql) { return da.GetFieldValue(User.HostName, sql); }
 
         [Fact]
         public void QueriesAreTranslated()

@@ -1,8 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Data;
-using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using ClientSys;
 using ClientUtility;
@@ -10,48 +8,34 @@ using DevExpress.XtraGrid.Views.Grid;
 using HX.PublicModule;
 using Tests.Infrastructure;
 using Xunit;
+using static Tests.Infrastructure.Forms;
 
 namespace Tests
 {
     /// <summary>The framework's own rules (FormBase.Save/DataSetChange, permissions, SheetManage) through the 20100 sheet.</summary>
     public class FrameworkTests
     {
-        static T F<T>(object o, string name) { return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o); }
-        static void Raise(Control c, string method, EventArgs e) { typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { e }); }
-        static object Value(string sql) { return Session.Da().GetFieldValue(User.HostName, sql); }
 
         // Opens 20100 from the menu and fills the new sheet's header as the user does: type, warehouse code typed in.
         static FormBase OpenSheet()
         {
-            FormBase f = (FormBase)SheetManage.Open("20100", null, User.ParentForm);
+            FormBase f = Sheet("20100");
             F<DevExpress.XtraEditors.LookUpEdit>(f, "lue_InType").EditValue = 13;
             var sto = F<Control>(f, "pceb_Storage");
             ((DevExpress.XtraEditors.BaseEdit)sto).EditValue = "S01";
             ((DevExpress.XtraEditors.BaseEdit)sto).IsModified = true;
-            Raise(sto, "OnValidating", new CancelEventArgs());
+            Call(sto, "OnValidating", new CancelEventArgs());
             return f;
         }
 
-        // Scans a barcode with a quantity (Enter in the quantity box).
-        static void Scan(FormBase f, string barcode, int qty)
-        {
-            F<Control>(f, "txt_BarCode").Text = barcode;
-            var q = F<Control>(f, "txt_BarQuantity");
-            q.Text = qty.ToString();
-            Raise(q, "OnKeyPress", new KeyPressEventArgs('\r'));
-        }
-
         static DataRowView Head(FormBase f) { return (DataRowView)F<BindingSource>(f, "bsMain").Current; }
-
-        // Signs in and shows the main window as Application.Run does.
-        static void SignIn(string user = "admin") { Session.SignIn(user); Ui.Run(() => User.ParentForm.Show()); }
 
         static int Count(string table, int id) { return Convert.ToInt32(Value("select count(*) from " + table + " where SheetID=" + id)); }
 
         [Fact]
         public void SaveStoresSheetEditsAndRollsBack()
         {
-            SignIn();
+            Session.SignIn();
             FormBase f = null;
             int id = 0, bad = 0, result = 0; string code = null;
             Assert.Equal("", Ui.AnswerMessageBoxes(() =>
@@ -112,7 +96,7 @@ namespace Tests
         [Fact]
         public void DataSetChangeAsksBeforeLeaving()
         {
-            SignIn();
+            Session.SignIn();
             FormBase f = null;
             int no = -1, yes = -1, none = -1;
             string msg = Ui.AnswerMessageBoxes(() =>
@@ -133,7 +117,7 @@ namespace Tests
         [Fact]
         public void ToolbarFollowsReloadedSheetStatus()
         {
-            SignIn();
+            Session.SignIn();
             int id = 0; string posted = null; bool saveAfterPost = true, saveAfterUndo = false;
             Ui.AnswerMessageBoxes(() =>
             {
@@ -158,9 +142,9 @@ namespace Tests
         public void PermissionBySystemUserAndRole()
         {
             bool sys = false, granted = false, refused = true, quiet = true;
-            SignIn();
+            Session.SignIn();
             Assert.Equal("", Ui.AnswerMessageBoxes(() => sys = PermissionManage.Permission("20035001", true)));
-            SignIn("user1");
+            Session.SignIn("user1");
             Assert.Equal("", Ui.AnswerMessageBoxes(() => granted = PermissionManage.Permission("20100999", true)));
             Assert.Contains("20035001", Ui.AnswerMessageBoxes(() => refused = PermissionManage.Permission("20035001", true)));
             Assert.Equal("", Ui.AnswerMessageBoxes(() => quiet = PermissionManage.Permission("20035001", false)));
@@ -170,7 +154,7 @@ namespace Tests
         [Fact]
         public void OpenKnownCodeAsMdiChildUnknownNothing()
         {
-            SignIn();
+            Session.SignIn();
             Ui.Run(() =>
             {
                 Form f = SheetManage.Open("20100", null, User.ParentForm);

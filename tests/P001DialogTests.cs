@@ -14,25 +14,15 @@ using HX.PublicModule;
 using P001.M010;
 using Tests.Infrastructure;
 using Xunit;
+using static Tests.Infrastructure.Forms;
 
 namespace Tests
 {
     public class P001DialogTests
     {
-        public P001DialogTests() { Session.SignIn(); Ui.Run(() => User.ParentForm.Show()); }
+        public P001DialogTests() { Session.SignIn(); }
 
-        const BindingFlags B = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly;
-        static object F(object o, string n)
-        {
-            for (Type t = o.GetType(); ; t = t.BaseType) { var f = t.GetField(n, B); if (f != null) return f.GetValue(o); }
-        }
-        static object Call(object o, string n, params object[] a)
-        {
-            for (Type t = o.GetType(); ; t = t.BaseType) { var m = t.GetMethod(n, B); if (m != null) return m.Invoke(o, a); }
-        }
-        static void Click(object form, string button) { ((Button)F(form, button)).PerformClick(); }
         static Form Shown(Form f) { f.Show(); Application.DoEvents(); return f; }
-        static Form Child<T>() { return User.ParentForm.MdiChildren.Last(x => x is T); }
         static DataTable Table(string cols, params object[][] rows)
         {
             var t = new DataTable("D");
@@ -130,8 +120,7 @@ namespace Tests
         [Fact]
         public void M050ListsEventsAndFiltersByAction()
         {
-            var da = Session.Da();
-            da.ExecuteSQL(User.HostName, "insert into BP_SheetEvent (LocID,SheetTypeID,SheetID,SheetCode,OperatorID,ActionID,OperateDate) values (1,20010,987654,'X',1,1,now()),(1,20010,987654,'X',1,2,now())");
+            Sql("insert into BP_SheetEvent (LocID,SheetTypeID,SheetID,SheetCode,OperatorID,ActionID,OperateDate) values (1,20010,987654,'X',1,1,now()),(1,20010,987654,'X',1,2,now())");
             try
             {
                 string counts = Ui.Run(() =>
@@ -146,7 +135,7 @@ namespace Tests
                 });
                 Assert.Equal("2 1", counts);
             }
-            finally { da.ExecuteSQL(User.HostName, "delete from BP_SheetEvent where SheetID=987654"); }
+            finally { Sql("delete from BP_SheetEvent where SheetID=987654"); }
         }
 
         [Fact]
@@ -154,7 +143,7 @@ namespace Tests
         {
             DataTable t = Ui.Run(() =>
             {
-                var f = (FormBase)SheetManage.Open("1091", null, User.ParentForm);
+                var f = Sheet("1091");
                 ((Control)F(f, "txt_Code")).Text = "A10001";
                 ((Control)F(f, "pceb_Size")).Text = "M";
                 f.Search();
@@ -184,7 +173,7 @@ namespace Tests
                 var m = new P001.M030.SearchManage { PopupTypeStyle = type };
                 m.SendSearchEvent += dt => got = dt;
                 m.ShowSearchForm(null);
-                var f = (FormSearch)Child<FormSearch>();
+                var f = Child<FormSearch>();
                 ((Control)F(f, "txt_Code")).Text = "A10001";
                 f.Search();
                 foreach (DataRow r in f.ds.Tables[0].Select(tick)) r["IsSelected"] = true;
@@ -218,36 +207,6 @@ namespace Tests
                 Click(f, "btn_OK");
             });
             Assert.Equal(new object[] { 2, "A10001M", "短袖T恤 黑色" }, t.Rows[0].ItemArray);
-        }
-
-        // a one-sheet .xlsx of inline strings, first row = header
-        static string Xlsx(params string[][] rows)
-        {
-            string path = System.IO.Path.GetTempFileName() + ".xlsx", ns = "http://schemas.openxmlformats.org/", rel = ns + "officeDocument/2006/relationships";
-            string sheet = string.Concat(rows.Select(r => "<row>" + string.Concat(r.Select(c => "<c t='inlineStr'><is><t>" + c + "</t></is></c>")) + "</row>"));
-            string[] parts = {
-                "xl/workbook.xml", "<workbook xmlns='" + ns + "spreadsheetml/2006/main' xmlns:r='" + rel + "'><sheets><sheet name='Sheet1' sheetId='1' r:id='r1'/></sheets></workbook>",
-                "xl/_rels/workbook.xml.rels", "<Relationships xmlns='" + ns + "package/2006/relationships'><Relationship Id='r1' Type='" + rel + "/worksheet' Target='worksheets/sheet1.xml'/></Relationships>",
-                "xl/worksheets/sheet1.xml", "<worksheet xmlns='" + ns + "spreadsheetml/2006/main'><sheetData>" + sheet + "</sheetData></worksheet>" };
-            using (var zip = System.IO.Compression.ZipFile.Open(path, System.IO.Compression.ZipArchiveMode.Create))
-                for (int i = 0; i < parts.Length; i += 2)
-                    using (var w = new System.IO.StreamWriter(zip.CreateEntry(parts[i]).Open())) w.Write(parts[i + 1]);
-            return path;
-        }
-
-        // runs action; its file dialog gets the path and Open (Mono's dialog form), message boxes are answered and returned
-        static string ChooseFile(string path, Action action)
-        {
-            string texts = "";
-            Ui.OnModal(action, f =>
-            {
-                string m = Ui.MessageBoxText(f);
-                if (m != null) { texts += m; f.DialogResult = DialogResult.OK; return; }
-                object dialog = F(f, "owner");
-                ((Control)F(dialog, "fileNameComboBox")).Text = path;
-                Click(dialog, "openSaveButton");
-            });
-            return texts;
         }
 
         static DataTable Import<T>(object[] args, string openHandler, string[] head, string[] row, Action<T> map) where T : FormBase

@@ -1,42 +1,29 @@
 using System;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
-using ClientSys;
-using ClientUtility;
 using HX.PublicModule;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using Tests.Infrastructure;
 using Xunit;
+using static Tests.Infrastructure.Forms;
 
 namespace Tests
 {
     /// <summary>20075 goods bins, 20090/20095/20195 retail price changes, opened as the menu opens them.</summary>
     public class PriceChangeTests
     {
-        static T F<T>(object o, string name) { return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o); }
-        static object Value(string sql) { return Session.Da().GetFieldValue(User.HostName, sql); }
-        static void Restore(string sql) { Session.Da().ExecuteSQL(User.HostName, sql); }
         static decimal Price(string gcode, int sto) { return Convert.ToDecimal(Value("select p.Price from FGT_GoodsCode_StoPrice p join FGT_GoodsCode g on g.GCodeID = p.GCodeID where g.GCodeCode = '" + gcode + "' and p.StoID = " + sto)); }
-        static string Press(Form f, string button, params DialogResult[] answers) { return Ui.AnswerMessageBoxes(() => F<Control>(f, button).GetType().GetMethod("PerformClick").Invoke(F<Control>(f, button), null), answers); }
+        static string Press(Form f, string button, params DialogResult[] answers) { return Ui.AnswerMessageBoxes(() => Click(f, button), answers); }
         static string Save(Form f) { return Ui.AnswerMessageBoxes(() => ((FormBase)f).ToolBar.Items["Save"].PerformClick()); }
         static int SheetID(Form f) { return Convert.ToInt32(((DataRowView)F<BindingSource>(f, "bsMain").Current)["SheetID"]); }
-
-        /// <summary>Types into a grid cell through its in-place editor (lookups run on validation).</summary>
-        static void Cell(GridView gv, int row, string col, string value)
-        {
-            gv.FocusedRowHandle = row; gv.FocusedColumn = gv.Columns[col];
-            gv.ShowEditor(); gv.ActiveEditor.Controls.OfType<TextBox>().First().Text = value; gv.CloseEditor();
-        }
 
         /// <summary>Types into a cell and presses Enter in its editor (lookups of the bill-edit form run on Enter).</summary>
         static void Enter(GridView gv, int row, string col, string value)
         {
-            gv.FocusedRowHandle = row; gv.FocusedColumn = gv.Columns[col]; gv.ShowEditor();
-            gv.ActiveEditor.Controls.OfType<TextBox>().First().Text = value;
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(gv.ActiveEditor, new object[] { new KeyEventArgs(Keys.Return) });
+            Type(gv, row, col, value, false);
+            Return(gv.ActiveEditor);
         }
 
         /// <summary>Presses the read-only goods-group cell's button and picks the group in the search form it opens.</summary>
@@ -59,26 +46,20 @@ namespace Tests
             });
         }
 
-        static Form Open(string code)
-        {
-            Session.SignIn();
-            return Ui.Run(() => { User.ParentForm.Show(); return SheetManage.Open(code, null, User.ParentForm); });
-        }
-
         [Fact]
         public void Sheet20090ChangesStorePrice()
         {
             Form f = Open("20090");
             PickStores(f, "S02");
             var gv = F<GridView>(f, "gv_Detail");
-            Ui.Run(() => { Cell(gv, 0, "GCodeCode", "A10001M"); gv.SetRowCellValue(0, "NewPrice", 188m); gv.SetRowCellValue(0, "NewVipPrice", 170m); });
+            Ui.Run(() => { Type(gv, 0, "GCodeCode", "A10001M"); gv.SetRowCellValue(0, "NewPrice", 188m); gv.SetRowCellValue(0, "NewVipPrice", 170m); });
             Assert.Equal("", Save(f));
             int id = SheetID(f);
             Assert.Equal(1, Convert.ToInt32(Value("select count(*) from BST_PriceChangeDetail where SheetID = " + id)));
             Press(f, "btn_OK", DialogResult.OK);
             Assert.Equal(1, Convert.ToInt32(Value("select StatusID from BST_PriceChangeSheet where SheetID = " + id)));
             Assert.Equal(188m, Price("A10001M", 2));
-            Restore("update FGT_GoodsCode_StoPrice set Price = 95, VIPPrice = 85 where GCodeID = 2 and StoID = 2");
+            Sql("update FGT_GoodsCode_StoPrice set Price = 95, VIPPrice = 85 where GCodeID = 2 and StoID = 2");
             Ui.Run(() => f.Close());
         }
 
@@ -111,7 +92,7 @@ namespace Tests
             Assert.Equal(1, Convert.ToInt32(Value("select StatusID from BST_PriceChangeGoodsGroupSheet where SheetID = " + id)));
             Assert.Equal(219m, Price("B2000128", 1));
             Assert.Equal(219m, Price("B2000130", 2));
-            Restore("update FGT_GoodsCode_StoPrice set Price = 199 where GCodeID in (7, 8)");
+            Sql("update FGT_GoodsCode_StoPrice set Price = 199 where GCodeID in (7, 8)");
             Ui.Run(() => f.Close());
         }
     
@@ -129,7 +110,7 @@ namespace Tests
             Assert.Equal(1, Convert.ToInt32(Value("select StatusID from BST_PriceChangeGoodsGroupSheet where SheetID = " + id)));
             Assert.Equal(229m, Price("B2000128", 2));
             Assert.Equal(209m, Convert.ToDecimal(Value("select VIPPrice from FGT_GoodsCode_StoPrice where GCodeID = 8 and StoID = 1")));
-            Restore("update FGT_GoodsCode_StoPrice set Price = 199, VIPPrice = 179 where GCodeID in (7, 8)");
+            Sql("update FGT_GoodsCode_StoPrice set Price = 199, VIPPrice = 179 where GCodeID in (7, 8)");
             Ui.Run(() => f.Close());
         }
     
@@ -142,7 +123,7 @@ namespace Tests
             Ui.Run(() =>
             {
                 var sto = F<TextEdit>(f, "txt_StoName"); sto.Text = "S02";
-                typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(sto, new object[] { new KeyEventArgs(Keys.Return) });
+                Return(sto);
                 Enter(gv, 0, "HelpCode", "A100"); gv.CloseEditor();
                 ((FormBase)f).ToolBar.Items["Add"].PerformClick();
                 Enter(gv, 1, "HelpCode", "B200"); gv.CloseEditor();
@@ -154,7 +135,7 @@ namespace Tests
             Assert.Equal("您确定要单据过帐吗？", Press(f, "btn_OK", DialogResult.OK));
             Assert.Equal(1, Convert.ToInt32(Value("select StatusID from BST_GoodsDomainSheet where SheetID = " + id)));
             Assert.Equal(2, Convert.ToInt32(Value("select count(*) from WarehouseGoodsGroup where StoID = 2 and WarehouseID = 3")));
-            Restore("delete from WarehouseGoodsGroup where StoID = 2");
+            Sql("delete from WarehouseGoodsGroup where StoID = 2");
             Ui.Run(() => f.Close());
         }
     }

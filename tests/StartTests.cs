@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using ClientSys;
 using Tests.Infrastructure;
 using Xunit;
+using static Tests.Infrastructure.Forms;
 
 namespace Tests
 {
@@ -27,7 +28,7 @@ namespace Tests
             Assert.Equal(3, User.DSReportTemplate.Tables[1].Select("ID='20010'").Length);
             Assert.True(User.ParentForm.IsMdiContainer);
             var items = Ui.Run(() => User.ParentForm.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First().DropDownItems.Cast<ToolStripItem>().Select(i => (string)i.Tag).ToList());
-            object count = Session.Da().GetFieldValue(User.HostName, "select count(*) from SYS_Module where IsMenu = 1");
+            object count = Value("select count(*) from SYS_Module where IsMenu = 1");
             Assert.Equal(Convert.ToInt32(count), items.Count);
             Assert.Equal("20010", items[0]);
         }

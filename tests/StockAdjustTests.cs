@@ -1,43 +1,26 @@
 using System;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using ClientSys;
-using ClientUtility;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using HX.PublicModule;
 using Tests.Infrastructure;
 using Xunit;
+using static Tests.Infrastructure.Forms;
 
 namespace Tests
 {
     /// <summary>Sheet 20100 (stock quantity adjustment) and its tracking (P001.M150.F001).</summary>
     public class StockAdjustTests
     {
-        static T F<T>(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo fi = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (fi != null) return (T)fi.GetValue(o);
-            }
-            throw new MissingFieldException(name);
-        }
-
-        static object Value(string sql) { return Session.Da().GetFieldValue(User.HostName, sql); }
-
-        static void Raise(Control c, string method, EventArgs e) { typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { e }); }
-
         // A new 20100 sheet opened from the menu, with adjustment type 盘盈入库 and warehouse S01 typed into its lookup.
         static FormBase NewSheet()
         {
-            Session.SignIn();
+            FormBase f = Open("20100");
             return Ui.Run(() =>
             {
-                User.ParentForm.Show();
-                var f = (FormBase)SheetManage.Open("20100", null, User.ParentForm);
                 var type = F<LookUpEdit>(f, "lue_InType");
                 type.EditValue = 11; type.DoValidate();
                 var sto = F<PopupContainerEdit>(f, "pceb_Storage");
@@ -48,12 +31,7 @@ namespace Tests
 
         static string Scan(FormBase f, string barcode, string quantity)
         {
-            return Ui.AnswerMessageBoxes(() =>
-            {
-                F<TextEdit>(f, "txt_BarCode").Text = barcode;
-                F<TextEdit>(f, "txt_BarQuantity").Text = quantity;
-                Raise(F<TextEdit>(f, "txt_BarQuantity"), "OnKeyPress", new KeyPressEventArgs('\r'));
-            });
+            return Ui.AnswerMessageBoxes(() => Forms.Scan(f, barcode, quantity));
         }
 
         static void Func(FormBase f, string button)
@@ -109,7 +87,7 @@ namespace Tests
                 gv.FocusedRowHandle = 0;
                 gv.FocusedColumn = gv.Columns["SheetBtn"] ?? F<DevExpress.XtraGrid.Columns.GridColumn>(t, "colSheetBtn");
                 gv.ShowEditor();
-                Raise(gv.ActiveEditor, "OnClick", EventArgs.Empty);
+                Call(gv.ActiveEditor, "OnClick", EventArgs.Empty);
                 return User.ParentForm.ActiveMdiChild;
             });
             Assert.Equal("P020.M100.F001", opened.GetType().FullName);

@@ -1,41 +1,19 @@
 using System;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
-using ClientSys;
-using ClientUtility;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using HX.PublicModule;
 using Tests.Infrastructure;
 using Xunit;
+using static Tests.Infrastructure.Forms;
 
 namespace Tests
 {
     /// <summary>Sheets 20010 (stock count), 20020 (count adjustment), 20021 (its list) and 20022 (copy of counts).</summary>
     public class StockCountTests
     {
-        static T F<T>(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo fi = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (fi != null) return (T)fi.GetValue(o);
-            }
-            throw new MissingFieldException(name);
-        }
-
-        static object Value(string sql) { return Session.Da().GetFieldValue(User.HostName, sql); }
-
-        static FormBase Open(string code) { return Ui.Run(() => { User.ParentForm.Show(); return (FormBase)SheetManage.Open(code, null, User.ParentForm); }); }
-
-        static void Click(object form, string button, string popup = null)
-        {
-            if (popup != null) F<PopupBaseEdit>(form, popup).ShowPopup();
-            F<SimpleButton>(form, button).PerformClick();
-        }
-
         static void Pick(object form, string editor, string code)
         {
             var e = F<BaseEdit>(form, editor);
@@ -46,7 +24,7 @@ namespace Tests
         {
             var t = F<TextEdit>(form, "txtBarCode");
             t.Text = barcode;
-            typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(t, new object[] { new KeyPressEventArgs('\r') });
+            Call(t, "OnKeyPress", new KeyPressEventArgs('\r'));
         }
 
         static void PickPopup(object form, string editor, string text)
@@ -56,28 +34,14 @@ namespace Tests
             var pc = (P001.M010.PopupContainerControlBase)e.Properties.PopupControl;
             pc.Search(text);
             F<GridView>(pc, "gv").FocusedRowHandle = 0;
-            pc.GetType().GetMethod("OK", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pc, null);
+            Call(pc, "OK");
         }
-
-        static void Type(GridView gv, int row, string field, string value)
-        {
-            gv.FocusedRowHandle = row;
-            gv.FocusedColumn = gv.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().First(c => c.FieldName == field);
-            gv.ShowEditor();
-            gv.ActiveEditor.Controls.OfType<TextBox>().First().Text = value;
-            gv.CloseEditor();
-        }
-
-        static void Sql(string sql) { Session.Da().ExecuteSQL(User.HostName, sql); }
-
-        static T Child<T>() where T : Form { return User.ParentForm.MdiChildren.OfType<T>().Last(); }
 
         static DataRow Head(FormBase f) { return f.ds.Tables[f.MainTableName].Rows[0]; }
 
         [Fact]
         public void CountSheetPicksScansSavesPostsAndUndoes()
         {
-            Session.SignIn();
             FormBase f = Open("20010");
             string msg = Ui.AnswerMessageBoxes(() =>
             {
@@ -111,7 +75,6 @@ namespace Tests
         [Fact]
         public void PostingEmptyCountSheetIsRefused()
         {
-            Session.SignIn();
             FormBase f = Open("20010");
             string msg = Ui.AnswerMessageBoxes(() => { Pick(f, "pceb_Storage", "S01"); Click(f, "btn_OK"); });
             Assert.EndsWith("单据明细条目不能为空", msg);
@@ -120,19 +83,12 @@ namespace Tests
         [Fact]
         public void CountSheetImportsTextFile()
         {
-            Session.SignIn();
             string file = System.IO.Path.GetTempFileName();
             System.IO.File.WriteAllText(file, "6901000000031,3\n6901000000032,4\n");
             FormBase f = Open("20010");
             Ui.AnswerMessageBoxes(() => { Pick(f, "pceb_Storage", "S02"); f.ToolBar.Items["Save"].PerformClick(); });
             int id = Ui.Run(() => Convert.ToInt32(Head(f)["SheetID"]));
-            Ui.OnModal(() => Click(f, "btn_SendTxt", "btn_Send"), m =>
-            {
-                if (Ui.MessageBoxText(m) != null) { m.DialogResult = DialogResult.OK; return; }
-                var all = m.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(c.Controls.Cast<Control>()));
-                all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                ((Button)m.AcceptButton).PerformClick();
-            });
+            ChooseFile(file, () => Click(f, "btn_SendTxt", "btn_Send"));
             Assert.Equal(7m, Value("select sum(NewQuantity) from BST_InventorySmallDetail where SheetID=" + id));
             Assert.Equal(2, Ui.Run(() => f.ds.Tables["BST_InventorySmallDetail"].Rows.Count));
         }
@@ -140,7 +96,6 @@ namespace Tests
         [Fact]
         public void AdjustSheetShowsDifferencesAndPostsCountedStock()
         {
-            Session.SignIn();
             Sql("insert into FOT_LockStock (StoID, GCodeID, Quantity, LockDate) values (1, 3, 14, now())");
             FormBase f = Open("20020");
             string msg = Ui.AnswerMessageBoxes(() =>
@@ -168,7 +123,6 @@ namespace Tests
         [Fact]
         public void AdjustLineWithoutGoodsBlocksPost()
         {
-            Session.SignIn();
             FormBase f = Open("20020");
             string msg = Ui.AnswerMessageBoxes(() =>
             {
@@ -182,7 +136,6 @@ namespace Tests
         [Fact]
         public void CopyOfPostedCountFillsAdjustLines()
         {
-            Session.SignIn();
             Sql("insert into BST_InventorySmallSheet (SheetID, SheetCode, SheetDate, AccDate, MakerID, AuditorID, SheetLocID, StatusID, InveStoID) values (9601, '9601', curdate(), now(), 1, 1, 1, 1, 1)");
             Sql("insert into BST_InventorySmallDetail (SheetID, DetailID, GCodeID, OldQuantity, NewQuantity, ShowOrder) values (9601, 1, 5, 8, 6, 1), (9601, 2, 6, 6, 9, 2)");
             FormBase f = Open("20020");
@@ -201,7 +154,6 @@ namespace Tests
         [Fact]
         public void AdjustListFindsSheetByStatusAndOpensIt()
         {
-            Session.SignIn();
             Sql("insert into BST_InventoryAdjustSheet (SheetID, SheetCode, SheetDate, MakerID, SheetLocID, StatusID, DefaultStoID, RangeType) values (9602, '9602', curdate(), 1, 1, 2, 1, '0,0')");
             FormBase l = Open("20021");
             Ui.Run(() => { F<ImageComboBoxEdit>(l, "icbe_Status").EditValue = 2; l.ToolBar.Items["Search"].PerformClick(); });

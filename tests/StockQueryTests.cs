@@ -1,29 +1,17 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
-using ClientSys;
-using ClientUtility;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using P001.M010;
 using Tests.Infrastructure;
 using Xunit;
+using static Tests.Infrastructure.Forms;
 
 namespace Tests
 {
     public class StockQueryTests
     {
-        static T F<T>(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-                if (f != null) return (T)f.GetValue(o);
-            }
-            throw new MissingFieldException(o.GetType().Name, name);
-        }
-
         static void Pick(PopupContainerEditSearchBase e, string condition)
         {
             e.ShowPopup();
@@ -31,19 +19,17 @@ namespace Tests
             e.ClosePopup();
         }
 
-        static Form Open(string code) { User.ParentForm.Show(); return SheetManage.Open(code, null, User.ParentForm); }
-
         static void Key(Control c, Keys key, char ch)
         {
             Control box = c.Controls.Count > 0 ? c.Controls[0] : c;
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { new KeyEventArgs(key) });
-            typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { new KeyPressEventArgs(ch) });
+            Call(box, "OnKeyDown", new KeyEventArgs(key));
+            Call(box, "OnKeyPress", new KeyPressEventArgs(ch));
         }
 
         // Opens a query with warehouse and goods pages (as the menu does), ticks one warehouse and returns the goods page.
         static Control TickAndGo(string code, string sto, string tick)
         {
-            Form f = Open(code);
+            Form f = Sheet(code);
             var tab = F<DevExpress.XtraTab.XtraTabControl>(f, "xtraTabControl");
             GridView gvSto = F<GridView>(tab.TabPages[0].Controls[0], "gvSto");
             for (int i = 0; i < gvSto.RowCount; i++)
@@ -126,7 +112,7 @@ namespace Tests
         public void ReceiveIssueBalanceNeedsWarehouseAndBalances()
         {
             Session.SignIn();
-            Form f = Ui.Run(() => Open("20080"));
+            Form f = Ui.Run(() => Sheet("20080"));
             Assert.Equal("请先选择仓库", Ui.AnswerMessageBoxes(() => Search(f)));
             Ui.Run(() =>
             {

@@ -19,7 +19,7 @@ namespace Tests.Infrastructure
             return s;
         }
 
-        /// <summary>Signs in on the UI thread as Client.exe does (User filled, lookups registered, User.ParentForm created).</summary>
+        /// <summary>Signs in on the UI thread as Client.exe does (User filled, lookups registered, User.ParentForm shown as Application.Run shows it).</summary>
         public static void SignIn(string userCode = "admin")
         {
             bool ok = false;
@@ -27,6 +27,7 @@ namespace Tests.Infrastructure
             {
                 if (User.ParentForm != null) User.ParentForm.Dispose();
                 ok = Client.Program.Start(Settings(userCode));
+                if (ok) User.ParentForm.Show();
             });
             if (!ok) throw new InvalidOperationException("sign-in failed: " + message);
         }
