@@ -89,7 +89,7 @@ namespace DevExpress.XtraEditors.Repository
         internal override string FormatValue(object value)
         {
             var r = RowOf(value);
-            return r != null ? Convert.ToString(Field(r, DisplayMember)) : base.FormatValue(value);
+            return r != null ? Convert.ToString(Field(r, DisplayMember)) : NullText ?? "";
         }
         public override string GetDisplayText(object value)
         {
