@@ -188,6 +188,14 @@ namespace DevExpress.XtraGrid.Views.Grid
         public DataRow GetFocusedDataRow() { return GetDataRow(FocusedRowHandle); }
 
         PropertyDescriptor Prop(string field) { return props == null || string.IsNullOrEmpty(field) ? null : props.Find(field, true); }
+        RepositoryItemCheckEdit defaultCheck;
+        // The column's editor; a bool column without one shows and edits as a check box.
+        internal RepositoryItem EditOf(GridColumn col)
+        {
+            if (col == null || col.ColumnEdit != null) return col?.ColumnEdit;
+            var p = Prop(col.FieldName);
+            return p != null && p.PropertyType == typeof(bool) ? defaultCheck ?? (defaultCheck = new RepositoryItemCheckEdit()) : null;
+        }
 
         internal object GetValue(object row, string field)
         {
@@ -232,7 +240,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (col == null) return "";
             if (col.DisplayFormat.FormatType != FormatType.None && !string.IsNullOrEmpty(col.DisplayFormat.FormatString))
                 return col.DisplayFormat.GetDisplayText(v);
-            if (col.ColumnEdit != null) return col.ColumnEdit.GetDisplayText(v);
+            if (EditOf(col) != null) return EditOf(col).GetDisplayText(v);
             return v == null || v is DBNull ? "" : Convert.ToString(v);
         }
 
@@ -340,7 +348,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             var ce = new CancelEventArgs();
             ShowingEditor?.Invoke(this, ce);
             if (ce.Cancel) return;
-            var item = col.ColumnEdit ?? (defaultItem ?? (defaultItem = new RepositoryItemTextEdit()));
+            var item = EditOf(col) ?? (defaultItem ?? (defaultItem = new RepositoryItemTextEdit()));
             editRow = GetRow(h); editColumn = col; editOrig = GetValue(editRow, col.FieldName);
             var ed = item.CreateEditor();
             if (col.OptionsColumn.ReadOnly && ed is TextEdit) ((TextEdit)ed).Box.ReadOnly = true; // read-only cells open read-only (buttons work)

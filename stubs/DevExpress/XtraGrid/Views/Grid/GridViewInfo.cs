@@ -241,7 +241,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
                     Color back = !ap.BackColor.IsEmpty ? ap.BackColor : sel ? SystemColors.Highlight : h == focused ? Color.FromArgb(226, 234, 253) : SystemColors.Window;
                     Color fore = !ap.ForeColor.IsEmpty ? ap.ForeColor : sel && ap.BackColor.IsEmpty ? SystemColors.HighlightText : SystemColors.WindowText;
                     using (var b = new SolidBrush(back)) g.FillRectangle(b, r);
-                    if (c.ColumnEdit is RepositoryItemCheckEdit)
+                    if (view.EditOf(c) is RepositoryItemCheckEdit)
                     {
                         bool chk = v is bool bv ? bv : v != null && !(v is DBNull) && (v.ToString() == "1" || string.Equals(v.ToString(), "true", StringComparison.OrdinalIgnoreCase));
                         int s = Math.Min(13, rh - 4);
