@@ -58,7 +58,7 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemCheckEdit Properties { get { return (RepositoryItemCheckEdit)base.Properties; } }
 
         /// <summary>A click by the user: the next state's value comes from QueryValueByCheckState.</summary>
-        void Toggle()
+        internal void Toggle()
         {
             if (Properties.ReadOnly || !Properties.Enabled) return;
             var state = Checked ? CheckState.Unchecked : CheckState.Checked;

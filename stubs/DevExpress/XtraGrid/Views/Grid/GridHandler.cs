@@ -1,6 +1,8 @@
 // Replaces DevExpress.XtraGrid.Views.Grid.Handler (keyboard and mouse handling of a grid view).
 using System;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 
 namespace DevExpress.XtraGrid.Views.Grid.Handler
@@ -82,7 +84,12 @@ namespace DevExpress.XtraGrid.Views.Grid.Handler
             bool sameRow = h == view.FocusedRowHandle;
             view.FocusedRowHandle = h;
             if (col != null && col.OptionsColumn.AllowFocus) view.FocusedColumn = col;
-            if (e.Button == MouseButtons.Left && col != null && sameRow && e.Clicks == 1 && col == view.FocusedColumn) view.ShowEditor();
+            if (e.Button == MouseButtons.Left && col != null && col == view.FocusedColumn && view.EditOf(col) is RepositoryItemCheckEdit)
+            {   // a click on a check box ticks it
+                view.ShowEditor();
+                if (view.ActiveEditor is CheckEdit ce) { ce.Toggle(); view.PostEditor(); }
+            }
+            else if (e.Button == MouseButtons.Left && col != null && sameRow && e.Clicks == 1 && col == view.FocusedColumn) view.ShowEditor();
         }
 
         public void MouseWheel(MouseEventArgs e)
