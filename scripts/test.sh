@@ -3,6 +3,8 @@
 . "$(dirname "${BASH_SOURCE[0]}")/common.sh"
 prepare
 cd "$REPO"
+# Mono's file dialog reopens the last folder it remembers; one deleted since (an old clone) leaves the dialog waiting.
+rm -f "$HOME/.mono/mwf_config"
 set +e
 xvfb-run -a -s "-screen 0 1280x1024x24" dotnet test tests/Tests.csproj --no-build -nologo "$@" 2>&1 | tee "$RUN_DIR/test.log"
 rc=${PIPESTATUS[0]}
