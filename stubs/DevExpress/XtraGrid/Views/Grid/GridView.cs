@@ -240,7 +240,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (col == null) return "";
             if (col.DisplayFormat.FormatType != FormatType.None && !string.IsNullOrEmpty(col.DisplayFormat.FormatString))
                 return col.DisplayFormat.GetDisplayText(v);
-            if (EditOf(col) != null) return EditOf(col).GetDisplayText(v);
+            var item = EditOf(col);
+            if (item != null) return item.GetDisplayText(v);
             return v == null || v is DBNull ? "" : Convert.ToString(v);
         }
 
@@ -351,7 +352,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             var item = EditOf(col) ?? (defaultItem ?? (defaultItem = new RepositoryItemTextEdit()));
             editRow = GetRow(h); editColumn = col; editOrig = GetValue(editRow, col.FieldName);
             var ed = item.CreateEditor();
-            if (col.OptionsColumn.ReadOnly && ed is TextEdit) ((TextEdit)ed).Box.ReadOnly = true; // read-only cells open read-only (buttons work)
+            if (col.OptionsColumn.ReadOnly) // read-only cells open read-only (buttons work); others (check boxes) stay closed
+            {
+                if (ed is TextEdit) ((TextEdit)ed).Box.ReadOnly = true;
+                else { ed.Dispose(); editRow = null; editColumn = null; return; }
+            }
             ed.EditValue = editOrig;
             ed.IsModified = false;
             ed.CausesValidation = false;
