@@ -139,16 +139,21 @@ namespace Tests
             Sql("insert into BST_InventorySmallSheet (SheetID, SheetCode, SheetDate, AccDate, MakerID, AuditorID, SheetLocID, StatusID, InveStoID) values (9601, '9601', curdate(), now(), 1, 1, 1, 1, 1)");
             Sql("insert into BST_InventorySmallDetail (SheetID, DetailID, GCodeID, OldQuantity, NewQuantity, ShowOrder) values (9601, 1, 5, 8, 6, 1), (9601, 2, 6, 6, 9, 2)");
             FormBase f = Open("20020");
-            Ui.AnswerMessageBoxes(() => Click(f, "btn_Copy"), DialogResult.Yes);
-            var c = Ui.Run(() => { var x = Child<P020.M020.F003>(); x.Search(); return x; });
-            string msg = Ui.AnswerMessageBoxes(() =>
+            Func<int> copy = () =>
             {
-                foreach (DataTable t in c.ds.Tables) foreach (DataRow r in t.Select("SheetID=9601")) r["IsSelect"] = true;
-                Click(c, "btn_Copy");
-            });
-            Assert.EndsWith("单据复制成功", msg);
-            int id = Ui.Run(() => Convert.ToInt32(f.ds.Tables["BST_InventoryAdjustSheet"].Select("SheetID<>-1").Last()["SheetID"]));
+                Ui.AnswerMessageBoxes(() => Click(f, "btn_Copy"), DialogResult.Yes);
+                var c = Ui.Run(() => { var x = Child<P020.M020.F003>(); x.Search(); return x; });
+                string msg = Ui.AnswerMessageBoxes(() =>
+                {
+                    foreach (DataTable t in c.ds.Tables) foreach (DataRow r in t.Select("SheetID=9601")) r["IsSelect"] = true;
+                    Click(c, "btn_Copy");
+                });
+                Assert.EndsWith("单据复制成功", msg);
+                return Ui.Run(() => Convert.ToInt32(f.ds.Tables["BST_InventoryAdjustSheet"].Select("SheetID<>-1").Last()["SheetID"]));
+            };
+            int id = copy(), second = copy();   // the second copy is made while the first, saved, is shown
             Assert.Equal(15m, Value("select sum(NewQuantity) from BST_InventoryAdjustDetail where SheetID=" + id + " and StoID=1"));
+            Assert.Equal(15m, Value("select sum(NewQuantity) from BST_InventoryAdjustDetail where SheetID=" + second + " and StoID=1"));
         }
 
         [Fact]

@@ -1879,7 +1879,7 @@ namespace P020.M020
 					DataRow[] drs = dsTemp.Tables["BST_InventorySmallDetail"].Select();
 					for (int i = 0; i < drs.Length; i++)
 					{
-						DataRow[] existRows = ds.Tables[DetailTableName].Select(" StoID = '"
+						DataRow[] existRows = ds.Tables[DetailTableName].Select(" SheetID = '" + drSheet["SheetID"].ToString() + "' and StoID = '"
 						+ dsTemp.Tables["BST_InventorySmallSheet"].Rows[0]["InveStoID"].ToString()
 						+ "' and GCodeID = '" + drs[i]["GCodeID"].ToString() + "'");
 						if (existRows.Length == 0)
