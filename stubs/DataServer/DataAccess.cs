@@ -61,8 +61,8 @@ namespace DataServer
         }
 
         // Runs sql and adds every result set to ds: the first named name, the next name1, name2 …
-        // With name null (procedures) a result set is named after the table its first column comes from
-        // (the procedures alias each result with the name the caller merges it under), else Table, Table1 …
+        // With name null (procedures) a result set is named after the table (alias) of its first column
+        // (the procedures alias each result with the name the caller merges it under; a sorted result loses it from org_table), else Table, Table1 …
         void Run(string sql, string name, DataSet ds, ICollection<string> bools, Action<MySqlCommand> prepare)
         {
             using (var c = Open())
@@ -75,7 +75,7 @@ namespace DataServer
                     do
                     {
                         if (rd.FieldCount == 0) continue;
-                        string own = name == null ? rd.GetColumnSchema()[0].BaseTableName : null;
+                        string own = name == null ? ((MySqlDbColumn)rd.GetColumnSchema()[0]).TableName : null;
                         string tn = !string.IsNullOrEmpty(own) && !ds.Tables.Contains(own) ? own : (name ?? "Table") + (n == 0 ? "" : n.ToString());
                         ds.Tables.Add(Read(rd, tn, bools));
                         n++;
