@@ -1,6 +1,7 @@
 -- Procedures and posting triggers (MariaDB). Load with the mariadb client after schema.sql (uses DELIMITER).
 -- Every result set is selected from a derived table aliased with the table name the caller expects,
--- so the column metadata (org_table) carries that name. Parameters arrive as text; '' or NULL = no filter.
+-- so the column metadata (table) carries that name; MariaDB ignores an ORDER BY inside a derived table, so the outer SELECT
+-- orders the rows. Parameters arrive as text; '' or NULL = no filter.
 
 DELIMITER $$
 
@@ -49,7 +50,7 @@ BEGIN
     LEFT JOIN View_GoodsCode v ON v.GCodeID = d.GCodeID LEFT JOIN View_ArchiveGoodsCode a ON a.GCodeID = d.GCodeID
     LEFT JOIN FGD_GoodsProperty1 p1 ON p1.ID = a.GoodsProperty1 LEFT JOIN FGD_GoodsProperty2 p2 ON p2.ID = a.GoodsProperty2 LEFT JOIN FGD_GoodsProperty3 p3 ON p3.ID = a.GoodsProperty3
     LEFT JOIN FGT_GoodsCode_StoPrice sp ON sp.GCodeID = d.GCodeID AND sp.StoID = h.InveStoID
-    WHERE find_in_set(d.SheetID, SheetID) ORDER BY d.SheetID, d.ShowOrder) BST_InventorySmallDetail;
+    WHERE find_in_set(d.SheetID, SheetID)) BST_InventorySmallDetail ORDER BY BST_InventorySmallDetail.SheetID, BST_InventorySmallDetail.ShowOrder;
 END$$
 
 CREATE PROCEDURE Search_20020(IN SheetID VARCHAR(4000))
@@ -61,7 +62,7 @@ BEGIN
     LEFT JOIN View_GoodsCode v ON v.GCodeID = d.GCodeID
     LEFT JOIN FOT_Storage s ON s.StoID = CASE WHEN ifnull(d.StoID, -1) > 0 THEN d.StoID ELSE h.DefaultStoID END
     LEFT JOIN FGD_SeriesType se ON se.ID = ifnull(d.SeriesID, v.SeriesID) LEFT JOIN FOD_Warehouse w ON w.ID = d.WarehouseID
-    WHERE find_in_set(d.SheetID, SheetID) ORDER BY d.SheetID, d.ShowOrder) BST_InventoryAdjustDetail;
+    WHERE find_in_set(d.SheetID, SheetID)) BST_InventoryAdjustDetail ORDER BY BST_InventoryAdjustDetail.SheetID, BST_InventoryAdjustDetail.ShowOrder;
 END$$
 
 CREATE PROCEDURE Search_20030(IN SheetID VARCHAR(4000))
@@ -73,7 +74,7 @@ BEGIN
     LEFT JOIN View_GoodsCode v ON v.GCodeID = d.GCodeID
     LEFT JOIN FOT_Storage s ON s.StoID = CASE WHEN ifnull(d.StoID, -1) > 0 THEN d.StoID ELSE h.DefaultStoID END
     LEFT JOIN View_JXC_New j ON j.GCodeID = d.GCodeID AND j.StoID = s.StoID
-    WHERE find_in_set(d.SheetID, SheetID) ORDER BY d.SheetID, d.ShowOrder) BST_CostAdjustDetail;
+    WHERE find_in_set(d.SheetID, SheetID)) BST_CostAdjustDetail ORDER BY BST_CostAdjustDetail.SheetID, BST_CostAdjustDetail.ShowOrder;
 END$$
 
 CREATE PROCEDURE Search_20090(IN SheetID VARCHAR(4000))
@@ -81,7 +82,7 @@ BEGIN
   SELECT * FROM (
     SELECT d.*, upper(v.GCodeCode) GCodeCode, v.GoodsCode, v.GoodsName, v.GSName SizeName, v.Unit
     FROM BST_PriceChangeDetail d LEFT JOIN View_GoodsCode v ON v.GCodeID = d.GCodeID
-    WHERE find_in_set(d.SheetID, SheetID) ORDER BY d.SheetID, d.ShowOrder) BST_PriceChangeDetail;
+    WHERE find_in_set(d.SheetID, SheetID)) BST_PriceChangeDetail ORDER BY BST_PriceChangeDetail.SheetID, BST_PriceChangeDetail.ShowOrder;
 END$$
 
 CREATE PROCEDURE Search_20095(IN SheetID VARCHAR(4000))
@@ -89,7 +90,7 @@ BEGIN
   SELECT * FROM (
     SELECT d.*, g.GoodsGroupCode, g.GoodsGroupName, g.Unit, g.HelpCode
     FROM BST_PriceChangeGoodsGroupDetail d LEFT JOIN FGT_GoodsGroup g ON g.GoodsGroupID = d.GoodsGroupID
-    WHERE find_in_set(d.SheetID, SheetID) ORDER BY d.SheetID, d.ShowOrder) BST_PriceChangeGoodsGroupDetail;
+    WHERE find_in_set(d.SheetID, SheetID)) BST_PriceChangeGoodsGroupDetail ORDER BY BST_PriceChangeGoodsGroupDetail.SheetID, BST_PriceChangeGoodsGroupDetail.ShowOrder;
 END$$
 
 CREATE PROCEDURE Search_20100(IN SheetID VARCHAR(4000))
@@ -100,7 +101,7 @@ BEGIN
       upper(v.GCodeCode) GCodeCode, v.GoodsCode, v.GoodsName, v.GSCode SizeCode, v.GSName SizeName, v.Unit
     FROM BST_StockAdjustDetail d JOIN BST_StockAdjustSheet h ON h.SheetID = d.SheetID LEFT JOIN View_GoodsCode v ON v.GCodeID = d.GCodeID
     LEFT JOIN FOT_Storage s ON s.StoID = CASE WHEN ifnull(d.StoID, -1) > 0 THEN d.StoID ELSE h.StoID END
-    WHERE find_in_set(d.SheetID, SheetID) ORDER BY d.SheetID, d.ShowOrder) BST_StockAdjustDetail;
+    WHERE find_in_set(d.SheetID, SheetID)) BST_StockAdjustDetail ORDER BY BST_StockAdjustDetail.SheetID, BST_StockAdjustDetail.ShowOrder;
 END$$
 
 -- ================= sheet lists =================
@@ -118,7 +119,7 @@ BEGIN
       AND (fn_Date(EndDate) IS NULL OR h.SheetDate < date(fn_Date(EndDate)) + INTERVAL 1 DAY)
       AND (ifnull(LocationID, '') = '' OR h.SheetLocID = LocationID)
       AND (IsSys IN ('1', 'True', 'true') OR h.DefaultStoID IN (SELECT u.StoID FROM FOR_UserStorage u WHERE u.UserID = UserID))
-    ORDER BY h.SheetID DESC) BST_InventoryAdjustSheet;
+    ) BST_InventoryAdjustSheet ORDER BY BST_InventoryAdjustSheet.SheetID DESC;
 END$$
 
 CREATE PROCEDURE Search_20031(IN SheetID VARCHAR(50), IN Status VARCHAR(10), IN StoName VARCHAR(100), IN StartDate VARCHAR(50), IN EndDate VARCHAR(50), IN LocationID VARCHAR(20))
@@ -133,7 +134,7 @@ BEGIN
       AND (fn_Date(StartDate) IS NULL OR h.SheetDate >= fn_Date(StartDate))
       AND (fn_Date(EndDate) IS NULL OR h.SheetDate < date(fn_Date(EndDate)) + INTERVAL 1 DAY)
       AND (ifnull(LocationID, '') = '' OR h.SheetLocID = LocationID)
-    ORDER BY h.SheetID DESC) BST_CostAdjustSheet;
+    ) BST_CostAdjustSheet ORDER BY BST_CostAdjustSheet.SheetID DESC;
 END$$
 
 -- ================= stock queries (20050, 20070, 20080, 20085) =================
@@ -144,7 +145,7 @@ BEGIN
     SELECT s.StoID, s.StoCode, s.StoName FROM FOT_Storage s
     WHERE s.IsDeleted = 0 AND s.IsClosed = 0 AND s.StoID IN (SELECT l.StoID FROM FOR_LocationStorage l WHERE l.LocID = LocationID)
       AND (IsSys IN ('1', 'True', 'true') OR s.StoID IN (SELECT u.StoID FROM FOR_UserStorage u WHERE u.UserID = UserID))
-    ORDER BY s.StoCode) FOT_Storage;
+    ) FOT_Storage ORDER BY FOT_Storage.StoCode;
 END$$
 
 CREATE PROCEDURE Search_20050_1(IN IsSys VARCHAR(10), IN LocationID VARCHAR(20), IN UserID VARCHAR(20))
@@ -172,7 +173,7 @@ BEGIN
       AND (ifnull(GCodeCode, '') = '' OR j.GCodeCode LIKE concat('%', GCodeCode, '%') OR j.BarCode = GCodeCode)
     GROUP BY j.GCodeID, j.GoodsID, j.HelpCode, j.GCodeCode, j.GoodsName, j.Color, j.GSName, j.Unit, j.GoodsCode, j.GSCode
     HAVING Filter0 NOT IN ('True', 'true', '1') OR sum(j.BalQuantity) <> 0
-    ORDER BY j.GoodsCode, j.GCodeCode) g) View_JXCALL;
+    ) g) View_JXCALL ORDER BY View_JXCALL.GoodsCode, View_JXCALL.GCodeCode;
 END$$
 
 -- one SKU per listed warehouse
@@ -180,7 +181,7 @@ CREATE PROCEDURE Search_20070_3(IN StoID VARCHAR(4000), IN GCodeID VARCHAR(20))
 BEGIN
   SELECT * FROM (
     SELECT j.GCodeID, j.StoID, j.StoCode, j.StoName, j.BalQuantity, j.BalPrice, j.BalQuantity * j.BalPrice BalAmount, j.BalQuantity * j.Price PriceAmount
-    FROM View_JXCALL j WHERE find_in_set(j.StoID, replace(StoID, ' ', '')) AND j.GCodeID = GCodeID ORDER BY j.StoCode) T1;
+    FROM View_JXCALL j WHERE find_in_set(j.StoID, replace(StoID, ' ', '')) AND j.GCodeID = GCodeID) T1 ORDER BY T1.StoCode;
 END$$
 
 CREATE PROCEDURE Search_20050_2(IN StoID VARCHAR(4000), IN BrandID VARCHAR(20), IN BBTypeID VARCHAR(20), IN BMTypeID VARCHAR(20), IN BSTypeID VARCHAR(20), IN RelID VARCHAR(20),
@@ -202,14 +203,14 @@ BEGIN
       AND (ifnull(GCodeCode, '') = '' OR j.GCodeCode LIKE concat('%', GCodeCode, '%') OR j.BarCode = GCodeCode)
     GROUP BY j.HelpCode, j.GCodeCode, j.GoodsName, j.Color, j.GSName, j.BrandName, j.RelName, j.Unit, j.GoodsCode, j.GSCode, j.GCodeID, j.GoodsID
     HAVING Filter0 NOT IN ('True', 'true', '1') OR sum(j.BalQuantity) <> 0
-    ORDER BY j.GoodsCode, j.GCodeCode) g) View_JXCALL;
+    ) g) View_JXCALL ORDER BY View_JXCALL.GoodsCode, View_JXCALL.GCodeCode;
 END$$
 
 CREATE PROCEDURE Search_20050_3(IN StoID VARCHAR(4000), IN GCodeID VARCHAR(20))
 BEGIN
   SELECT * FROM (
     SELECT j.GCodeID, j.StoID, j.StoCode, j.StoName, j.BalQuantity, j.Quantity, j.ZTQuantity, j.BalPrice
-    FROM View_JXCALL j WHERE find_in_set(j.StoID, replace(StoID, ' ', '')) AND j.GCodeID = GCodeID ORDER BY j.StoCode) T1;
+    FROM View_JXCALL j WHERE find_in_set(j.StoID, replace(StoID, ' ', '')) AND j.GCodeID = GCodeID) T1 ORDER BY T1.StoCode;
 END$$
 
 -- receive / issue / balance per SKU of one warehouse over [start, end)
@@ -234,7 +235,7 @@ BEGIN
       AND (ifnull(GoodsCode, '') = '' OR v.GoodsCode LIKE concat('%', GoodsCode, '%'))
       AND (ifnull(GCodeCode, '') = '' OR v.GCodeCode LIKE concat('%', GCodeCode, '%') OR v.BarCode = GCodeCode)
     GROUP BY v.GCodeID, v.GoodsCode, v.GoodsName, v.GCodeCode, v.GSName
-    ORDER BY v.GoodsCode, v.GCodeCode) g) Total;
+    ) g) Total ORDER BY Total.GoodsCode, Total.GCodeCode;
 END$$
 
 -- open documents reserving stock
@@ -252,7 +253,7 @@ BEGIN
       AND (ifnull(GoodsName, '') = '' OR v.GoodsName LIKE concat('%', GoodsName, '%'))
       AND (ifnull(GoodsCode, '') = '' OR v.GoodsCode LIKE concat('%', GoodsCode, '%'))
       AND (ifnull(GCodeCode, '') = '' OR v.GCodeCode LIKE concat('%', GCodeCode, '%') OR v.BarCode = GCodeCode)
-    ORDER BY r.SheetDate, r.SheetCode) YL;
+    ) YL ORDER BY YL.SheetDate, YL.SheetCode;
 END$$
 
 -- documents related to a 20100 sheet: the sheet itself, then the source sheets of the stock movements of its goods in its warehouse
@@ -360,7 +361,7 @@ BEGIN
     SELECT h.*, s.StoName InveStoName, s.StoCode InveStoCode, m.UserName MakerName, a.UserName AuditorName
     FROM BST_InventorySmallSheet h LEFT JOIN FOT_Storage s ON s.StoID = h.InveStoID
     LEFT JOIN FOT_User m ON m.UserID = h.MakerID LEFT JOIN FOT_User a ON a.UserID = h.AuditorID
-    WHERE find_in_set(h.SheetID, SheetIDs) ORDER BY h.SheetID) BST_InventorySmallSheet;
+    WHERE find_in_set(h.SheetID, SheetIDs)) BST_InventorySmallSheet ORDER BY BST_InventorySmallSheet.SheetID;
   CALL Search_20010(SheetIDs);
 END$$
 

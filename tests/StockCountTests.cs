@@ -73,6 +73,18 @@ namespace Tests
         }
     
         [Fact]
+        public void RenumberedCountLinesReloadInNewOrder()
+        {
+            FormBase f = Open("20010");
+            Ui.AnswerMessageBoxes(() => { Pick(f, "pceb_Storage", "S01"); Scan(f, "6901000000011"); Scan(f, "6901000000012"); f.ToolBar.Items["Save"].PerformClick(); });
+            Ui.OnModal(() => Click(f, "btn_ResetNO", "btn_Func"), d => { F<GridView>(d, "gv").FocusedRowHandle = 1; Click(d, "btn_Up"); Click(d, "btn_OK"); });
+            Ui.AnswerMessageBoxes(() => f.ToolBar.Items["Save"].PerformClick());
+            string id = Ui.Run(() => Head(f)["SheetID"].ToString());
+            var g = Ui.Run(() => (FormBase)ClientUtility.SheetManage.Open("20010", new object[] { id }, ClientSys.User.ParentForm));
+            Assert.Equal(new object[] { "A10001M", "A10001S" }, Ui.Run(() => g.ds.Tables["BST_InventorySmallDetail"].Rows.Cast<DataRow>().Select(r => r["GCodeCode"]).ToArray()));
+        }
+
+        [Fact]
         public void PostingEmptyCountSheetIsRefused()
         {
             FormBase f = Open("20010");
