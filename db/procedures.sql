@@ -100,7 +100,7 @@ BEGIN
       d.Amount, d.LSPrice, d.LSAmount, d.Remark, ifnull(d.StoCode, s.StoCode) StoCode,
       upper(v.GCodeCode) GCodeCode, v.GoodsCode, v.GoodsName, v.GSCode SizeCode, v.GSName SizeName, v.Unit
     FROM BST_StockAdjustDetail d JOIN BST_StockAdjustSheet h ON h.SheetID = d.SheetID LEFT JOIN View_GoodsCode v ON v.GCodeID = d.GCodeID
-    LEFT JOIN FOT_Storage s ON s.StoID = CASE WHEN ifnull(d.StoID, -1) > 0 THEN d.StoID ELSE h.StoID END
+    LEFT JOIN FOT_Storage s ON s.StoID = h.StoID
     WHERE find_in_set(d.SheetID, SheetID)) BST_StockAdjustDetail ORDER BY BST_StockAdjustDetail.SheetID, BST_StockAdjustDetail.ShowOrder;
 END$$
 
@@ -266,7 +266,7 @@ BEGIN
     SELECT m.SheetTypeID, m.SheetID, ifnull(max(e.SheetTypeName), ifnull(max(sm.Caption), '')), ifnull(max(e.SheetCode), ifnull(max(b.SheetCode), '')), min(m.MoveDate),
       max(l.LocCode), max(l.LocName), h.SheetCode, ifnull(max(e.SheetCode), ifnull(max(b.SheetCode), '')), ifnull(max(b.StatusID), 1)
     FROM BST_StockAdjustSheet h JOIN BST_StockAdjustDetail d ON d.SheetID = h.SheetID
-    JOIN BP_StockMove m ON m.GCodeID = d.GCodeID AND m.StoID = CASE WHEN ifnull(d.StoID, -1) > 0 THEN d.StoID ELSE h.StoID END AND NOT (m.SheetTypeID = 20100 AND m.SheetID = h.SheetID)
+    JOIN BP_StockMove m ON m.GCodeID = d.GCodeID AND m.StoID = h.StoID AND NOT (m.SheetTypeID = 20100 AND m.SheetID = h.SheetID)
     LEFT JOIN FOT_Storage s ON s.StoID = m.StoID LEFT JOIN FOT_Location l ON l.LocID = s.LocID LEFT JOIN SYS_Module sm ON sm.ModuleCode = m.SheetTypeID
     LEFT JOIN BP_SheetEvent e ON e.SheetTypeID = m.SheetTypeID AND e.SheetID = m.SheetID LEFT JOIN BBT_BuyReceiveSheet b ON m.SheetTypeID = 25010 AND b.SheetID = m.SheetID
     WHERE h.SheetID = SheetID GROUP BY m.SheetTypeID, m.SheetID, h.SheetCode) Track
@@ -579,18 +579,18 @@ BEGIN
   ON DUPLICATE KEY UPDATE Price = VALUES(Price), VIPPrice = VALUES(VIPPrice);
 END$$
 
--- 20100: each line's quantity is added to the stock of its warehouse; undo takes it back
+-- 20100: each line's quantity is added to the stock of the sheet's warehouse; undo takes it back
 CREATE PROCEDURE Post_20100(IN sid INT, IN sto INT, IN dir INT)
 BEGIN
   INSERT INTO BP_JXC_New (GCodeID, StoID, BalQuantity, BalPrice)
-  SELECT d.GCodeID, CASE WHEN ifnull(d.StoID, -1) > 0 THEN d.StoID ELSE sto END, dir * sum(ifnull(d.Quantity, 0)), ifnull(max(d.CostPrice), 0)
-  FROM BST_StockAdjustDetail d WHERE d.SheetID = sid AND d.GCodeID > 0 AND (d.StoID > 0 OR sto > 0) GROUP BY 1, 2
+  SELECT d.GCodeID, sto, dir * sum(ifnull(d.Quantity, 0)), ifnull(max(d.CostPrice), 0)
+  FROM BST_StockAdjustDetail d WHERE d.SheetID = sid AND d.GCodeID > 0 AND sto > 0 GROUP BY 1, 2
   ON DUPLICATE KEY UPDATE BalQuantity = BalQuantity + VALUES(BalQuantity);
   IF dir = 1 THEN
     INSERT INTO BP_StockMove (StoID, GCodeID, MoveDate, SheetTypeID, SheetID, Quantity, Price)
-    SELECT CASE WHEN ifnull(d.StoID, -1) > 0 THEN d.StoID ELSE sto END, d.GCodeID, now(), 20100, sid, d.Quantity, ifnull(j.BalPrice, d.CostPrice)
-    FROM BST_StockAdjustDetail d LEFT JOIN BP_JXC_New j ON j.GCodeID = d.GCodeID AND j.StoID = CASE WHEN ifnull(d.StoID, -1) > 0 THEN d.StoID ELSE sto END
-    WHERE d.SheetID = sid AND d.GCodeID > 0 AND (d.StoID > 0 OR sto > 0);
+    SELECT sto, d.GCodeID, now(), 20100, sid, d.Quantity, ifnull(j.BalPrice, d.CostPrice)
+    FROM BST_StockAdjustDetail d LEFT JOIN BP_JXC_New j ON j.GCodeID = d.GCodeID AND j.StoID = sto
+    WHERE d.SheetID = sid AND d.GCodeID > 0 AND sto > 0;
   ELSE
     DELETE FROM BP_StockMove WHERE SheetTypeID = 20100 AND SheetID = sid;
   END IF;

@@ -15,8 +15,8 @@ namespace Tests
     /// <summary>Sheet 20100 (stock quantity adjustment) and its tracking (P001.M150.F001).</summary>
     public class StockAdjustTests
     {
-        // A new 20100 sheet opened from the menu, with adjustment type 盘盈入库 and warehouse S01 typed into its lookup.
-        static FormBase NewSheet()
+        // A new 20100 sheet opened from the menu, with adjustment type 盘盈入库 and the warehouse (S01 unless given) typed into its lookup.
+        static FormBase NewSheet(string warehouse = "S01")
         {
             FormBase f = Open("20100");
             return Ui.Run(() =>
@@ -24,7 +24,7 @@ namespace Tests
                 var type = F<LookUpEdit>(f, "lue_InType");
                 type.EditValue = 11; type.DoValidate();
                 var sto = F<PopupContainerEdit>(f, "pceb_Storage");
-                sto.EditValue = "S01"; sto.IsModified = true; sto.DoValidate();
+                sto.EditValue = warehouse; sto.IsModified = true; sto.DoValidate();
                 return f;
             });
         }
@@ -59,6 +59,23 @@ namespace Tests
             Ui.AnswerMessageBoxes(() => F<SimpleButton>(f, "btn_UndoOK").PerformClick());
             Assert.Equal(0, Value("select StatusID from BST_StockAdjustSheet where SheetID=" + id));
             Assert.Equal(20m, Value("select BalQuantity from BP_JXC_New where GCodeID=2 and StoID=1"));
+        }
+
+        [Fact]
+        public void LineTypedInCodeCellPostsIntoSheetWarehouse()
+        {
+            FormBase f = NewSheet("S02");
+            Ui.AnswerMessageBoxes(() =>
+            {
+                GridView gv = F<GridView>(f, "gv_Detail");
+                Type(gv, 0, "GCodeCode", "A10001M");
+                Type(gv, 0, "Quantity", "4");
+                f.ToolBar.Items["Save"].PerformClick();
+                F<SimpleButton>(f, "btn_ok").PerformClick();
+            });
+            Assert.Equal("1:20.0000,2:8.0000", Value("select group_concat(concat(StoID,':',BalQuantity) order by StoID) from BP_JXC_New where GCodeID=2 and StoID in (1,2)"));
+            Ui.AnswerMessageBoxes(() => F<SimpleButton>(f, "btn_UndoOK").PerformClick());
+            Assert.Equal(4m, Value("select BalQuantity from BP_JXC_New where GCodeID=2 and StoID=2"));
         }
 
         [Fact]
