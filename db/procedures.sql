@@ -525,15 +525,30 @@ BEGIN
   ON DUPLICATE KEY UPDATE BalPrice = VALUES(BalPrice);
 END$$
 
--- 20130: per goods group + colour, the new balance price in each listed warehouse (BST_CostAdjustSizeDetail_Sto)
+-- 20130: per goods group + colour, the new balance price in each listed warehouse (BST_CostAdjustSizeDetail_Sto);
+-- the post keeps each stock row's price before it in BST_CostAdjustSizeOldPrice, and the undo puts it back and removes the rows the post added
 CREATE PROCEDURE Post_20130(IN sid INT, IN dir INT)
 BEGIN
-  INSERT INTO BP_JXC_New (GCodeID, StoID, BalQuantity, BalPrice)
-  SELECT gc.GCodeID, ds.StoID, 0, max(CASE WHEN dir = 1 THEN ifnull(ds.NewBalPrice, d.NewBalPrice) ELSE ifnull(ds.BalPrice, 0) END)
-  FROM BST_CostAdjustSizeDetail_Sto ds JOIN BST_CostAdjustSizeDetail d ON d.SheetID = ds.SheetID AND d.DetailID = ds.DetailID
-  JOIN FGT_Goods g ON g.GoodsGroupID = d.GoodsGroupID AND g.ColorID = d.ColorID JOIN FGT_GoodsCode gc ON gc.GoodsID = g.GoodsID
-  WHERE ds.SheetID = sid GROUP BY gc.GCodeID, ds.StoID
-  ON DUPLICATE KEY UPDATE BalPrice = VALUES(BalPrice);
+  IF dir = 1 THEN
+    INSERT INTO BST_CostAdjustSizeOldPrice (SheetID, GCodeID, StoID, BalPrice, IsNew)
+    SELECT sid, gc.GCodeID, ds.StoID, ifnull(max(j.BalPrice), 0), max(j.GCodeID) IS NULL
+    FROM BST_CostAdjustSizeDetail_Sto ds JOIN BST_CostAdjustSizeDetail d ON d.SheetID = ds.SheetID AND d.DetailID = ds.DetailID
+    JOIN FGT_Goods g ON g.GoodsGroupID = d.GoodsGroupID AND g.ColorID = d.ColorID JOIN FGT_GoodsCode gc ON gc.GoodsID = g.GoodsID
+    LEFT JOIN BP_JXC_New j ON j.GCodeID = gc.GCodeID AND j.StoID = ds.StoID
+    WHERE ds.SheetID = sid GROUP BY gc.GCodeID, ds.StoID;
+    INSERT INTO BP_JXC_New (GCodeID, StoID, BalQuantity, BalPrice)
+    SELECT gc.GCodeID, ds.StoID, 0, max(ifnull(ds.NewBalPrice, d.NewBalPrice))
+    FROM BST_CostAdjustSizeDetail_Sto ds JOIN BST_CostAdjustSizeDetail d ON d.SheetID = ds.SheetID AND d.DetailID = ds.DetailID
+    JOIN FGT_Goods g ON g.GoodsGroupID = d.GoodsGroupID AND g.ColorID = d.ColorID JOIN FGT_GoodsCode gc ON gc.GoodsID = g.GoodsID
+    WHERE ds.SheetID = sid GROUP BY gc.GCodeID, ds.StoID
+    ON DUPLICATE KEY UPDATE BalPrice = VALUES(BalPrice);
+  ELSE
+    UPDATE BP_JXC_New j JOIN BST_CostAdjustSizeOldPrice o ON o.GCodeID = j.GCodeID AND o.StoID = j.StoID
+    SET j.BalPrice = o.BalPrice WHERE o.SheetID = sid AND o.IsNew = 0;
+    DELETE j FROM BP_JXC_New j JOIN BST_CostAdjustSizeOldPrice o ON o.GCodeID = j.GCodeID AND o.StoID = j.StoID
+    WHERE o.SheetID = sid AND o.IsNew = 1 AND j.BalQuantity = 0;
+    DELETE FROM BST_CostAdjustSizeOldPrice WHERE SheetID = sid;
+  END IF;
 END$$
 
 -- 20075: the new bin becomes the goods group's bin in the sheet's warehouse; undo puts the old bin back

@@ -135,6 +135,8 @@ CREATE TABLE BST_CostAdjustSizeDetail (SheetID INT, DetailID INT, GoodsGroupID I
 CREATE TABLE BST_CostAdjustSizeSheet_Sto (SheetID INT, StoID INT, StoCode VARCHAR(50), StoName VARCHAR(100), PRIMARY KEY (SheetID, StoID));
 CREATE TABLE BST_CostAdjustSizeDetail_Sto (SheetID INT, DetailID INT, StoID INT, BalPrice DECIMAL(18,4) DEFAULT 0, BalQuantity DECIMAL(18,4) DEFAULT 0, NewBalPrice DECIMAL(18,4) DEFAULT 0, DiffPrice DECIMAL(18,4) DEFAULT 0,
   AdjBalQuantity DECIMAL(18,4), BuyPrice DECIMAL(18,4), BuyDiscount DECIMAL(18,4), NewBuyPrice DECIMAL(18,4), NewBuyDiscount DECIMAL(18,4), Amount DECIMAL(18,4), PRIMARY KEY (SheetID, DetailID, StoID));
+-- stock rows a posted 20130 sheet changed: the balance price before the post, IsNew = the post added the row (read by the undo post)
+CREATE TABLE BST_CostAdjustSizeOldPrice (SheetID INT, GCodeID INT, StoID INT, BalPrice DECIMAL(18,4), IsNew TINYINT(1), PRIMARY KEY (SheetID, GCodeID, StoID));
 
 CREATE TABLE BST_GoodsDomainSheet (SheetID INT PRIMARY KEY, SheetCode VARCHAR(50), SheetDate DATETIME, AccDate DATETIME, MakerID INT, AuditorID INT DEFAULT -1, SheetLocID INT, StatusID INT DEFAULT 0,
   Remarks VARCHAR(500), StoID INT, PrintCount INT);

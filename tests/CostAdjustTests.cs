@@ -130,17 +130,20 @@ namespace Tests
         }
 
         [Fact]
-        public void MultiStoreCostSheetSavesAndPosts()
+        public void MultiStoreCostSheetSavesPostsAndUndoes()
         {
+            Sql("update BP_JXC_New set BalPrice = 42 where GCodeID = 3 and StoID = 1");
             FormBase f = MultiStoreSheet("HS");
             Assert.Equal("", Ui.AnswerMessageBoxes(() => f.ToolBar.Items["Save"].PerformClick()));
             int id = Ui.Run(() => Convert.ToInt32(f.ds.Tables["BST_CostAdjustSizeSheet"].Rows[0]["SheetID"]));
-            Assert.Equal("1:40.0000:55.0000,2:41.0000:55.0000", Value("select group_concat(concat(StoID,':',BalPrice,':',NewBalPrice) order by StoID) from BST_CostAdjustSizeDetail_Sto where SheetID=" + id));
+            Assert.Equal("1:40.6667:55.0000,2:41.0000:55.0000", Value("select group_concat(concat(StoID,':',BalPrice,':',NewBalPrice) order by StoID) from BST_CostAdjustSizeDetail_Sto where SheetID=" + id));
             Ui.AnswerMessageBoxes(() => F<Button>(f, "btn_OK").PerformClick());
             Assert.Equal(1, Value("select StatusID from BST_CostAdjustSizeSheet where SheetID=" + id));
             Assert.Equal("55.0000,55.0000", Value("select group_concat(BalPrice) from BP_JXC_New where GCodeID=1 and StoID in (1,2)"));
             Ui.AnswerMessageBoxes(() => F<Button>(f, "btn_UndoOK").PerformClick());
-            Assert.Equal("40.0000,41.0000", Value("select group_concat(BalPrice order by StoID) from BP_JXC_New where GCodeID=1 and StoID in (1,2)"));
+            // each size (GCodeID:StoID) has its cost before the post again; A10001L in S02, which the post added, is gone
+            Assert.Equal("1:1:40.0000,1:2:41.0000,2:1:40.0000,2:2:41.0000,3:1:42.0000", Value("select group_concat(concat(GCodeID,':',StoID,':',BalPrice) order by GCodeID, StoID) from BP_JXC_New where GCodeID in (1,2,3) and StoID in (1,2)"));
+            Sql("update BP_JXC_New set BalPrice = 40 where GCodeID = 3 and StoID = 1");
         }
 
         [Fact]
