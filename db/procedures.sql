@@ -433,7 +433,7 @@ BEGIN
   CALL Search_20030(ifnull(sid, -1));
 END$$
 
--- 20090: Price = new retail price, VipPrice = new VIP price
+-- 20090: Price = new retail price, VipPrice = new VIP price; returns header, lines and the sheet's stores
 CREATE PROCEDURE BST_PriceChangeDetail_Import(IN SheetDate DATETIME, IN PeriodDate DATETIME, IN MakerID INT, IN SheetLocID INT)
 BEGIN
   DECLARE sid INT; DECLARE scode VARCHAR(20);
@@ -459,6 +459,7 @@ BEGIN
     SELECT h.*, m.UserName MakerName, a.UserName AuditorName FROM BST_PriceChangeSheet h
     LEFT JOIN FOT_User m ON m.UserID = h.MakerID LEFT JOIN FOT_User a ON a.UserID = h.AuditorID WHERE h.SheetID = sid) BST_PriceChangeSheet;
   CALL Search_20090(ifnull(sid, -1));
+  SELECT * FROM (SELECT s.SheetID, s.StoID FROM BST_PriceChangeSheet_Sto s WHERE s.SheetID = sid) BST_PriceChangeSheet_Sto;
 END$$
 
 -- 20095: one line per goods group of the staged SKUs, Price = new retail price
