@@ -209,14 +209,14 @@ namespace Tests
             Assert.Equal(new object[] { 2, "A10001M", "短袖T恤 黑色" }, t.Rows[0].ItemArray);
         }
 
-        static DataTable Import<T>(object[] args, string openHandler, string[] head, string[] row, Action<T> map) where T : FormBase
+        static DataTable Import<T>(object[] args, string[] head, string[] row, Action<T> map) where T : FormBase
         {
             DataTable got = null;
             var f = Ui.Run(() => (T)SheetManage.CreateInstance("P001.DLL", typeof(T).FullName, args));
             FieldInfo e = typeof(T).GetField("importEvent");
             Action<DataTable> a = dt => got = dt;
             Ui.Run(() => { e.SetValue(f, Delegate.CreateDelegate(e.FieldType, a.Target, a.Method)); f.MdiParent = User.ParentForm; f.Show(); });
-            Assert.Equal("", ChooseFile(Xlsx(head, row), () => Call(f, openHandler, null, null)));
+            Assert.Equal("", ChooseFile(Xlsx(head, row), () => F<Control>(f, "be_file").Controls.OfType<Button>().First().PerformClick()));
             if (map != null) map(f);
             Ui.Run(() => Click(f, "btn_ok"));
             return got;
@@ -226,7 +226,7 @@ namespace Tests
         public void ImportMapsColumnsAndRefusesMismatch()
         {
             P001.EVREFEN.F001 form = null;
-            DataTable got = Import<P001.EVREFEN.F001>(new object[] { new Hashtable { { "款号", "GCodeCode" }, { "数量", "Quantity" } }, new DataTable() }, "be_file_ButtonClick",
+            DataTable got = Import<P001.EVREFEN.F001>(new object[] { new Hashtable { { "款号", "GCodeCode" }, { "数量", "Quantity" } }, new DataTable() },
                 new[] { "款号", "数量" }, new[] { "A10001M", "3" }, f => { form = f; foreach (DataRow r in f.ds.Tables["DT"].Rows) r["ReportColumn"] = r["DataColumn"]; });
             Assert.Equal("A10001M 3", got.Rows[0]["GCodeCode"] + " " + got.Rows[0]["Quantity"]);
             form.ds.Tables["DT"].Rows[0]["ReportColumn"] = "其他";
@@ -238,7 +238,7 @@ namespace Tests
         public void BatchImportLoadsFileAndRaisesImport()
         {
             var main = Session.Da().DataSetLoad(User.HostName, "ImportMainTable", "select * from ImportMainTable where 1=0").Tables[0];
-            DataTable got = Import<P001.M130.F001>(new object[] { main }, "be_file_Click", new[] { "盘点仓库", "款号", "尺码", "实盘数量" }, new[] { "S01", "A10001", "M", "5" }, null);
+            DataTable got = Import<P001.M130.F001>(new object[] { main }, new[] { "盘点仓库", "款号", "尺码", "实盘数量" }, new[] { "S01", "A10001", "M", "5" }, null);
             Assert.Equal(new object[] { "S01", "A10001", "M", "5" }, got.Rows[0].ItemArray);
         }
 

@@ -117,7 +117,7 @@ namespace DevExpress.XtraEditors
                 var b = new Button { Text = eb.Face, TabStop = false, Dock = eb.IsLeft ? DockStyle.Left : DockStyle.Right, Visible = eb.Visible, Image = eb.Image };
                 b.Width = eb.Width > 0 ? eb.Width : Math.Max(18, TextRenderer.MeasureText(b.Text, b.Font).Width + 8);
                 var hit = eb;
-                b.Click += (s, e) => PerformClick(hit);
+                b.Click += (s, e) => { PerformClick(hit); OnClick(e); };
                 buttonControls.Add(b);
                 Controls.Add(b);
             }
