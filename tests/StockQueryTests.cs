@@ -117,7 +117,10 @@ namespace Tests
             Ui.Run(() =>
             {
                 Pick(F<PopupContainerEditSearchBase>(f, "pceb_Sto"), "StoCode='S01'");
-                F<DateEdit>(f, "deBegin").EditValue = new DateTime(2026, 11, 10);
+                var begin = F<DateEdit>(f, "deBegin"); // a click in the text places the caret, the typed date lands
+                Call(begin.Controls[0], "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                Assert.False(begin.IsPopupOpen);
+                begin.Controls[0].Text = "2026-11-10";
                 F<DateEdit>(f, "deEnd").EditValue = new DateTime(2026, 11, 30);
                 F<TextEdit>(f, "txtBarCode").Text = "A10001S";
                 Search(f);

@@ -42,7 +42,7 @@ namespace DevExpress.XtraEditors
         void OnBoxMouseDown(int clicks)
         {
             var sd = Properties.ShowDropDown;
-            if ((sd == ShowDropDown.SingleClick && clicks == 1) || (sd == ShowDropDown.DoubleClick && clicks >= 2)) ShowPopup();
+            if ((sd == ShowDropDown.SingleClick && clicks == 1 && !TextEditable) || (sd == ShowDropDown.DoubleClick && clicks >= 2)) ShowPopup();
         }
 
         protected override void OnMouseDown(MouseEventArgs e)
