@@ -157,12 +157,25 @@ namespace Tests
         }
 
         [Fact]
-        public void HelpCodeDialogWritesPick()
+        public void SizeViewNewStyleShowsHelpCodeListAndWritesPick()
         {
-            var t = Table("StoID#,StoCode,StoName", new object[] { -1, "", "" });
-            var item = new P001.M040.RepositoryItemPopupContainerHelpCode { DataSource = new BindingSource(t, null), DataMember = "StoName", PopupTypeStyle = PopupType.仓库, FieldsList = Sto };
-            Ui.OnModal(() => item.ShowForm(), f => Pick((PopupContainerControlBase)F(f, "pccb"), "StoCode='S02'"));
-            Assert.Equal(new object[] { 2, "S02", "门店仓" }, t.Rows[0].ItemArray);
+            P001.M040.F001 f = null;
+            string list = null;
+            Ui.OnModal(() =>
+            {
+                Click(Sheet("20030"), "btn_SizeView");
+                f = Child<P001.M040.F001>();
+                GridView gv = F<GridView>(f, "gv_Goods");
+                Type(gv, gv.RowCount - 1, "HelpCode", "B20001", false);
+                Return(f);
+            }, d =>
+            {
+                var p = (PopupContainerControlBase)F(d, "pccb");
+                list = p.Visible + " " + (F<GridView>(p, "gv").RowCount > 0);
+                Pick(p, "GoodsCode='B20001'");
+            });
+            Assert.Equal("True True", list);
+            Assert.Equal("B20001 2", Ui.Run(() => f.ds.Tables["Goods"].Rows[0]["GoodsCode"] + " " + F<BindingSource>(f, "bsGoodsCode").Count));
         }
 
         static DataTable Searched(P001.M030.PopupFormType type, string tick)

@@ -187,11 +187,5 @@ namespace DevExpress.XtraEditors
         /// <summary>The editor whose popup shows this control (null while closed).</summary>
         [Browsable(false)]
         public PopupBaseEdit OwnerEdit { get; internal set; }
-
-        protected override void OnParentChanged(EventArgs e)
-        {
-            base.OnParentChanged(e);
-            if (!(Parent is PopupForm)) Visible = false;
-        }
     }
 }

@@ -26,7 +26,9 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemPopupContainerEdit : RepositoryItemPopupBase
     {
-        public PopupContainerControl PopupControl { get; set; }
+        PopupContainerControl popupControl;
+        /// <summary>The control the editor drops down; it is hidden until then.</summary>
+        public PopupContainerControl PopupControl { get { return popupControl; } set { popupControl = value; if (value != null) value.Visible = false; } }
         public event QueryResultValueEventHandler QueryResultValue;
         internal void RaiseQueryResultValue(object s, QueryResultValueEventArgs e) { QueryResultValue?.Invoke(s, e); }
         protected override BaseEdit NewEditor() { return new PopupContainerEdit(); }
