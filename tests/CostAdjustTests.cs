@@ -35,6 +35,27 @@ namespace Tests
         }
 
         [Fact]
+        public void CostLineTypedCodeThenF9PickFillsLine()
+        {
+            FormBase f = Open("20030");
+            Assert.Equal("查询结果不存在！", Ui.AnswerMessageBoxes(() =>
+            {
+                GridView gv = F<GridView>(f, "gv_Detail");
+                Type(gv, 0, "GCodeCode", "", false);
+                Call(gv.ActiveEditor, "OnKeyDown", new KeyEventArgs(Keys.F9)); // the search form, closed, is shown again below
+                var s = Child<P001.M030.F001>();
+                Click(s, "btn_Cancel");
+                Type(gv, 0, "GCodeCode", "A10002", false);
+                Call(gv.ActiveEditor, "OnKeyDown", new KeyEventArgs(Keys.F9));
+                var bs = F<BindingSource>(s, "bsGoodsCode");
+                bs.Position = bs.Find("GCodeCode", "A10002M");
+                Click(s, "btn_OK");
+            }));
+            DataRow line = Ui.Run(() => f.ds.Tables["BST_CostAdjustDetail"].Rows[0]);
+            Assert.Equal(new object[] { 5, "A10002M", 1 }, new[] { line["GCodeID"], line["GCodeCode"], line["StoID"] });
+        }
+
+        [Fact]
         public void CostSheetWithoutLinesCannotPost()
         {
             FormBase f = Open("20030");

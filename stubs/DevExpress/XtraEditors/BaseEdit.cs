@@ -125,6 +125,7 @@ namespace DevExpress.XtraEditors
             c.MouseDown += (s, e) => OnMouseDown(e);
             c.MouseUp += (s, e) => OnMouseUp(e);
             c.MouseWheel += (s, e) => OnMouseWheel(e);
+            c.LostFocus += (s, e) => OnLostFocus(e);
         }
     }
 }

@@ -364,6 +364,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             ed.Bounds = r.IsEmpty ? new Rectangle(0, 0, col.Width, ViewInfo.RowHeight) : r;
             ed.KeyDown += EditorKeyDown;
             ed.Leave += EditorLeave;
+            ed.LostFocus += EditorLostFocus;
             editor = ed;
             GridControl.Controls.Add(ed);
             ed.BringToFront();
@@ -410,6 +411,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             bool hadFocus = ed.ContainsFocus;
             ed.KeyDown -= EditorKeyDown;
             ed.Leave -= EditorLeave;
+            ed.LostFocus -= EditorLostFocus;
             var g = GridControl;
             if (g != null)
             {
@@ -428,6 +430,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         void EditorLeave(object sender, EventArgs e) { if (sender == editor && (editor as PopupBaseEdit)?.IsPopupOpen != true) CloseEditor(); }
+        // Focus gone out of the grid (another form too, where no Leave comes): the editor closes as on leaving it.
+        void EditorLostFocus(object sender, EventArgs e) { if (GridControl?.ContainsFocus != true) EditorLeave(sender, e); }
 
         void EditorKeyDown(object sender, KeyEventArgs e)
         {
