@@ -42,7 +42,7 @@ namespace DevExpress.XtraEditors
         void OnBoxMouseDown(int clicks)
         {
             var sd = Properties.ShowDropDown;
-            if ((sd == ShowDropDown.SingleClick && clicks == 1) || (sd == ShowDropDown.DoubleClick && clicks >= 2)) ShowPopup();
+            if ((sd == ShowDropDown.SingleClick && clicks == 1 && !TextEditable) || (sd == ShowDropDown.DoubleClick && clicks >= 2)) ShowPopup();
         }
 
         protected override void OnMouseDown(MouseEventArgs e)
@@ -187,11 +187,5 @@ namespace DevExpress.XtraEditors
         /// <summary>The editor whose popup shows this control (null while closed).</summary>
         [Browsable(false)]
         public PopupBaseEdit OwnerEdit { get; internal set; }
-
-        protected override void OnParentChanged(EventArgs e)
-        {
-            base.OnParentChanged(e);
-            if (!(Parent is PopupForm)) Visible = false;
-        }
     }
 }
