@@ -90,7 +90,7 @@ namespace Tests
             Assert.Equal(2, result);
             Assert.Contains("Remark", msg);
             Assert.True(bad > id);
-            Assert.Equal(0, Count("BST_StockAdjustSheet", bad) + Count("BST_StockAdjustDetail", bad) + Count("BP_SheetEvent", bad));
+            Assert.Equal(0, Count("BST_StockAdjustSheet", bad) + Count("BST_StockAdjustDetail", bad) + Convert.ToInt32(Value("select count(*) from BP_SheetEvent where SheetTypeID=20100 and SheetID=" + bad)));
         }
 
         [Fact]
