@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using ClientSys;
 using Tests.Infrastructure;
@@ -31,6 +32,25 @@ namespace Tests
             object count = Value("select count(*) from SYS_Module where IsMenu = 1");
             Assert.Equal(Convert.ToInt32(count), items.Count);
             Assert.Equal("20010", items[0]);
+        }
+
+        // 20195 价格签打印 opens P040.M020.F004, which is not in this repository: the error is shown and the client stays.
+        [Fact]
+        public void HandlerErrorIsShownAndClientStays()
+        {
+            Form f = Open("20195");
+            string msg = Ui.AnswerMessageBoxes(() => MouseClick(F<Control>(f, "btn_PrintPriceColor")));
+            Assert.EndsWith("Parameter name: type", msg);
+            Assert.True(Ui.Run(() => User.ParentForm.Visible && f.Visible));
+        }
+
+        // A left click as the mouse gives it: through the window's message handler.
+        static void MouseClick(Control c)
+        {
+            Assembly a = typeof(Control).Assembly;
+            Type msg = a.GetType("System.Windows.Forms.Msg");
+            MethodInfo send = a.GetType("System.Windows.Forms.XplatUI").GetMethod("SendMessage", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public, null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null);
+            foreach (int m in new[] { 0x201, 0x202 }) send.Invoke(null, new object[] { c.Handle, Enum.ToObject(msg, m), (IntPtr)(0x202 - m), (IntPtr)0x50005 });
         }
 
         [Fact]

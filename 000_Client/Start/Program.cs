@@ -19,9 +19,11 @@ namespace Client
             if (Start(ConfigurationManager.AppSettings)) Application.Run(User.ParentForm);
         }
 
-        /// <summary>Signs in, registers the lookups and creates the main window (User.ParentForm); on failure shows the message and returns false.</summary>
+        /// <summary>Shows errors of the UI thread (ShowError), signs in, registers the lookups and creates the main window (User.ParentForm); on failure shows the message and returns false.</summary>
         public static bool Start(NameValueCollection settings)
         {
+            Application.ThreadException -= ShowError;
+            Application.ThreadException += ShowError;
             try
             {
                 SignIn(settings);
@@ -34,6 +36,12 @@ namespace Client
             RegisterModules();
             User.ParentForm = new MainForm();
             return true;
+        }
+
+        // An error in a handler is shown and the client keeps running, as a WinForms program does.
+        static void ShowError(object sender, System.Threading.ThreadExceptionEventArgs e)
+        {
+            MessageBox.Show(e.Exception.Message, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         /// <summary>Fills ClientSys.User from the database for settings["UserCode"] at settings["LocationCode"]; throws with a clear message when either is unknown.</summary>
