@@ -102,10 +102,11 @@ namespace Tests
             Form f = Open("20195");
             PickStores(f, "S01", "S02");
             var gv = F<GridView>(f, "gv_Detail");
-            Ui.Run(() => { Enter(gv, 0, "HelpCode", "B200"); gv.SetRowCellValue(0, "NewPrice", 229m); gv.SetRowCellValue(0, "NewVipPrice", 209m); });
+            Ui.Run(() => { Enter(gv, 0, "HelpCode", "B200"); gv.SetRowCellValue(0, "NewPrice", 239m); gv.SetRowCellValue(0, "NewVipPrice", 209m); });
             Assert.Equal(199m, Ui.Run(() => Convert.ToDecimal(gv.GetRowCellValue(0, "OldPrice"))));
             Assert.Equal("", Save(f));
             int id = SheetID(f);
+            Ui.Run(() => gv.SetRowCellValue(0, "NewPrice", 229m)); // edited after the save: the post sees it
             Assert.Equal("您确定要单据过帐吗？", Press(f, "btn_OK", DialogResult.OK));
             Assert.Equal(1, Convert.ToInt32(Value("select StatusID from BST_PriceChangeGoodsGroupSheet where SheetID = " + id)));
             Assert.Equal(229m, Price("B2000128", 2));
@@ -130,9 +131,8 @@ namespace Tests
                 Enter(gv, 0, "DomainName", "B区01货架"); gv.CloseEditor();
             });
             Assert.Equal("B区01货架", Ui.Run(() => gv.GetRowCellValue(1, "DomainName")));
-            Assert.Equal("", Save(f));
+            Assert.Equal("您确定要单据过帐吗？", Press(f, "btn_OK", DialogResult.OK)); // never saved: saved, then posted
             int id = SheetID(f);
-            Assert.Equal("您确定要单据过帐吗？", Press(f, "btn_OK", DialogResult.OK));
             Assert.Equal(1, Convert.ToInt32(Value("select StatusID from BST_GoodsDomainSheet where SheetID = " + id)));
             Assert.Equal(2, Convert.ToInt32(Value("select count(*) from WarehouseGoodsGroup where StoID = 2 and WarehouseID = 3")));
             Sql("delete from WarehouseGoodsGroup where StoID = 2");

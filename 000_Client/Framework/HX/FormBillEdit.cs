@@ -379,14 +379,14 @@ namespace HX.PublicModule
             return true;
         }
 
-        // Post (0→4, event 2) or undo post (1→5, event 3); after saving, the sheet is read again.
+        // Post (0→4, event 2; the sheet as shown is saved first, so the post is an update of it) or undo post (1→5, event 3); after saving, the sheet is read again.
         void ChangeStatus(int from, int to, int eventType, string question)
         {
             DataRowView m = Main;
             if (m == null || Status != from) return;
             if (MessageBox.Show(question, "系统提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) != DialogResult.OK) return;
             EndEdits();
-            if (from == 0 && !CheckOK()) return;
+            if (from == 0 && (!CheckOK() || Save(false) != 0)) return;
             DataTable ev = ds.Tables["BP_SheetEvent"];
             int events = ev == null ? 0 : ev.Rows.Count;
             object[] old = { m["StatusID"], Get(m, "AuditorID"), Get(m, "AuditorName") };
