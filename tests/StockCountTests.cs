@@ -39,27 +39,35 @@ namespace Tests
 
         static DataRow Head(FormBase f) { return f.ds.Tables[f.MainTableName].Rows[0]; }
 
+        // The picked warehouse's name shows at once; the 1031 search fills the line (大类 too); the same goods on two lines are merged on save, the header total follows.
         [Fact]
         public void CountSheetPicksScansSavesPostsAndUndoes()
         {
             FormBase f = Open("20010");
+            string store = null, bb = null;
             string msg = Ui.AnswerMessageBoxes(() =>
             {
                 Pick(f, "pceb_Storage", "S01");
-                f.ToolBar.Items["Add"].PerformClick();
+                store = F<Control>(f, "txt_Storage").Text;
                 GridView gv = F<GridView>(f, "gv_Detail");
-                gv.ShowEditor();
-                var be = (ButtonEdit)gv.ActiveEditor;
-                be.PerformClick(be.Properties.Buttons[0]);
-                var s = Child<P001.M030.F001>();
-                F<TextEdit>(s, "txt_Name").Text = "A10001M";
-                s.Search();
-                Click(s, "btn_OK");
+                for (int i = 0; i < 2; i++)
+                {
+                    f.ToolBar.Items["Add"].PerformClick();
+                    gv.ShowEditor();
+                    var be = (ButtonEdit)gv.ActiveEditor;
+                    be.PerformClick(be.Properties.Buttons[0]);
+                    var s = Child<P001.M030.F001>();
+                    F<TextEdit>(s, "txt_Name").Text = "A10001M";
+                    s.Search();
+                    Click(s, "btn_OK");
+                }
+                bb = Convert.ToString(gv.GetRowCellValue(gv.FocusedRowHandle, "BBname"));
                 Scan(f, "6901000000021");
                 Scan(f, "6901000000021");
                 f.ToolBar.Items["Save"].PerformClick();
             });
-            Assert.Equal("", msg);
+            Assert.EndsWith("的商品重复,系统将自动合并！", msg);
+            Assert.Equal(new[] { "总仓", "上装" }, new[] { store, bb });
             int id = Ui.Run(() => Convert.ToInt32(Head(f)["SheetID"]));
             Assert.Matches("^[0-9]{14}$", (string)Value("select SheetCode from BST_InventorySmallSheet where SheetID=" + id));
             Assert.Equal(2L, Convert.ToInt64(Value("select count(*) from BST_InventorySmallDetail where SheetID=" + id)));
@@ -98,9 +106,11 @@ namespace Tests
         {
             Sql("insert into FOT_LockStock (StoID, GCodeID, Quantity, LockDate) values (1, 3, 14, now())");
             FormBase f = Open("20020");
+            string store = null;
             string msg = Ui.AnswerMessageBoxes(() =>
             {
                 PickPopup(f, "pceb_Storage", "S01");
+                store = F<Control>(f, "txt_Storage").Text;
                 GridView gv = F<GridView>(f, "gv_Detail");
                 Type(gv, 0, "GCodeCode", "A10001L");
                 Type(gv, 0, "NewQuantity", "17");
@@ -108,6 +118,7 @@ namespace Tests
                 Click(f, "btn_LockQuantity", "btn_Func");
             });
             Assert.Equal("", msg);
+            Assert.Equal("总仓", store);
             int id = Ui.Run(() => Convert.ToInt32(Head(f)["SheetID"]));
             Assert.Equal(7, Value("select StatusID from BST_InventoryAdjustSheet where SheetID=" + id));
             Assert.Equal(3m, Ui.Run(() => f.ds.Tables["BST_InventoryAdjustDetail"].Rows[0]["DiffQuantity"]));

@@ -21,7 +21,8 @@ namespace ClientSys
         // Created here so the subclass's InitializeComponent can BeginInit/EndInit them.
         protected DataSet dsEvent = new DataSet("dsEvent");
         protected DataSet dsImport = new DataSet("dsImport");
-        private readonly Hashtable valueList = new Hashtable();
+        // Found whatever the case of the field name, as DataRow columns are.
+        private readonly Hashtable valueList = new Hashtable(StringComparer.OrdinalIgnoreCase);
 
         public Hashtable ValueList
         {

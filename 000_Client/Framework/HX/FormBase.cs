@@ -231,10 +231,11 @@ namespace HX.PublicModule
         {
             if (ds == null) return 2;
             EndEdits();
+            if (!CheckData()) return 2;
             if (loaded) RemoveAllTableRowEvents();
             try
             {
-                if (!CheckData() || !CreateNewSheet()) return 2;
+                if (!CreateNewSheet()) return 2;
                 FixNewSheetEvents();
                 string[] names = SaveTableNames();
                 if (names.Any(n => ds.Tables[n].GetChanges() != null))

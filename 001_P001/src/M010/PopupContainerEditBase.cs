@@ -341,6 +341,8 @@ namespace P001.M010
                                 e.Value = pccb.ValueList[FieldsList[i].ResponseField];
                             }
                         }
+                        // Shows the written values in the other bound boxes too (under Mono they miss a changed column).
+                        dataSource.ResetBindings(false);
                     }
                 }
                 // ValueList is rebuilt on each pick. Hashtable.Add throws if two entries share a
@@ -388,6 +390,7 @@ namespace P001.M010
                                     this.EditValue = pccb.ValueList[FieldsList[i].ResponseField];
                                 }
                             }
+                            dataSource.ResetBindings(false);
                         }
                     }
 
