@@ -63,22 +63,29 @@ namespace Tests
             Assert.Equal(new object[] { 8, 2, 85m }, new[] { lines[1]["GCodeID"], lines[1]["StoID"], lines[1]["NewPrice"] });
         }
 
+        // The list opens the posted C9031 in 20030; 下条 leaves it without a question; leaving the edited C9032: 取消 stays, 否 moves on unsaved.
         [Fact]
         public void CostSheetListFindsAndOpensSheet()
         {
-            Sql("insert into BST_CostAdjustSheet (SheetID, SheetCode, SheetDate, MakerID, SheetLocID, StatusID, DefaultStoID) values (9031, '9031', curdate(), 1, 1, 0, 2)");
-            Sql("insert into BST_CostAdjustDetail (SheetID, DetailID, GCodeID, StoID, ShowOrder, OldPrice, NewPrice) values (9031, 1, 7, 2, 1, 81, 90)");
+            Sql("insert into BST_CostAdjustSheet (SheetID, SheetCode, SheetDate, MakerID, SheetLocID, StatusID, DefaultStoID) values (9031, 'C9031', curdate(), 1, 1, 1, 2), (9032, 'C9032', curdate(), 1, 1, 0, 2)");
+            Sql("insert into BST_CostAdjustDetail (SheetID, DetailID, GCodeID, StoID, ShowOrder, OldPrice, NewPrice) values (9031, 1, 7, 2, 1, 81, 85), (9032, 1, 7, 2, 1, 81, 90)");
             FormBase f = Open("20031");
-            Form sheet = Ui.Run(() =>
+            FormBase sheet = Ui.Run(() =>
             {
-                F<Control>(f, "txtSheetID").Text = "9031";
+                F<Control>(f, "txtSheetID").Text = "C903";
                 f.ToolBar.Items["Search"].PerformClick();
-                Assert.Equal("9031", f.ds.Tables["BST_CostAdjustSheet"].Rows.Cast<DataRow>().Single()["SheetCode"]);
+                Assert.Equal("C9031,C9032", string.Join(",", f.ds.Tables["BST_CostAdjustSheet"].Rows.Cast<DataRow>().Select(r => r["SheetCode"])));
                 Click(f, "btn_OK");
-                return Application.OpenForms.Cast<Form>().Last(x => x is P020.M030.F001);
+                return (FormBase)Application.OpenForms.Cast<Form>().Last(x => x is P020.M030.F001);
             });
-            DataRow line = Ui.Run(() => ((FormBase)sheet).ds.Tables["BST_CostAdjustDetail"].Rows.Cast<DataRow>().Single());
-            Assert.Equal(new object[] { 9031, 7, "B2000128", 90m }, new[] { line["SheetID"], line["GCodeID"], line["GCodeCode"], line["NewPrice"] });
+            Func<object> at = () => ((DataRowView)F<BindingSource>(sheet, "bsMain").Current)["SheetID"];
+            Assert.Equal("", Ui.AnswerMessageBoxes(() => sheet.ToolBar.Items["Next"].PerformClick()));
+            DataRow line = Ui.Run(() => sheet.ds.Tables["BST_CostAdjustDetail"].Select("SheetID=9032").Single());
+            Assert.Equal(new object[] { 9032, 7, "B2000128", 90m }, new[] { Ui.Run(at), line["GCodeID"], line["GCodeCode"], line["NewPrice"] });
+            var stops = new object[2];
+            Assert.Equal("单据已修改，是否保存？", Ui.AnswerMessageBoxes(() => { line["NewPrice"] = 95m; sheet.ToolBar.Items["Previous"].PerformClick(); stops[0] = at(); }, DialogResult.Cancel));
+            Assert.Equal("单据已修改，是否保存？", Ui.AnswerMessageBoxes(() => { sheet.ToolBar.Items["Previous"].PerformClick(); stops[1] = at(); }, DialogResult.No));
+            Assert.Equal(new object[] { 9032, 9031, 90m }, new[] { stops[0], stops[1], Value("select NewPrice from BST_CostAdjustDetail where SheetID=9032") });
         }
 
         [Fact]

@@ -110,7 +110,7 @@ namespace Tests
             Ui.AnswerMessageBoxes(() => yes = f.DataSetChange(), DialogResult.Yes);
             int id = Ui.Run(() => Convert.ToInt32(Head(f)["SheetID"]));
             Assert.Equal("", Ui.AnswerMessageBoxes(() => { none = f.DataSetChange(); f.Dispose(); }));
-            Assert.Equal(new[] { 2, 1, 0 }, new[] { no, yes, none });
+            Assert.Equal(new[] { 0, 1, 0 }, new[] { no, yes, none });
             Assert.Equal(1, Count("BST_StockAdjustDetail", id));
         }
 

@@ -282,17 +282,21 @@ namespace HX.PublicModule
                 foreach (BindingSource bs in bindingSourceObjs.OfType<BindingSource>()) bs.EndEdit();
         }
 
+        // A modified row counts only where a value differs from the loaded one: Mono's Binding writes an unedited box's
+        // value back when the box validates (as on showing the form), .NET's only a changed one.
         bool HasSheetChanges()
         {
-            return ds != null && SaveTableNames().Any(n => ds.Tables[n].GetChanges() != null);
+            return ds != null && SaveTableNames().Any(n => ds.Tables[n].Rows.Cast<DataRow>().Any(r => r.RowState == DataRowState.Added || r.RowState == DataRowState.Deleted
+                || r.RowState == DataRowState.Modified && r.Table.Columns.Cast<DataColumn>().Any(c => !Equals(r[c, DataRowVersion.Original], r[c]))));
         }
 
-        /// <summary>Before leaving the current sheet: 0 nothing to save, 1 saved after the user said Yes, 2 not saved (No/Cancel or the save failed).</summary>
+        /// <summary>Before leaving the current sheet: 0 nothing to save or not saved after the user said No, 1 saved after Yes, 2 stay (Cancel or the save failed).</summary>
         public int DataSetChange()
         {
             EndEdits();
             if (!HasSheetChanges()) return 0;
-            if (MessageBox.Show("单据已修改，是否保存？", "系统提示", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question) != DialogResult.Yes) return 2;
+            DialogResult answer = MessageBox.Show("单据已修改，是否保存？", "系统提示", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            if (answer != DialogResult.Yes) return answer == DialogResult.No ? 0 : 2;
             Save();
             return HasSheetChanges() ? 2 : 1;
         }
