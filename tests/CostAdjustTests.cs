@@ -95,17 +95,18 @@ namespace Tests
             {
                 F<Control>(f, "txtSheetID").Text = "C903";
                 f.ToolBar.Items["Search"].PerformClick();
-                Assert.Equal("C9031,C9032", string.Join(",", f.ds.Tables["BST_CostAdjustSheet"].Rows.Cast<DataRow>().Select(r => r["SheetCode"])));
+                Assert.Equal("C9032,C9031", string.Join(",", f.ds.Tables["BST_CostAdjustSheet"].Rows.Cast<DataRow>().Select(r => r["SheetCode"])));
+                F<BindingSource>(f, "bsMain").Position = 1;
                 Click(f, "btn_OK");
                 return (FormBase)Application.OpenForms.Cast<Form>().Last(x => x is P020.M030.F001);
             });
             Func<object> at = () => ((DataRowView)F<BindingSource>(sheet, "bsMain").Current)["SheetID"];
-            Assert.Equal("", Ui.AnswerMessageBoxes(() => sheet.ToolBar.Items["Next"].PerformClick()));
+            Assert.Equal("", Ui.AnswerMessageBoxes(() => sheet.ToolBar.Items["Previous"].PerformClick()));
             DataRow line = Ui.Run(() => sheet.ds.Tables["BST_CostAdjustDetail"].Select("SheetID=9032").Single());
             Assert.Equal(new object[] { 9032, 7, "B2000128", 90m }, new[] { Ui.Run(at), line["GCodeID"], line["GCodeCode"], line["NewPrice"] });
             var stops = new object[2];
-            Assert.Equal("单据已修改，是否保存？", Ui.AnswerMessageBoxes(() => { line["NewPrice"] = 95m; sheet.ToolBar.Items["Previous"].PerformClick(); stops[0] = at(); }, DialogResult.Cancel));
-            Assert.Equal("单据已修改，是否保存？", Ui.AnswerMessageBoxes(() => { sheet.ToolBar.Items["Previous"].PerformClick(); stops[1] = at(); }, DialogResult.No));
+            Assert.Equal("单据已修改，是否保存？", Ui.AnswerMessageBoxes(() => { line["NewPrice"] = 95m; sheet.ToolBar.Items["Next"].PerformClick(); stops[0] = at(); }, DialogResult.Cancel));
+            Assert.Equal("单据已修改，是否保存？", Ui.AnswerMessageBoxes(() => { sheet.ToolBar.Items["Next"].PerformClick(); stops[1] = at(); }, DialogResult.No));
             Assert.Equal(new object[] { 9032, 9031, 90m }, new[] { stops[0], stops[1], Value("select NewPrice from BST_CostAdjustDetail where SheetID=9032") });
         }
 
