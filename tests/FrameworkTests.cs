@@ -106,8 +106,8 @@ namespace Tests
                 no = f.DataSetChange();
             }, DialogResult.No);
             Assert.Equal("单据已修改，是否保存？", msg);
-            Assert.Equal(-1, Convert.ToInt32(Head(f)["SheetID"]));
-            Ui.AnswerMessageBoxes(() => yes = f.DataSetChange(), DialogResult.Yes);
+            Assert.Null(Ui.Run(() => Head(f)));   // 否 drops the unsaved sheet
+            Ui.AnswerMessageBoxes(() => { f.Dispose(); f = OpenSheet(); Scan(f, "6901000000021", 1); yes = f.DataSetChange(); }, DialogResult.Yes);
             int id = Ui.Run(() => Convert.ToInt32(Head(f)["SheetID"]));
             Assert.Equal("", Ui.AnswerMessageBoxes(() => { none = f.DataSetChange(); f.Dispose(); }));
             Assert.Equal(new[] { 0, 1, 0 }, new[] { no, yes, none });

@@ -164,7 +164,7 @@ namespace Tests
             FormBase f = Open("20020");
             Func<int> copy = () =>
             {
-                Ui.AnswerMessageBoxes(() => Click(f, "btn_Copy"), DialogResult.Yes);
+                Ui.AnswerMessageBoxes(() => Click(f, "btn_Copy"), DialogResult.No);   // 否 on the fresh sheet goes on to the copy
                 var c = Ui.Run(() => { var x = Child<P020.M020.F003>(); x.Search(); return x; });
                 string msg = Ui.AnswerMessageBoxes(() =>
                 {

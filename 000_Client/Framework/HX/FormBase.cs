@@ -290,13 +290,18 @@ namespace HX.PublicModule
                 || r.RowState == DataRowState.Modified && r.Table.Columns.Cast<DataColumn>().Any(c => !Equals(r[c, DataRowVersion.Original], r[c]))));
         }
 
-        /// <summary>Before leaving the current sheet: 0 nothing to save or not saved after the user said No, 1 saved after Yes, 2 stay (Cancel or the save failed).</summary>
+        /// <summary>Before leaving the current sheet: 0 nothing to save or the edits dropped after the user said No, 1 saved after Yes, 2 stay (Cancel or the save failed).</summary>
         public int DataSetChange()
         {
             EndEdits();
             if (!HasSheetChanges()) return 0;
             DialogResult answer = MessageBox.Show("单据已修改，是否保存？", "系统提示", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
-            if (answer != DialogResult.Yes) return answer == DialogResult.No ? 0 : 2;
+            if (answer == DialogResult.Cancel) return 2;
+            if (answer == DialogResult.No)
+            {
+                foreach (string n in SaveTableNames()) ds.Tables[n].RejectChanges();
+                return 0;
+            }
             Save();
             return HasSheetChanges() ? 2 : 1;
         }
