@@ -69,15 +69,7 @@ namespace Tests
         {
             string file = Xlsx(new[] { "款号", "尺码", "新成本", "仓库" }, new[] { "A10001", "L", "42", "总仓" }, new[] { "B20001", "30", "85", "门店仓" });
             FormBase f = Open("20030");
-            var imp = Ui.Run(() => { Click(f, "btn_SendFromCase", "btn_Send"); return F<FormBase>(f, "frm"); });
-            var be = F<DevExpress.XtraEditors.ButtonEdit>(imp, "be_file");
-            ChooseFile(file, () => be.PerformClick(be.Properties.Buttons[0]));
-            string msg = Ui.AnswerMessageBoxes(() =>
-            {
-                foreach (DataRow r in imp.ds.Tables["DT"].Rows) r["ReportColumn"] = r["DataColumn"];
-                Click(imp, "btn_ok");
-            });
-            Assert.Equal("导入成功", msg);
+            Assert.Equal("导入成功", ImportFromCase(f, file));
             DataRow[] lines = Ui.Run(() => f.ds.Tables["BST_CostAdjustDetail"].Select("", "ShowOrder"));
             Assert.Equal(2, lines.Length);
             Assert.Equal(new object[] { 3, 1, 42m }, new[] { lines[0]["GCodeID"], lines[0]["StoID"], lines[0]["NewPrice"] });

@@ -70,14 +70,7 @@ namespace Tests
             Form f = Open("20090");
             PickStores(f, "S02");
             Ui.AnswerMessageBoxes(() => { ((FormBase)f).ToolBar.Items["Delete"].PerformClick(); ((FormBase)f).ToolBar.Items["Save"].PerformClick(); });
-            var imp = Ui.Run(() => { Click(f, "btn_SendFromCase", "btn_Send"); return F<FormBase>(f, "frm"); });
-            var be = F<ButtonEdit>(imp, "be_file");
-            ChooseFile(file, () => be.PerformClick(be.Properties.Buttons[0]));
-            Assert.Equal("导入成功", Ui.AnswerMessageBoxes(() =>
-            {
-                foreach (DataRow r in imp.ds.Tables["DT"].Rows) r["ReportColumn"] = r["DataColumn"];
-                Click(imp, "btn_ok");
-            }));
+            Assert.Equal("导入成功", ImportFromCase(f, file));
             Assert.Equal("您确定要单据过帐吗？", Press(f, "btn_OK", DialogResult.OK));
             Assert.Equal(177m, Price("A10001L", 2));
             Sql("update FGT_GoodsCode_StoPrice set Price = 95, VIPPrice = 85 where GCodeID = 3 and StoID = 2");

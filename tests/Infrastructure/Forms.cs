@@ -69,6 +69,19 @@ namespace Tests.Infrastructure
             if (close) gv.CloseEditor();
         }
 
+        /// <summary>Imports file through the sheet's 从Excel导入 form (file button, every column mapped to itself, OK); returns the messages.</summary>
+        public static string ImportFromCase(Form f, string file)
+        {
+            var imp = Ui.Run(() => { Click(f, "btn_SendFromCase", "btn_Send"); return F<FormBase>(f, "frm"); });
+            var be = F<ButtonEdit>(imp, "be_file");
+            ChooseFile(file, () => be.PerformClick(be.Properties.Buttons[0]));
+            return Ui.AnswerMessageBoxes(() =>
+            {
+                foreach (System.Data.DataRow r in imp.ds.Tables["DT"].Rows) r["ReportColumn"] = r["DataColumn"];
+                Click(imp, "btn_ok");
+            });
+        }
+
         /// <summary>A one-sheet .xlsx of inline strings, first row = header.</summary>
         public static string Xlsx(params string[][] rows)
         {
