@@ -143,6 +143,15 @@ namespace Tests
             Sql("delete from FOT_LockStock where StoID=1 and GCodeID=3");
         }
 
+        // 新单 twice in a row: the second gives a fresh blank sheet too (the first dropped CertID and LockSheetID).
+        [Fact]
+        public void AdjustNewSheetTwiceGivesBlankSheet()
+        {
+            FormBase f = Open("20020");
+            Assert.Equal("", Ui.AnswerMessageBoxes(() => { f.ToolBar.Items["Refresh"].PerformClick(); f.ToolBar.Items["Refresh"].PerformClick(); }));
+            Assert.Equal(-1, Ui.Run(() => Head(f)["SheetID"]));
+        }
+
         [Fact]
         public void AdjustLineWithoutGoodsBlocksPost()
         {

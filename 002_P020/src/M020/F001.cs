@@ -1330,7 +1330,7 @@ namespace P020.M020
 
 		/// <summary>
 		/// Saves, then starts a fresh blank sheet. The stale picker warehouse is reset and the
-		/// CertID and LockSheetID columns are dropped from the header table.
+		/// CertID and LockSheetID columns are dropped from the header table (a header read puts them back).
 		/// </summary>
 		public override void Refresh()
 		{
@@ -1342,8 +1342,11 @@ namespace P020.M020
 				defaultstoid = -1;
 				defaultstoname = "";
 				defaultstocode = "";
-				ds.Tables[MainTableName].Columns.Remove("CertID");
-				ds.Tables[MainTableName].Columns.Remove("LockSheetID");
+				if (ds.Tables[MainTableName].Columns.Contains("CertID"))
+				{
+					ds.Tables[MainTableName].Columns.Remove("CertID");
+					ds.Tables[MainTableName].Columns.Remove("LockSheetID");
+				}
 				btn_ResetStorage.Enabled = false;
 				colStoCode.OptionsColumn.ReadOnly = true;
 				colStoName.OptionsColumn.ReadOnly = true;
