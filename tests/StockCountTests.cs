@@ -203,5 +203,25 @@ namespace Tests
             });
             Assert.Equal(9602, Ui.Run(() => ((DataRowView)F<BindingSource>(f, "bsMain").Current)["SheetID"]));
         }
+
+        // 载入抄库商品 on T9603, opened from 20021 after T9604 whose line holds A10001S (GCodeID 1) of S01: the goods come onto T9603 too.
+        [Fact]
+        public void LoadLockGoodsSkipsOnlyLinesOfCurrentSheet()
+        {
+            Sql("insert into BST_InventoryAdjustSheet (SheetID, SheetCode, SheetDate, MakerID, SheetLocID, StatusID, DefaultStoID, RangeType) values (9603, 'T9603', curdate(), 1, 1, 0, 1, '0,0'), (9604, 'T9604', curdate(), 1, 1, 0, 1, '0,0')");
+            Sql("insert into BST_InventoryAdjustDetail (SheetID, DetailID, GCodeID, StoID, ShowOrder, OldQuantity, NewQuantity) values (9604, 1, 1, 1, 1, 10, 10)");
+            FormBase l = Open("20021");
+            var f = Ui.Run(() =>
+            {
+                F<Control>(l, "txtSheetID").Text = "T960";
+                l.ToolBar.Items["Search"].PerformClick();
+                Click(l, "btn_OK");   // the list is newest first: T9604, then T9603
+                var x = Child<P020.M020.F001>();
+                x.ToolBar.Items["Next"].PerformClick();
+                return x;
+            });
+            Ui.OnModal(() => Click(f, "btn_LoadLockGoods"), d => Click(d, "btn_OK"));
+            Assert.Single(Ui.Run(() => f.ds.Tables["BST_InventoryAdjustDetail"].Select("SheetID=9603 and GCodeID=1")));
+        }
     }
 }

@@ -2271,7 +2271,7 @@ namespace P020.M020
 				}
 				for (int i = 0; i < drFind.Length; i++)
 				{
-					DataRow[] drExist = ds.Tables[DetailTableName].Select(" StoID = '"
+					DataRow[] drExist = ds.Tables[DetailTableName].Select(" SheetID = '" + drvMain["SheetID"].ToString() + "' and StoID = '"
 										+ drvMain["DefaultStoID"].ToString() + "' and GCodeID = '" + drFind[i]["GCodeID"].ToString() + "'");
 					if (drExist.Length == 0)
 					{
