@@ -130,7 +130,8 @@ BEGIN
     LEFT JOIN FOT_User m ON m.UserID = h.MakerID LEFT JOIN FOT_User a ON a.UserID = h.AuditorID
     WHERE (ifnull(SheetID, '') = '' OR h.SheetCode LIKE concat('%', SheetID, '%') OR concat(h.SheetID) = SheetID)
       AND (ifnull(Status, '') = '' OR concat(h.StatusID) = Status)
-      AND (ifnull(StoName, '') = '' OR s.StoName = StoName OR s.StoCode = StoName OR concat(s.StoID) = StoName)
+      AND (ifnull(StoName, '') = '' OR h.SheetID IN (SELECT d.SheetID FROM BST_CostAdjustDetail d JOIN FOT_Storage ds ON ds.StoID = d.StoID
+        WHERE ds.StoName = StoName OR ds.StoCode = StoName OR concat(ds.StoID) = StoName))
       AND (fn_Date(StartDate) IS NULL OR h.SheetDate >= fn_Date(StartDate))
       AND (fn_Date(EndDate) IS NULL OR h.SheetDate < date(fn_Date(EndDate)) + INTERVAL 1 DAY)
       AND (ifnull(LocationID, '') = '' OR h.SheetLocID = LocationID)

@@ -102,6 +102,17 @@ namespace Tests
             Assert.Equal(new object[] { 9032, 9031, 90m }, new[] { stops[0], stops[1], Value("select NewPrice from BST_CostAdjustDetail where SheetID=9032") });
         }
 
+        // 20030 saves DefaultStoID -1: the list finds a sheet by the warehouse of its line.
+        [Fact]
+        public void CostSheetListFindsSheetByLineWarehouse()
+        {
+            Sql("insert into BST_CostAdjustSheet (SheetID, SheetCode, SheetDate, MakerID, SheetLocID, StatusID, DefaultStoID) values (9135, 'C9135', curdate(), 1, 1, 0, -1)");
+            Sql("insert into BST_CostAdjustDetail (SheetID, DetailID, GCodeID, StoID, ShowOrder, OldPrice, NewPrice) values (9135, 1, 2, 1, 1, 40, 45)");
+            FormBase f = Open("20031");
+            Ui.Run(() => { PickPopup(f, "pceb_SendStorage", "S01"); f.ToolBar.Items["Search"].PerformClick(); });
+            Assert.Contains("C9135", Ui.Run(() => f.ds.Tables["BST_CostAdjustSheet"].Rows.Cast<DataRow>().Select(r => r["SheetCode"].ToString()).ToList()));
+        }
+
         [Fact]
         public void BinSheetListsGoodsGroupStoresAndStoresPickedBin()
         {

@@ -27,16 +27,6 @@ namespace Tests
             Call(t, "OnKeyPress", new KeyPressEventArgs('\r'));
         }
 
-        static void PickPopup(object form, string editor, string text)
-        {
-            var e = F<PopupContainerEdit>(form, editor);
-            e.ShowPopup();
-            var pc = (P001.M010.PopupContainerControlBase)e.Properties.PopupControl;
-            pc.Search(text);
-            F<GridView>(pc, "gv").FocusedRowHandle = 0;
-            Call(pc, "OK");
-        }
-
         static DataRow Head(FormBase f) { return f.ds.Tables[f.MainTableName].Rows[0]; }
 
         // The picked warehouse's name shows at once; the 1031 search fills the line (大类 too); the same goods on two lines are merged on save, the header total follows.

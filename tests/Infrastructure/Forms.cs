@@ -50,6 +50,17 @@ namespace Tests.Infrastructure
             F<Button>(form, button).PerformClick();
         }
 
+        /// <summary>Picks in a popup editor as a user does: drops it down, searches text, takes the first row found.</summary>
+        public static void PickPopup(object form, string editor, string text)
+        {
+            var e = F<PopupContainerEdit>(form, editor);
+            e.ShowPopup();
+            var pc = (P001.M010.PopupContainerControlBase)e.Properties.PopupControl;
+            pc.Search(text);
+            F<GridView>(pc, "gv").FocusedRowHandle = 0;
+            Call(pc, "OK");
+        }
+
         /// <summary>Scans a barcode with a quantity (Enter in the quantity box).</summary>
         public static void Scan(object f, string barcode, object quantity)
         {
