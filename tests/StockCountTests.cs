@@ -27,16 +27,6 @@ namespace Tests
             Call(t, "OnKeyPress", new KeyPressEventArgs('\r'));
         }
 
-        static void PickPopup(object form, string editor, string text)
-        {
-            var e = F<PopupContainerEdit>(form, editor);
-            e.ShowPopup();
-            var pc = (P001.M010.PopupContainerControlBase)e.Properties.PopupControl;
-            pc.Search(text);
-            F<GridView>(pc, "gv").FocusedRowHandle = 0;
-            Call(pc, "OK");
-        }
-
         static DataRow Head(FormBase f) { return f.ds.Tables[f.MainTableName].Rows[0]; }
 
         // The picked warehouse's name shows at once; the 1031 search fills the line (大类 too); the same goods on two lines are merged on save, the header total follows.
@@ -143,6 +133,15 @@ namespace Tests
             Sql("delete from FOT_LockStock where StoID=1 and GCodeID=3");
         }
 
+        // 新单 twice in a row: the second gives a fresh blank sheet too (the first dropped CertID and LockSheetID).
+        [Fact]
+        public void AdjustNewSheetTwiceGivesBlankSheet()
+        {
+            FormBase f = Open("20020");
+            Assert.Equal("", Ui.AnswerMessageBoxes(() => { f.ToolBar.Items["Refresh"].PerformClick(); f.ToolBar.Items["Refresh"].PerformClick(); }));
+            Assert.Equal(-1, Ui.Run(() => Head(f)["SheetID"]));
+        }
+
         [Fact]
         public void AdjustLineWithoutGoodsBlocksPost()
         {
@@ -193,6 +192,26 @@ namespace Tests
                 return Child<P020.M020.F001>();
             });
             Assert.Equal(9602, Ui.Run(() => ((DataRowView)F<BindingSource>(f, "bsMain").Current)["SheetID"]));
+        }
+
+        // 载入抄库商品 on T9603, opened from 20021 after T9604 whose line holds A10001S (GCodeID 1) of S01: the goods come onto T9603 too.
+        [Fact]
+        public void LoadLockGoodsSkipsOnlyLinesOfCurrentSheet()
+        {
+            Sql("insert into BST_InventoryAdjustSheet (SheetID, SheetCode, SheetDate, MakerID, SheetLocID, StatusID, DefaultStoID, RangeType) values (9603, 'T9603', curdate(), 1, 1, 0, 1, '0,0'), (9604, 'T9604', curdate(), 1, 1, 0, 1, '0,0')");
+            Sql("insert into BST_InventoryAdjustDetail (SheetID, DetailID, GCodeID, StoID, ShowOrder, OldQuantity, NewQuantity) values (9604, 1, 1, 1, 1, 10, 10)");
+            FormBase l = Open("20021");
+            var f = Ui.Run(() =>
+            {
+                F<Control>(l, "txtSheetID").Text = "T960";
+                l.ToolBar.Items["Search"].PerformClick();
+                Click(l, "btn_OK");   // the list is newest first: T9604, then T9603
+                var x = Child<P020.M020.F001>();
+                x.ToolBar.Items["Next"].PerformClick();
+                return x;
+            });
+            Ui.OnModal(() => Click(f, "btn_LoadLockGoods"), d => Click(d, "btn_OK"));
+            Assert.Single(Ui.Run(() => f.ds.Tables["BST_InventoryAdjustDetail"].Select("SheetID=9603 and GCodeID=1")));
         }
     }
 }

@@ -1330,7 +1330,7 @@ namespace P020.M020
 
 		/// <summary>
 		/// Saves, then starts a fresh blank sheet. The stale picker warehouse is reset and the
-		/// CertID and LockSheetID columns are dropped from the header table.
+		/// CertID and LockSheetID columns are dropped from the header table (a header read puts them back).
 		/// </summary>
 		public override void Refresh()
 		{
@@ -1342,8 +1342,11 @@ namespace P020.M020
 				defaultstoid = -1;
 				defaultstoname = "";
 				defaultstocode = "";
-				ds.Tables[MainTableName].Columns.Remove("CertID");
-				ds.Tables[MainTableName].Columns.Remove("LockSheetID");
+				if (ds.Tables[MainTableName].Columns.Contains("CertID"))
+				{
+					ds.Tables[MainTableName].Columns.Remove("CertID");
+					ds.Tables[MainTableName].Columns.Remove("LockSheetID");
+				}
 				btn_ResetStorage.Enabled = false;
 				colStoCode.OptionsColumn.ReadOnly = true;
 				colStoName.OptionsColumn.ReadOnly = true;
@@ -2268,7 +2271,7 @@ namespace P020.M020
 				}
 				for (int i = 0; i < drFind.Length; i++)
 				{
-					DataRow[] drExist = ds.Tables[DetailTableName].Select(" StoID = '"
+					DataRow[] drExist = ds.Tables[DetailTableName].Select(" SheetID = '" + drvMain["SheetID"].ToString() + "' and StoID = '"
 										+ drvMain["DefaultStoID"].ToString() + "' and GCodeID = '" + drFind[i]["GCodeID"].ToString() + "'");
 					if (drExist.Length == 0)
 					{
