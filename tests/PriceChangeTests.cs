@@ -78,6 +78,18 @@ namespace Tests
         }
 
         [Fact]
+        public void Sheet20090ToolbarSaveKeepsRemarkStillFocused()
+        {
+            Form f = Open("20090");
+            PickStores(f, "S02");
+            var gv = F<GridView>(f, "gv_Detail");
+            Ui.Run(() => { Type(gv, 0, "GCodeCode", "A10001M"); var r = F<TextEdit>(f, "txt_Remark"); r.Focus(); r.Controls[0].Text = "周末调价"; });
+            Assert.Equal("", Save(f));
+            Assert.Equal("周末调价", Value("select Remark from BST_PriceChangeSheet where SheetID = " + SheetID(f)));
+            Ui.Run(() => f.Close());
+        }
+
+        [Fact]
         public void Sheet20090LineWithoutGoodsBlocksPost()
         {
             Form f = Open("20090");

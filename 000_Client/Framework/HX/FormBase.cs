@@ -274,10 +274,13 @@ namespace HX.PublicModule
             }
         }
 
+        // The toolbar takes no focus and Mono's Validate() does nothing: the focused box is validated here, as leaving it
+        // would, so that its binding writes its value.
         protected void EndEdits()
         {
             if (GridViewObjs != null)
                 foreach (GridView gv in GridViewObjs.OfType<GridView>()) { gv.CloseEditor(); gv.UpdateCurrentRow(); }
+            for (Control c = ActiveControl; c != null && c != this; c = c.Parent) if (c is DevExpress.XtraEditors.BaseEdit) ((DevExpress.XtraEditors.BaseEdit)c).DoValidate();
             if (bindingSourceObjs != null)
                 foreach (BindingSource bs in bindingSourceObjs.OfType<BindingSource>()) bs.EndEdit();
         }
