@@ -69,7 +69,7 @@ namespace Tests
         {
             string file = Xlsx(new[] { "款号", "尺码", "新成本", "仓库" }, new[] { "A10001", "L", "42", "总仓" }, new[] { "B20001", "30", "85", "门店仓" });
             FormBase f = Open("20030");
-            Assert.Equal("导入成功", ImportFromCase(f, file));
+            Assert.Equal("导入成功", ImportFromCase(f, file, offeredMapping: true)); // a file in the template's order: 1070's own mapping fits
             DataRow[] lines = Ui.Run(() => f.ds.Tables["BST_CostAdjustDetail"].Select("", "ShowOrder"));
             Assert.Equal(2, lines.Length);
             Assert.Equal(new object[] { 3, 1, 42m }, new[] { lines[0]["GCodeID"], lines[0]["StoID"], lines[0]["NewPrice"] });

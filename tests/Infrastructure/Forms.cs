@@ -69,15 +69,15 @@ namespace Tests.Infrastructure
             if (close) gv.CloseEditor();
         }
 
-        /// <summary>Imports file through the sheet's 从Excel导入 form (file button, every column mapped to itself, OK); returns the messages.</summary>
-        public static string ImportFromCase(Form f, string file)
+        /// <summary>Imports file through the sheet's 从Excel导入 form (file button, every column mapped to itself unless the offered mapping is kept, OK); returns the messages.</summary>
+        public static string ImportFromCase(Form f, string file, bool offeredMapping = false)
         {
             var imp = Ui.Run(() => { Click(f, "btn_SendFromCase", "btn_Send"); return F<FormBase>(f, "frm"); });
             var be = F<ButtonEdit>(imp, "be_file");
             ChooseFile(file, () => be.PerformClick(be.Properties.Buttons[0]));
             return Ui.AnswerMessageBoxes(() =>
             {
-                foreach (System.Data.DataRow r in imp.ds.Tables["DT"].Rows) r["ReportColumn"] = r["DataColumn"];
+                if (!offeredMapping) foreach (System.Data.DataRow r in imp.ds.Tables["DT"].Rows) r["ReportColumn"] = r["DataColumn"];
                 Click(imp, "btn_ok");
             });
         }

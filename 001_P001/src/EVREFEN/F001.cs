@@ -129,8 +129,8 @@ namespace P001.EVREFEN
         //将导入模板的数据项和公式重新排列，放在dt的DataColumn中。
         private void InitDT(Hashtable ht)
         {
-            // Each key becomes one mapping row. The row order follows the Hashtable enumeration
-            // order, which the positional pre-fill in InitReportColumn relies on.
+            // Each key becomes one mapping row, in the order the sheet added the keys (MyHashTable
+            // keeps it), which the positional pre-fill in InitReportColumn relies on.
             foreach (string key in ht.Keys)
             {
                 DataRow dr = ds.Tables["DT"].NewRow();
