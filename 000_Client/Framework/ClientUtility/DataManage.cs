@@ -31,26 +31,13 @@ namespace ClientUtility
         FGT_Goods
     }
 
-    /// <summary>A Hashtable that keeps the order its keys were added in: foreach, Keys and Values follow it.</summary>
-    public class MyHashTable : Hashtable, IEnumerable
+    /// <summary>A Hashtable whose Keys follow the order they were added in (the import form lists them so).</summary>
+    public class MyHashTable : Hashtable
     {
         private readonly ArrayList order = new ArrayList();
 
         public override void Add(object key, object value) { base.Add(key, value); order.Add(key); }
-        public override object this[object key] { get { return base[key]; } set { if (!ContainsKey(key)) order.Add(key); base[key] = value; } }
-        public override void Remove(object key) { base.Remove(key); order.Remove(key); }
-        public override void Clear() { base.Clear(); order.Clear(); }
         public override ICollection Keys { get { return ArrayList.ReadOnly(order); } }
-        public override ICollection Values { get { ArrayList values = new ArrayList(); foreach (object key in order) values.Add(base[key]); return values; } }
-
-        public override IDictionaryEnumerator GetEnumerator()
-        {
-            System.Collections.Specialized.OrderedDictionary entries = new System.Collections.Specialized.OrderedDictionary();
-            foreach (object key in order) entries.Add(key, base[key]);
-            return entries.GetEnumerator();
-        }
-
-        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 
     public static class Utility
