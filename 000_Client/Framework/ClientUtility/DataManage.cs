@@ -31,8 +31,13 @@ namespace ClientUtility
         FGT_Goods
     }
 
+    /// <summary>A Hashtable whose Keys follow the order they were added in (the import form lists them so).</summary>
     public class MyHashTable : Hashtable
     {
+        private readonly ArrayList order = new ArrayList();
+
+        public override void Add(object key, object value) { base.Add(key, value); order.Add(key); }
+        public override ICollection Keys { get { return ArrayList.ReadOnly(order); } }
     }
 
     public static class Utility
