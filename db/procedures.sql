@@ -552,10 +552,12 @@ BEGIN
   END IF;
 END$$
 
--- 20075: the new bin becomes the goods group's bin in the sheet's warehouse; undo puts the old bin back
+-- 20075: the new bin becomes the goods group's bin in the sheet's warehouse, the bin before it is kept as the line's old bin; undo puts the old bin back
 CREATE PROCEDURE Post_20075(IN sid INT, IN sto INT, IN editor INT, IN dir INT)
 BEGIN
   IF dir = 1 THEN
+    UPDATE BST_GoodsDomainDetail d LEFT JOIN WarehouseGoodsGroup w ON w.StoID = sto AND w.GoodsGroupID = d.GoodsGroupID
+    SET d.OldDomainID = w.WarehouseID WHERE d.SheetID = sid;
     INSERT INTO WarehouseGoodsGroup (StoID, GoodsGroupID, WarehouseID, EditerID, EditDateTime)
     SELECT sto, d.GoodsGroupID, max(d.DomainID), editor, date_format(now(), '%Y-%m-%d %H:%i:%s')
     FROM BST_GoodsDomainDetail d WHERE d.SheetID = sid AND d.GoodsGroupID > 0 AND d.DomainID > 0 GROUP BY d.GoodsGroupID

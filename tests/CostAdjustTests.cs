@@ -167,6 +167,41 @@ namespace Tests
             Sql("update BP_JXC_New set BalPrice = 40 where GCodeID = 3 and StoID = 1");
         }
 
+        // 全选 in the warehouse popup ticks every warehouse listed (OK makes them the sheet's), and unticked, none
+        [Fact]
+        public void MultiStoreSelectAllTicksEveryListedWarehouse()
+        {
+            FormBase f = Open("20130");
+            Func<bool, string> pick = all => Ui.Run(() =>
+            {
+                F<DevExpress.XtraEditors.PopupBaseEdit>(f, "popup_Pos").ShowPopup();
+                F<DevExpress.XtraEditors.CheckEdit>(f, "cbPos_All").Checked = all;
+                F<Button>(f, "btnOK").PerformClick();
+                return string.Join(",", f.ds.Tables["BST_CostAdjustSizeSheet_Sto"].Select().Select(r => r["StoCode"]));
+            });
+            Assert.Equal("S01,S02,S03", pick(true));
+            Assert.Equal("", pick(false));
+        }
+
+        // 成本差异 of a 20030 line (new less old cost) and the header total follow the typed cost and are saved; so does 成本差价 of each 20130 warehouse row
+        [Fact]
+        public void CostDifferencesFollowNewCost()
+        {
+            FormBase f = Open("20030");
+            Assert.Equal("", Ui.AnswerMessageBoxes(() =>
+            {
+                GridView gv = F<GridView>(f, "gv_Detail");
+                Type(gv, 0, "GCodeCode", "A10001M");
+                Type(gv, 0, "NewPrice", "45.5");
+                Assert.Equal(new object[] { 5.5m, 5.5m }, new[] { f.ds.Tables["BST_CostAdjustDetail"].Rows[0]["DiffPrice"], f.ds.Tables["BST_CostAdjustSheet"].Rows[0]["DiffPrice"] });
+                f.ToolBar.Items["Save"].PerformClick();
+            }));
+            object id = Ui.Run(() => f.ds.Tables["BST_CostAdjustSheet"].Rows[0]["SheetID"]);
+            Assert.Equal("5.5000:5.5000", Value("select concat(h.DiffPrice, ':', d.DiffPrice) from BST_CostAdjustSheet h join BST_CostAdjustDetail d on d.SheetID = h.SheetID where h.SheetID = " + id));
+            FormBase m = MultiStoreSheet("HS");
+            Assert.Equal("1:15.0000,2:14.0000", Ui.Run(() => string.Join(",", m.ds.Tables["BST_CostAdjustSizeDetail_Sto"].Select("", "StoID").Select(r => r["StoID"] + ":" + r["DiffPrice"]))));
+        }
+
         [Fact]
         public void MultiStoreCostLineWithoutColourIsRefused()
         {

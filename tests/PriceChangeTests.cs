@@ -152,5 +152,43 @@ namespace Tests
             Sql("delete from WarehouseGoodsGroup where StoID = 2");
             Ui.Run(() => f.Close());
         }
+
+        // A100's bin in S01 before the post (A区01货架, seed) is the posted line's 原货位, and undoing the post puts it back
+        [Fact]
+        public void Sheet20075PostKeepsOldBin()
+        {
+            Form f = Open("20075");
+            var gv = F<GridView>(f, "gv_Detail");
+            try
+            {
+                Ui.Run(() =>
+                {
+                    var sto = F<TextEdit>(f, "txt_StoName"); sto.Text = "S01";
+                    Return(sto);
+                    Enter(gv, 0, "HelpCode", "A100"); gv.CloseEditor();
+                    Enter(gv, 0, "DomainName", "A区02货架"); gv.CloseEditor();
+                });
+                Assert.Equal("您确定要单据过帐吗？", Press(f, "btn_OK", DialogResult.OK));
+                Assert.Equal("A区01货架", Ui.Run(() => gv.GetRowCellValue(0, "OldDomainName")));
+                Sql("update BST_GoodsDomainSheet set StatusID = 5 where SheetID = " + SheetID(f));
+                Assert.Equal(1, Convert.ToInt32(Value("select WarehouseID from WarehouseGoodsGroup where StoID = 1 and GoodsGroupID = 1")));
+            }
+            finally { Sql("replace into WarehouseGoodsGroup (StoID, GoodsGroupID, WarehouseID, EditerID, EditDateTime) values (1, 1, 1, 1, '2026-12-01 10:00:00')"); }
+            Ui.Run(() => f.Close());
+        }
+
+        // The 新货位 lookup of an S01 sheet does not find S02's B区01货架
+        [Fact]
+        public void Sheet20075BinLookupListsSheetWarehouseBinsOnly()
+        {
+            Form f = Open("20075");
+            var gv = F<GridView>(f, "gv_Detail");
+            Assert.Equal("没有找到符合条件的数据！", Ui.AnswerMessageBoxes(() =>
+            {
+                var sto = F<TextEdit>(f, "txt_StoName"); sto.Text = "S01";
+                Return(sto);
+                Enter(gv, 0, "DomainName", "B区01货架"); gv.CloseEditor();
+            }));
+        }
     }
 }

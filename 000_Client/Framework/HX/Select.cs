@@ -92,9 +92,9 @@ namespace HX.PublicModule
                         new[] { "GoodsGroupCode:款号", "GoodsGroupName:描述", "HelpCode:助记码" },
                         new[] { "HelpCode:HelpCode", "GoodsGroupCode:GoodsGroupCode", "GoodsGroupName:GoodsGroupName", "GoodsGroupID:GoodsGroupID" },
                         new[] { "HelpCode", "GoodsGroupCode", "GoodsGroupName" });
-                case SelectPopupType.FOT_Domain:
-                    return Info("选择货位", "FOT_Domain", "select ID, Name from FOT_Domain order by Name",
-                        new[] { "Name:货位" }, new[] { "ID:DomainID", "Name:DomainName" }, new[] { "Name" });
+                case SelectPopupType.FOT_Domain: // the bins of the sheet's warehouse
+                    return Info("选择货位", "FOT_Domain", "select ID, Name, StoID from FOT_Domain order by Name",
+                        new[] { "Name:货位" }, new[] { "ID:DomainID", "Name:DomainName" }, new[] { "Name" }, "StoID:StoID");
                 case SelectPopupType.FOT_Storage:
                     return Info("选择仓库", "FOT_Storage", "select StoID, StoCode, StoName from FOT_Storage where IsDeleted = 0 and IsClosed = 0 order by StoCode",
                         new[] { "StoCode:编号", "StoName:仓库" }, new[] { "StoID:StoID", "StoCode:StoCode", "StoName:StoName" }, new[] { "StoCode", "StoName" });

@@ -558,7 +558,22 @@ namespace P020.M030
 
         private void cbPos_All_CheckedChanged(object sender, EventArgs e)
         {
-            
+            if (bsMain.Current != null)
+            {
+                DataRowView drvMain = (DataRowView)bsMain.Current;
+                if (Convert.ToInt32(drvMain["StatusID"].ToString()) == 0)
+                {
+                    bool blSelectedAll = Convert.ToBoolean(cbPos_All.EditValue);
+
+                    bsPos.MoveFirst();
+                    for (int i = 0; i < bsPos.Count; i++)
+                    {
+                        DataRowView dr = (DataRowView)bsPos.Current;
+                        dr["IsSelected"] = blSelectedAll;
+                        bsPos.MoveNext();
+                    }
+                }
+            }
         }
 
         private void btn_Search2_Click(object sender, EventArgs e)
