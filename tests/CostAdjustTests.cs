@@ -3,6 +3,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
+using ClientSys;
 using HX.PublicModule;
 using Tests.Infrastructure;
 using Xunit;
@@ -53,6 +54,37 @@ namespace Tests
             }));
             DataRow line = Ui.Run(() => f.ds.Tables["BST_CostAdjustDetail"].Rows[0]);
             Assert.Equal(new object[] { 5, "A10002M", 1 }, new[] { line["GCodeID"], line["GCodeCode"], line["StoID"] });
+        }
+
+        // 取消 hides the search form; F9 shows it again on top of the sheet (Mono made it active but left it under the sheet).
+        [Fact]
+        public void CostLineSearchShownAgainIsInFront()
+        {
+            FormBase f = Open("20030");
+            Ui.Run(() =>
+            {
+                GridView gv = F<GridView>(f, "gv_Detail");
+                Type(gv, 0, "GCodeCode", "", false);
+                Call(gv.ActiveEditor, "OnKeyDown", new KeyEventArgs(Keys.F9));
+                var s = Child<P001.M030.F001>();
+                Click(s, "btn_Cancel");
+                Type(gv, 0, "GCodeCode", "", false);
+                Call(gv.ActiveEditor, "OnKeyDown", new KeyEventArgs(Keys.F9));
+                Application.DoEvents();
+                Assert.Same(s, Ui.TopMdiChild(User.ParentForm));
+            });
+        }
+
+        [Fact]
+        public void CostSheetPopupClosesWhenItsButtonOpensDialog()
+        {
+            FormBase f = Open("20030");
+            Assert.False(Ui.Run(() =>
+            {
+                Click(f, "btn_SendFromCase", "btn_Send"); // opens 1070
+                Application.DoEvents();
+                return F<DevExpress.XtraEditors.PopupBaseEdit>(f, "btn_Send").IsPopupOpen;
+            }));
         }
 
         [Fact]

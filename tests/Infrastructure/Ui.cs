@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -61,6 +62,28 @@ namespace Tests.Infrastructure
                 timer.Start();
                 try { action(); } finally { timer.Dispose(); }
             });
+        }
+
+        [DllImport("libX11")]
+        static extern int XQueryTree(IntPtr display, IntPtr window, out IntPtr root, out IntPtr parent, out IntPtr children, out int count);
+
+        /// <summary>The shown MDI child drawn on top: the stacking of Mono's X11 windows, which its child list and ActiveMdiChild need not match.</summary>
+        public static Form TopMdiChild(Form mdiParent)
+        {
+            Assembly swf = typeof(Control).Assembly;
+            Type hwnd = swf.GetType("System.Windows.Forms.Hwnd");
+            Func<Control, string, IntPtr> window = (c, name) => (IntPtr)hwnd.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(hwnd.GetMethod("ObjectFromHandle").Invoke(null, new object[] { c.Handle }));
+            IntPtr display = (IntPtr)swf.GetType("System.Windows.Forms.XplatUIX11").GetField("DisplayHandle", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            IntPtr root, parent, children, client = window(mdiParent.Controls.OfType<MdiClient>().Single(), "client_window");
+            int n;
+            lock (swf.GetType("System.Windows.Forms.XplatUIX11").GetField("XlibLock", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null))
+                XQueryTree(display, client, out root, out parent, out children, out n);
+            for (int i = n - 1; i >= 0; i--)
+            {
+                Form f = mdiParent.MdiChildren.FirstOrDefault(x => x.Visible && window(x, "whole_window") == Marshal.ReadIntPtr(children, i * IntPtr.Size));
+                if (f != null) return f;
+            }
+            return null;
         }
 
         /// <summary>Text of a message box window (null for other windows).</summary>

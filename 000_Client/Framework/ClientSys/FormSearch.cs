@@ -41,6 +41,14 @@ namespace ClientSys
             base.OnLoad(e);
         }
 
+        // Shown again after a Hide, Mono makes the MDI child active and first in its list but leaves its window under the
+        // others (it raised it before mapping it): raise the window as well.
+        protected override void SetVisibleCore(bool value)
+        {
+            base.SetVisibleCore(value);
+            if (value) UpdateZOrder();
+        }
+
         public virtual void LoadForm() { }
         public virtual void InitData() { }
         public virtual void Search() { }

@@ -9,8 +9,10 @@ using DevExpress.XtraEditors.Repository;
 namespace DevExpress.XtraEditors
 {
     /// <summary>The borderless window a popup editor drops down under itself.</summary>
-    internal class PopupForm : Form
+    internal class PopupForm : Form, IMessageFilter
     {
+        internal PopupBaseEdit Edit;
+
         public PopupForm()
         {
             FormBorderStyle = FormBorderStyle.None;
@@ -18,6 +20,14 @@ namespace DevExpress.XtraEditors
             StartPosition = FormStartPosition.Manual;
             KeyPreview = true;
             ControlBox = false;
+        }
+
+        // A mouse button pressed (WM_[LRM]BUTTONDOWN, WM_NC[LRM]BUTTONDOWN) on a form other than the popup, not on its editor, is a click outside it.
+        public bool PreFilterMessage(ref Message m)
+        {
+            Control c = Array.IndexOf(new[] { 0x201, 0x204, 0x207, 0xA1, 0xA4, 0xA7 }, m.Msg) < 0 ? null : Control.FromChildHandle(m.HWnd);
+            if (c != null && c.FindForm() != null && c.TopLevelControl != this && c != Edit && !Edit.Contains(c)) Edit.CloseOutside();
+            return false;
         }
     }
 
@@ -85,7 +95,7 @@ namespace DevExpress.XtraEditors
             var c = GetPopupContent();
             if (c == null) return;
             popupContent = c; contentParent = c.Parent; contentDock = c.Dock; contentSize = c.Size;
-            popup = new PopupForm();
+            popup = new PopupForm { Edit = this };
             popup.ClientSize = new Size(Math.Max(contentSize.Width, Width), Math.Max(contentSize.Height, 20));
             if (contentParent != null) contentParent.Controls.Remove(c);
             c.Dock = DockStyle.Fill;
@@ -96,10 +106,26 @@ namespace DevExpress.XtraEditors
             popup.Location = PointToScreen(new Point(0, Height));
             popup.KeyDown += PopupKeyDown;
             popup.Deactivate += (s, e) => { if (IsPopupOpen && Properties.CloseOnOuterMouseClick) CancelPopup(); };
+            // Mono raises Deactivate only when a window manager changes the active window (there is none under Xvfb),
+            // so the popup also closes when the focus leaves it and its editor, or on a click on another form.
+            WatchFocus(c);
+            Application.AddMessageFilter(popup);
             var owner = FindForm();
             if (owner != null && !(owner is PopupForm)) popup.Show(owner); else popup.Show();
             OnPopupShown();
         }
+
+        void WatchFocus(Control c)
+        {
+            c.LostFocus -= PopupLostFocus;
+            c.LostFocus += PopupLostFocus;
+            foreach (Control x in c.Controls) WatchFocus(x);
+        }
+
+        void PopupLostFocus(object sender, EventArgs e) { if (IsPopupOpen && !popup.ContainsFocus && !ContainsFocus) CloseOutside(); }
+
+        /// <summary>Closes the popup, keeping the old value and leaving the focus where it went.</summary>
+        internal void CloseOutside() { if (IsPopupOpen && Properties.CloseOnOuterMouseClick) DoClose(false, false); }
 
         void PopupKeyDown(object sender, KeyEventArgs e)
         {
@@ -118,7 +144,7 @@ namespace DevExpress.XtraEditors
         /// <summary>Closes the popup and keeps the old value.</summary>
         public void CancelPopup() { DoClose(false); }
 
-        void DoClose(bool accept)
+        void DoClose(bool accept, bool focus = true)
         {
             if (!IsPopupOpen) return;
             object value = accept ? GetPopupValue() : EditValue;
@@ -126,6 +152,7 @@ namespace DevExpress.XtraEditors
             popup = null;
             var c = popupContent;
             popupContent = null;
+            Application.RemoveMessageFilter(f);
             f.Controls.Remove(c);
             var pc = c as PopupContainerControl;
             if (pc != null) pc.OwnerEdit = null;
@@ -136,7 +163,7 @@ namespace DevExpress.XtraEditors
             var cu = new CloseUpEventArgs(value, accept);
             Properties.RaiseCloseUp(this, cu);
             if (accept && cu.AcceptValue) EditValue = cu.Value;
-            if (Box.Visible && Box.CanFocus) Box.Focus();
+            if (focus && Box.Visible && Box.CanFocus) Box.Focus();
         }
 
         public event CancelEventHandler QueryPopUp
