@@ -41,6 +41,7 @@ namespace Client
         // An error in a handler is shown and the client keeps running, as a WinForms program does.
         static void ShowError(object sender, System.Threading.ThreadExceptionEventArgs e)
         {
+            if (e.Exception is System.Threading.ThreadAbortException) return; // the UI thread is ended as the process unloads
             MessageBox.Show(e.Exception.Message, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
