@@ -27,6 +27,8 @@ namespace Tests
             }));
             int id = Ui.Run(() => Convert.ToInt32(f.ds.Tables["BST_CostAdjustSheet"].Rows[0]["SheetID"]));
             Assert.Equal(40m, Value("select OldPrice from BST_CostAdjustDetail where SheetID=" + id));
+            // 成本差异 (new less old cost) of the line and the header total
+            Assert.Equal("5.5000:5.5000", Value("select concat(h.DiffPrice, ':', d.DiffPrice) from BST_CostAdjustSheet h join BST_CostAdjustDetail d on d.SheetID = h.SheetID where h.SheetID = " + id));
             Ui.AnswerMessageBoxes(() => Click(f, "btn_OK"));
             Assert.Equal(1, Value("select StatusID from BST_CostAdjustSheet where SheetID=" + id));
             Assert.Equal(45.5m, Value("select BalPrice from BP_JXC_New where GCodeID=2 and StoID=1"));
@@ -200,7 +202,7 @@ namespace Tests
             FormBase f = MultiStoreSheet("HS");
             Assert.Equal("", Ui.AnswerMessageBoxes(() => f.ToolBar.Items["Save"].PerformClick()));
             int id = Ui.Run(() => Convert.ToInt32(f.ds.Tables["BST_CostAdjustSizeSheet"].Rows[0]["SheetID"]));
-            Assert.Equal("1:40.6667:55.0000,2:41.0000:55.0000", Value("select group_concat(concat(StoID,':',BalPrice,':',NewBalPrice) order by StoID) from BST_CostAdjustSizeDetail_Sto where SheetID=" + id));
+            Assert.Equal("1:40.6667:55.0000:14.3333,2:41.0000:55.0000:14.0000", Value("select group_concat(concat(StoID,':',BalPrice,':',NewBalPrice,':',DiffPrice) order by StoID) from BST_CostAdjustSizeDetail_Sto where SheetID=" + id));
             Ui.AnswerMessageBoxes(() => F<Button>(f, "btn_OK").PerformClick());
             Assert.Equal(1, Value("select StatusID from BST_CostAdjustSizeSheet where SheetID=" + id));
             Assert.Equal("55.0000,55.0000", Value("select group_concat(BalPrice) from BP_JXC_New where GCodeID=1 and StoID in (1,2)"));
@@ -224,25 +226,6 @@ namespace Tests
             });
             Assert.Equal("S01,S02,S03", pick(true));
             Assert.Equal("", pick(false));
-        }
-
-        // 成本差异 of a 20030 line (new less old cost) and the header total follow the typed cost and are saved; so does 成本差价 of each 20130 warehouse row
-        [Fact]
-        public void CostDifferencesFollowNewCost()
-        {
-            FormBase f = Open("20030");
-            Assert.Equal("", Ui.AnswerMessageBoxes(() =>
-            {
-                GridView gv = F<GridView>(f, "gv_Detail");
-                Type(gv, 0, "GCodeCode", "A10001M");
-                Type(gv, 0, "NewPrice", "45.5");
-                Assert.Equal(new object[] { 5.5m, 5.5m }, new[] { f.ds.Tables["BST_CostAdjustDetail"].Rows[0]["DiffPrice"], f.ds.Tables["BST_CostAdjustSheet"].Rows[0]["DiffPrice"] });
-                f.ToolBar.Items["Save"].PerformClick();
-            }));
-            object id = Ui.Run(() => f.ds.Tables["BST_CostAdjustSheet"].Rows[0]["SheetID"]);
-            Assert.Equal("5.5000:5.5000", Value("select concat(h.DiffPrice, ':', d.DiffPrice) from BST_CostAdjustSheet h join BST_CostAdjustDetail d on d.SheetID = h.SheetID where h.SheetID = " + id));
-            FormBase m = MultiStoreSheet("HS");
-            Assert.Equal("1:15.0000,2:14.0000", Ui.Run(() => string.Join(",", m.ds.Tables["BST_CostAdjustSizeDetail_Sto"].Select("", "StoID").Select(r => r["StoID"] + ":" + r["DiffPrice"]))));
         }
 
         [Fact]
