@@ -127,6 +127,7 @@ namespace Tests
             Ui.AnswerMessageBoxes(() => Click(f, "btn_OK"));
             Assert.Equal(1, Value("select StatusID from BST_InventoryAdjustSheet where SheetID=" + id));
             Assert.Equal(17m, Value("select BalQuantity from BP_JXC_New where GCodeID=3 and StoID=1"));
+            Assert.Equal(3m, Value("select DiffQuantity from BST_InventoryAdjustSheet where SheetID=" + id));   // the lines' total, kept by the post
             Ui.AnswerMessageBoxes(() => Click(f, "btn_UndoOK"));
             Assert.Equal(0, Value("select StatusID from BST_InventoryAdjustSheet where SheetID=" + id));
             Assert.Equal(15m, Value("select BalQuantity from BP_JXC_New where GCodeID=3 and StoID=1"));

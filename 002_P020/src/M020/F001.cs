@@ -2092,6 +2092,9 @@ namespace P020.M020
                         ClientUtility.DataManage.DataExport(ds, "[Search_20020]", PName, PValue);
                         // Server results overwrite the local lines, and they are marked unchanged.
                         ds.Tables[DetailTableName].AcceptChanges();
+                        // The header total follows the reloaded lines, as the procedure stored it.
+                        SumToParent(ds, bsMain, MainTableName, "DiffQuantity,BST_InventoryAdjustDetail.DiffQuantity");
+                        rowView.Row.AcceptChanges();
                     }
                 }				
 			}
