@@ -22,10 +22,12 @@ namespace DevExpress.XtraEditors
             ControlBox = false;
         }
 
+        static readonly int[] ButtonDowns = { 0x201, 0x204, 0x207, 0xA1, 0xA4, 0xA7 };
+
         // A mouse button pressed (WM_[LRM]BUTTONDOWN, WM_NC[LRM]BUTTONDOWN) on a form other than the popup, not on its editor, is a click outside it.
         public bool PreFilterMessage(ref Message m)
         {
-            Control c = Array.IndexOf(new[] { 0x201, 0x204, 0x207, 0xA1, 0xA4, 0xA7 }, m.Msg) < 0 ? null : Control.FromChildHandle(m.HWnd);
+            Control c = Array.IndexOf(ButtonDowns, m.Msg) < 0 ? null : Control.FromChildHandle(m.HWnd);
             if (c != null && c.FindForm() != null && c.TopLevelControl != this && c != Edit && !Edit.Contains(c)) Edit.CloseOutside();
             return false;
         }
