@@ -107,6 +107,7 @@ namespace P001.GALSATIX
         {
             this.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.DateTime;
             this.Mask.UseMaskAsDisplayFormat = true;
+            SetDecimal();
             this.Spin += new DevExpress.XtraEditors.Controls.SpinEventHandler(RepositoryItemSpinEditDecimal_Spin);
         }
 
