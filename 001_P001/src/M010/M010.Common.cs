@@ -124,9 +124,10 @@ namespace P001.M010
                         bs.DataMember = "Type";
                         grid.DataSource = bs;
 
-                        sql = sql.Substring(sql.ToLower().LastIndexOf("from"));
+                        if (whereString != "")
+                            sql = string.Format("{0} and ({1})", sql, whereString);
                         mydn.TotalRows = System.Convert.ToInt32(da.GetFieldValue(User.HostName,
-                            "SELECT COUNT(*) " + sql));
+                            "SELECT COUNT(*) FROM (" + sql + ") t"));
                     }
                     else
                     {
@@ -147,10 +148,11 @@ namespace P001.M010
                 }
                 else
                 { //刷新数据源
-                    sql = sql.Substring(sql.ToLower().LastIndexOf("from"));
+                    if (whereString != "")
+                        sql = string.Format("{0} and ({1})", sql, whereString);
                     mydn.StartRow = 0;
                     mydn.TotalRows = System.Convert.ToInt32(da.GetFieldValue(User.HostName,
-                        "SELECT COUNT(*) " + sql));
+                        "SELECT COUNT(*) FROM (" + sql + ") t"));
                     mydn.DispalyText(1);
                     //初始化类型表数据源
                     ds.Clear();
@@ -307,8 +309,7 @@ namespace P001.M010
                     string sql = Sql;
                     if (whereString != "")
                         sql = string.Format("{0} and ({1})",Sql,whereString);
-                    else
-                        sql = string.Format("select {0}.* from ({1}) {2} where {3}",
+                    sql = string.Format("select {0}.* from ({1}) {2} where {3}",
 						 	ds.Tables["Type"].TableName,sql,ds.Tables["Type"].TableName,condition);
 
 					//设置主键
