@@ -527,7 +527,7 @@ namespace P001.M010
                 , new ModulesInfo("选择客户", 	//Caption
                                 "FOT_RelatedUnit",	//TableNames
                                 "select Rel.RelID,Rel.RelCode,Rel.RelName,(select top 1 ContactName from FOT_RelatedUnitContact where IsDefault=1 and RelID=Rel.RelID) ContactName,(select top 1 AddressName from FOT_RelatedUnitAddress where IsDefault=1 and RelID=Rel.RelID) AddressName from FOT_RelatedUnit Rel Left Join FOT_Location On Rel.LocID = FOT_Location.LocID",//Select
-                                " where Rel.IsDeleted = 0 and (Rel.LocID=" + User.LocationID + " and Rel.IsShare=0 and Rel.CSTypeID = 1 and Rel.UnitTypeID = 2 and Rel.IsLocked=0) or (FOT_Location.OrgID=" + User.OrganizationID + " and Rel.IsShare=1 and Rel.CSTypeID = 1 and Rel.UnitTypeID = 2 and Rel.IsLocked=0)",//Where
+                                " where Rel.IsDeleted = 0 and ((Rel.LocID=" + User.LocationID + " and Rel.IsShare=0 and Rel.CSTypeID = 1 and Rel.UnitTypeID = 2 and Rel.IsLocked=0) or (FOT_Location.OrgID=" + User.OrganizationID + " and Rel.IsShare=1 and Rel.CSTypeID = 1 and Rel.UnitTypeID = 2 and Rel.IsLocked=0))",//Where
                                 new string[] { "RelCode:代码", "RelName:名称" }));//ColumnFields
             #endregion
 
@@ -537,7 +537,7 @@ namespace P001.M010
                 , new ModulesInfo("选择客户", 	//Caption
                                 "FOT_RelatedUnit",	//TableNames
                                 "select Rel.RelID,Rel.RelCode,Rel.RelName,(select top 1 ContactName from FOT_RelatedUnitContact where IsDefault=1 and RelID=Rel.RelID) ContactName,(select top 1 AddressName from FOT_RelatedUnitAddress where IsDefault=1 and RelID=Rel.RelID) AddressName from FOT_RelatedUnit Rel Left Join FOT_Location On Rel.LocID = FOT_Location.LocID",//Select
-                                " where Rel.IsDeleted = 0 and (Rel.LocID=" + User.LocationID + " and Rel.IsShare=0 and Rel.CSTypeID = 1 and Rel.UnitTypeID = 1 and Rel.IsLocked=0) or (FOT_Location.OrgID=" + User.OrganizationID + " and Rel.IsShare=1 and Rel.CSTypeID = 1 and Rel.UnitTypeID = 1 and Rel.IsLocked=0) ",//Where
+                                " where Rel.IsDeleted = 0 and ((Rel.LocID=" + User.LocationID + " and Rel.IsShare=0 and Rel.CSTypeID = 1 and Rel.UnitTypeID = 1 and Rel.IsLocked=0) or (FOT_Location.OrgID=" + User.OrganizationID + " and Rel.IsShare=1 and Rel.CSTypeID = 1 and Rel.UnitTypeID = 1 and Rel.IsLocked=0)) ",//Where
                                 new string[] { "RelCode:代码", "RelName:名称" }));//ColumnFields
             #endregion
 
@@ -548,7 +548,7 @@ namespace P001.M010
                 , new ModulesInfo("选择客户", 	//Caption
                                 "FOT_RelatedUnit",	//TableNames
                                 "select Rel.RelID,Rel.RelCode,Rel.RelName,(select top 1 ContactName from FOT_RelatedUnitContact where IsDefault=1 and RelID=Rel.RelID) ContactName,(select top 1 AddressName from FOT_RelatedUnitAddress where IsDefault=1 and RelID=Rel.RelID) AddressName from FOT_RelatedUnit Rel Left Join FOT_Location On Rel.LocID = FOT_Location.LocID",//Select
-                                " where Rel.IsDeleted = 0 and ((Rel.CSTypeID = 1 and Rel.UnitTypeID = 2) or (Rel.CSTypeID = 1 and Rel.UnitTypeID = 1) and Rel.LocID=" + User.LocationID + " and Rel.IsShare=0 and Rel.IsLocked=0) or ((Rel.CSTypeID = 1 and Rel.UnitTypeID = 2) or (Rel.CSTypeID = 1 and Rel.UnitTypeID = 1) and FOT_Location.OrgID=" + User.OrganizationID + " and Rel.IsShare=1 and Rel.IsLocked=0)",//Where
+                                " where Rel.IsDeleted = 0 and ((((Rel.CSTypeID = 1 and Rel.UnitTypeID = 2) or (Rel.CSTypeID = 1 and Rel.UnitTypeID = 1)) and Rel.LocID=" + User.LocationID + " and Rel.IsShare=0 and Rel.IsLocked=0) or (((Rel.CSTypeID = 1 and Rel.UnitTypeID = 2) or (Rel.CSTypeID = 1 and Rel.UnitTypeID = 1)) and FOT_Location.OrgID=" + User.OrganizationID + " and Rel.IsShare=1 and Rel.IsLocked=0))",//Where
                                 new string[] { "RelCode:代码", "RelName:名称" }));//ColumnFields
             #endregion
 
@@ -559,7 +559,7 @@ namespace P001.M010
                 , new ModulesInfo("选择供应商", 	//Caption
                                 "FOT_RelatedUnit",	//TableNames
                                 "select Rel.RelID,Rel.RelCode,Rel.RelName,Rel.HelpCode,(select top 1 ContactName from FOT_RelatedUnitContact where IsDefault=1 and RelID=Rel.RelID) ContactName,(select top 1 AddressName from FOT_RelatedUnitAddress where IsDefault=1 and RelID=Rel.RelID) AddressName from FOT_RelatedUnit Rel Left Join FOT_Location On Rel.LocID = FOT_Location.LocID ",//Select
-                                " where Rel.IsDeleted = 0 and (Rel.LocID=" + User.LocationID + " and Rel.IsShare=0 and Rel.CSTypeID = 2 and Rel.UnitTypeID = 1 and Rel.IsLocked=0) or (FOT_Location.OrgID=" + User.OrganizationID + " and Rel.IsShare=1 and Rel.CSTypeID = 2 and Rel.UnitTypeID = 1 and Rel.IsLocked=0) ",//Where
+                                " where Rel.IsDeleted = 0 and ((Rel.LocID=" + User.LocationID + " and Rel.IsShare=0 and Rel.CSTypeID = 2 and Rel.UnitTypeID = 1 and Rel.IsLocked=0) or (FOT_Location.OrgID=" + User.OrganizationID + " and Rel.IsShare=1 and Rel.CSTypeID = 2 and Rel.UnitTypeID = 1 and Rel.IsLocked=0)) ",//Where
                                 new string[] { "RelName:名称", "HelpCode:助记码" }));//ColumnFields
             #endregion
             #endregion
