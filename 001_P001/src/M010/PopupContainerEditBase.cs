@@ -288,9 +288,12 @@ namespace P001.M010
                     bvalidat = false;
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                this.EditValue = this.OldEditValue;
+                this.IsModified = false;
                 bvalidat = false;
+                MessageBox.Show(ex.Message);
             }
         }
 
