@@ -495,7 +495,7 @@ namespace P001.M030
             this.gv_GoodsCode.GridControl = this.gc_GoodsCode;
             this.gv_GoodsCode.Images = this.imageList1;
             this.gv_GoodsCode.Name = "gv_GoodsCode";
-            this.gv_GoodsCode.OptionsBehavior.Editable = false;
+            this.gv_GoodsCode.OptionsBehavior.Editable = true;
             this.gv_GoodsCode.OptionsNavigation.EnterMoveNextColumn = true;
             this.gv_GoodsCode.OptionsView.ShowDetailButtons = false;
             this.gv_GoodsCode.OptionsView.ShowGroupPanel = false;
