@@ -190,7 +190,11 @@ FROM         dbo.FGT_GoodsGroup LEFT OUTER JOIN
             sqlStr += " where FGT_GoodsGroup.GoodsStatusID=0 and BrandID in(" + role + ")";
             if (isCount)
             {
-                sqlStr = "Select count(*) from FGT_GoodsGroup where FGT_GoodsGroup.GoodsStatusID=0 and BrandID in(" + role + ")";
+                sqlStr = "Select count(*) from FGT_GoodsGroup LEFT OUTER JOIN FGD_Brand ON FGT_GoodsGroup.BrandID = FGD_Brand.ID"
+                    + " LEFT OUTER JOIN FGD_BrandBigType ON FGT_GoodsGroup.BBTypeID = FGD_BrandBigType.ID"
+                    + " LEFT OUTER JOIN FGD_BrandMidType ON FGT_GoodsGroup.BMTypeID = FGD_BrandMidType.ID"
+                    + " LEFT OUTER JOIN FGD_BrandSmallType ON FGT_GoodsGroup.BSTypeID = FGD_BrandSmallType.ID"
+                    + " where FGT_GoodsGroup.GoodsStatusID=0 and BrandID in(" + role + ")";
             }
             if (txt_Code.Text.Trim() != "")
             {
