@@ -96,8 +96,8 @@ namespace P001.M030
             {
                 str = EditTextBox.OldEditValue.ToString();
             }
-            // Only a changed value triggers a lookup; a null EditValue would throw here.
-            if (str != EditTextBox.EditValue.ToString())
+            // Only a changed value triggers a lookup; a null EditValue compares as an empty string.
+            if (str != Convert.ToString(EditTextBox.EditValue))
             {
                 string where = "";
 
