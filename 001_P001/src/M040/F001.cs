@@ -47,6 +47,8 @@ namespace P001.M040
        /// the hand-off in SetDetailTable; AddGoodsCodeSize reads it.
        /// </summary>
        private int Count = 0;//累计要传递的组合数
+       // Highest GID given to a style row preloaded by SetView.
+       private int preloadGID = 0;
 
        private RepositoryItemPopupContainerHelpCode richcSto = new RepositoryItemPopupContainerHelpCode();
 
@@ -311,6 +313,7 @@ namespace P001.M040
                           dr["Price"] = tabGoodsData.Rows[i]["Price"];
                           dr["SizeGroupID"] = tabGoodsData.Rows[i]["GSizeGID"];//尺寸组
                           ds.Tables["Goods"].Rows.Add(dr);
+                          preloadGID = Convert.ToInt32(dr["GID"]);
                       }
                   }
                   else
@@ -383,10 +386,10 @@ namespace P001.M040
                   if (dt != null)
                   {
                       DataRow[] view = dt.Select("GCodeID='" + dr["GCodeID"] + "'");
-                      // Count is non-zero only after SetView preloaded styles from dt. Once Add
-                      // resets it, newly picked styles start at quantity 0 instead of copying
-                      // quantities from dt.
-                      if (view.Length != 0 && Count != 0)
+                      // Rows SetView preloaded (GID up to preloadGID) copy their quantities from
+                      // dt, as does any row while Count is non-zero; a style picked into a row
+                      // made after Add reset Count starts at quantity 0.
+                      if (view.Length != 0 && (Count != 0 || Convert.ToInt32(row["GID"]) <= preloadGID))
                       {
                           dr["Quantity"] = view[0]["Quantity"];
                           if (!dt.Columns.Contains("StoID"))
@@ -610,6 +613,10 @@ namespace P001.M040
                         // nothing, because size rows are never created for -1.
                         if (e.Row["GoodsID"].ToString() != "-1")
                         {
+                              foreach (DataRow old in ds.Tables["GoodsCode"].Select("GID='" + e.Row["GID"] + "' and GoodsID<>'" + e.Row["GoodsID"] + "'"))
+                              {
+                                    old.Delete();
+                              }
                               AddGoodsCodeSize(e.Row);
                         }
                         else
