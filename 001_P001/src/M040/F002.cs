@@ -107,6 +107,8 @@ namespace P001.M040
         BindingSource bsGoodsCode = new BindingSource();
         //新增款号尺码传的本条信息是否进行赋值操作（增加的时候）
         private int Count=0;
+        //最近一次新增行的GID，该行选入的款号数量从零开始
+        private int newGID = -1;
 
         #region SQL语句
         /// <summary>
@@ -399,10 +401,10 @@ namespace P001.M040
                         // the if block.
                         DataRow[] dtrows = dt.Select("GCodeID='" + row["GCodeID"] + "'");
                         // Quantities are copied from the passed detail table only while Count is
-                        // non-zero, that is after SetView loaded styles from it. Add() and
-                        // SetDetailTable reset Count, so later styles start at zero. The Quantity
+                        // non-zero, that is after SetView loaded styles from it. SetDetailTable
+                        // resets Count, and the row made by Add() starts at zero. The Quantity
                         // column is preferred over NewQuantity.
-                        if (dtrows.Length != 0&&this.Count!=0)
+                        if (dtrows.Length != 0&&this.Count!=0&&gid!=newGID.ToString())
                         {
                             if (this.dt.Columns.Contains("Quantity"))
                             {
@@ -583,9 +585,16 @@ namespace P001.M040
                 {
                     this.gc_GoodsCode.DataSource = null;
                     DataSet set = new DataSet();
-                    // Only rows with a non-zero quantity are sent, and a null quantity also fails
-                    // the comparison. With no such row Merge adds no table and nothing is sent.
-                    set.Merge(ds.Tables["GoodsCode"].Select("Quantity<>0"));
+                    // Only rows with a non-zero quantity whose style row is still in Goods are
+                    // sent, and a null quantity also fails the comparison. With no such row Merge
+                    // adds no table and nothing is sent.
+                    ArrayList sendRows = new ArrayList();
+                    foreach (DataRow coderow in ds.Tables["GoodsCode"].Select("Quantity<>0"))
+                    {
+                        if (ds.Tables["Goods"].Select("GID='" + coderow["GID"] + "' and GoodsID='" + coderow["GoodsID"] + "'").Length != 0)
+                            sendRows.Add(coderow);
+                    }
+                    set.Merge((DataRow[])sendRows.ToArray(typeof(DataRow)));
                     if (set.Tables.Count != 0)
                     {
                         if (sendEvent != null)
@@ -683,7 +692,7 @@ namespace P001.M040
                     gv_Goods.MoveLast();
                     gv_Goods.FocusedColumn = this.gv_Goods.Columns["GoodsCode"];
                     // A style picked into the new row starts with zero quantities.
-                    Count=0;
+                    newGID = Convert.ToInt32(row["GID"]);
                 }
                 else
                 {
