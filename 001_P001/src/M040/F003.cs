@@ -45,10 +45,14 @@ namespace P001.M040
         private BindingSource bsGoods = new BindingSource();
         private BindingSource bsGoodsCode = new BindingSource();
         /// <summary>
-        /// Non-zero only between SetView loading goods from dt and the next Add or OK. Only in that
+        /// Non-zero only between SetView loading goods from dt and the next OK. Only in that
         /// window does AddGoodsCodeSize copy quantities from dt.
         /// </summary>
         private int Count = 0;
+        /// <summary>
+        /// GID of the row made by the latest Add; goods picked into it start at quantity 0.
+        /// </summary>
+        private int newGID = -1;
         /// <summary>
         /// 用来查找款号信息，与Goods表关联产生编辑后的GoodsCode
         /// </summary>
@@ -411,9 +415,9 @@ namespace P001.M040
                     {
                         DataRow[] drs = this.dt.Select("GCodeID='" + dr["GCodeID"] + "'");
                         // dt here is the dialog's incoming table, not the local declared inside
-                        // the load branch. Quantities are copied only while Count is non-zero, so
-                        // goods entered by hand start at 0.
-                        if (drs.Length != 0 && Count != 0)
+                        // the load branch. Quantities are copied only while Count is non-zero, and
+                        // goods picked into the row made by Add start at 0.
+                        if (drs.Length != 0 && Count != 0 && gid != newGID.ToString())
                         {
                             // The calling document may supply Quantity or NewQuantity. If it has
                             // neither column, Quantity and StoID are not assigned on this row.
@@ -679,8 +683,8 @@ namespace P001.M040
                     gv_Goods.Focus();
                     gv_Goods.MoveLast();
                     this.gv_Goods.FocusedColumn = gv_Goods.Columns["GoodsCode"];
-                    // Goods entered from here on do not take quantities from dt.
-                    Count = 0;
+                    // Goods picked into this new row do not take quantities from dt.
+                    newGID = Convert.ToInt32(dr["GID"]);
                 }
                 else
                 {
@@ -704,6 +708,10 @@ namespace P001.M040
                     {
                         if (e.Row["GoodsID"].ToString() != "-1")
                         {
+                            foreach (DataRow old in this.ds.Tables["GoodsCode"].Select("GID='" + e.Row["GID"] + "' and GoodsID<>'" + e.Row["GoodsID"] + "'"))
+                            {
+                                old.Delete();
+                            }
                             AddGoodsCodeSize(e.Row["GID"].ToString(), e.Row["GoodsID"].ToString(), e.Row["StoID"].ToString());
                         }
                         else
