@@ -64,8 +64,8 @@ namespace P001.M050
         public override void InitData()
         {
 
-            // Any exception here or in Search is swallowed, which leaves the grid empty with no
-            // message shown.
+            // Any exception here is swallowed, which leaves the grid empty with no message
+            // shown. Search shows its own errors.
             try
             {
                 SheetName = "1051、事件查看器";
@@ -171,7 +171,10 @@ namespace P001.M050
                     
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
              
                 
            
