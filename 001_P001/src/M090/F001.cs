@@ -88,8 +88,9 @@ namespace P001.M090
                 }
                 gcodeid = -1;
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, SheetName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
     }
