@@ -98,6 +98,8 @@ namespace P001.M130
         {
             // Takes the distinct SheetTypeID values and skips empty ones. Quotes are doubled and
             // each value is wrapped, so A and O'B become 'A','O''B'.
+            if (mainTable == null)
+                return;
             DataTable dtType=mainTable.DefaultView.ToTable(true, "SheetTypeID");
             string SheetTypeID = "";
             foreach (DataRow dr in dtType.Rows)
@@ -143,8 +145,7 @@ namespace P001.M130
                 openFile.FilterIndex = 1;
                 // Preselects the path of the template last saved by btnDownLoad_Click.
                 openFile.FileName = excelFilePath;
-                openFile.ShowDialog();
-                if (openFile.FileName != "")
+                if (openFile.ShowDialog() == DialogResult.OK && openFile.FileName != "")
                 {
                     dt = P001.EVREFEN.F001Helper.GetExcelTable(openFile.FileName);
                     // The old columns are dropped and the source is reset first, so the grid
@@ -229,7 +230,7 @@ namespace P001.M130
                     return;
                 // Remembered so the next file dialog opens on the saved template.
                 excelFilePath = dlg.FileName;
-                FileStream stm = new FileStream(dlg.FileName, FileMode.OpenOrCreate, FileAccess.Write, FileShare.Write);
+                FileStream stm = new FileStream(dlg.FileName, FileMode.Create, FileAccess.Write, FileShare.Write);
                 stm.Write(Buffer, 0, Buffer.Length);
                 stm.Close();
             
