@@ -194,8 +194,8 @@ namespace P001.M160
                 #endregion
                 #region case "FOT_Storage"仓库
                     case "FOT_Storage":
-                    sql = "Select convert(bit,0) as IsSelect,StoID as ID,StoCode as Code,StoName as Name from FOT_Storage left join FOR_UserStorage on FOR_UserStorage.stoid=FOT_Storage.StoID"
-                        + " left join FOD_StorageType on FOD_StorageType.ID=FOT_Storage.StoTypeID where " + strStorage + " and FOT_Storage.IsClosed=0 and FOT_Storage.IsLocked=0 group by StoCode,StoName";
+                    sql = "Select convert(bit,0) as IsSelect,FOT_Storage.StoID as ID,StoCode as Code,StoName as Name from FOT_Storage left join FOR_UserStorage on FOR_UserStorage.stoid=FOT_Storage.StoID"
+                        + " left join FOD_StorageType on FOD_StorageType.ID=FOT_Storage.StoTypeID where " + strStorage + " and FOT_Storage.IsClosed=0 and FOT_Storage.IsLocked=0 group by FOT_Storage.StoID,StoCode,StoName";
                      break;
                 #endregion
                 #region case "FOT_Organization"组织机构
