@@ -140,7 +140,7 @@ namespace P001.EVREFEN
                     InitReportColumn(dt);
                 }
             }
-            catch{ }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
         }
         //初始化报表列
         private void InitReportColumn(DataTable dt)
