@@ -433,8 +433,9 @@ namespace P020.EVREFEN
                 ds.Merge(da.LoadDS(ClientSys.User.HostName, "Search_20070_2", sp, val));
                 ds.AcceptChanges();
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
