@@ -83,8 +83,9 @@ namespace P020.EVREFEN
                     this.ds.AcceptChanges();
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -105,6 +106,10 @@ namespace P020.EVREFEN
             {
                 // The code is matched as a substring, so "01" also finds "W010" and "X301".
                 bsMain.Filter = " StoCode like '%" + EscapeLikeValue(txtStoCode.Text.Trim()) + "%'";
+            }
+            else
+            {
+                bsMain.RemoveFilter();
             }
         }
 
