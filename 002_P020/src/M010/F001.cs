@@ -984,9 +984,12 @@ namespace P020.M010
                                     }
                                 }
                             }
-                            // The detail table is emptied and refilled from the copy, so deleted
+                            // This sheet's rows are removed and refilled from the copy, so deleted
                             // duplicates leave the grid.
-                            ds.Tables[DetailTableName].Clear();
+                            foreach (DataRow drOld in ds.Tables[DetailTableName].Select("SheetID=" + drvMain["SheetID"]))
+                            {
+                                ds.Tables[DetailTableName].Rows.Remove(drOld);
+                            }
                             ds.Merge(dsTemp);
                         }
                     }
@@ -1891,7 +1894,7 @@ namespace P020.M010
                 DataRow[] dr = ds.Tables[DetailTableName].Select("GCodeID='" + gm["GCodeID"].ToString() + "' and SheetID=" + drvDetail["SheetID"]);
                 // A single match means the last row has no duplicate, even if other rows do.
                 if (dr.Length == 1) return;
-                dr[0]["NewQuantity"] = Convert.ToInt32(dr[0]["NewQuantity"]) + Convert.ToInt32(dr[1]["NewQuantity"]);
+                dr[0]["NewQuantity"] = Convert.ToDecimal(dr[0]["NewQuantity"]) + Convert.ToDecimal(dr[1]["NewQuantity"]);
                 dr[1].Delete();
                 bsDetail.EndEdit();
             }
