@@ -228,8 +228,9 @@ namespace P020.M020
                 ds.Merge(da.LoadDS(ClientSys.User.HostName, "Search_20021", paraName, paraValue));
 
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, this.SheetName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
