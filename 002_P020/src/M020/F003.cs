@@ -166,9 +166,7 @@ namespace P020.M020
                 DataRow[] drss = ds.Tables[MainTableName].Select("SheetID='" + SheetID + "'");
                 drss[0]["IsSelect"] = true;
 
-                DataRow[] drs = ds.Tables[DetailTableName].Select("SheetID='" + SheetID + "'");
-
-                    drs[this.gv_Detail.FocusedRowHandle]["IsSelect"] = res;
+                    this.gv_Detail.GetDataRow(this.gv_Detail.FocusedRowHandle)["IsSelect"] = res;
             }
             catch
             { }
@@ -244,7 +242,10 @@ namespace P020.M020
                 this.ds.Clear();
                 this.ds.Merge(da.DataSetLoad(User.HostName, this.MainTableName, sqlText));
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
         #endregion
 
