@@ -208,12 +208,13 @@ namespace P020.M030
                 AC.Add(ClientSys.User.LocationID);
                 ds.Clear();
                 // Clearing before the merge keeps rows from an earlier search from mixing with the
-                // new result set. If LoadDS throws, the empty catch leaves the grid showing
-                // whatever remains in ds.
+                // new result set. If LoadDS throws, the catch shows the error message to the user.
                 ds.Merge(da.LoadDS(ClientSys.User.HostName, "Search_20031", AF, AC));
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
         private void btn_OK_Click(object sender, System.EventArgs e)
