@@ -184,13 +184,13 @@ namespace P020.M030
                                 {
                                     initFilterWords = this.gv.EditingValue.ToString();
                                 }
-                                SelectModulesMgr.ShowSelectForm(sdi, initFilterWords);
+                                bool picked = SelectModulesMgr.ShowSelectForm(sdi, initFilterWords);
                                 // After the popup closes, the value it wrote into the current row
                                 // is copied back into the open cell editor. This keeps the editor
                                 // from putting back the old text when it closes.
                                 DataRowView current = (DataRowView)this.bsDetail.Current;
                                 this.gv.EditingValue = current[this.gv.FocusedColumn.FieldName];
-                                if (this.gv.FocusedColumn.FieldName == "WarehouseName")
+                                if (this.gv.FocusedColumn.FieldName == "WarehouseName" && picked)
                                 {
                                     dataRow["EditerID"] = ClientSys.User.UserID;
                                     dataRow["Editer"] = ClientSys.User.UserName;
