@@ -243,7 +243,7 @@ namespace P020.M030
                         if (r_mainSto.Length != r_detailSto.Length)
                         {
                             UpdateDetailStoRow(e.Row);
-                            r_detailSto = ds.Tables["BST_CostAdjustSizeDetail_Sto"].Select(string.Format("1=1"));
+                            r_detailSto = ds.Tables["BST_CostAdjustSizeDetail_Sto"].Select(string.Format("SheetID={0} and DetailID={1}", e.Row["SheetID"], e.Row["DetailID"]));
                         }
 
                         // One query returns the balance for this goods and colour in every
@@ -381,9 +381,9 @@ namespace P020.M030
                 return false;
             }
 
-            // The duplicate check covers every row in the detail table, comparing each pair once
+            // The duplicate check covers every detail row of the current sheet, comparing each pair once
             // (i < j); two lines with the same goods and colour stop the save.
-            drs = ds.Tables["BST_CostAdjustSizeDetail"].Select("1=1");
+            drs = ds.Tables["BST_CostAdjustSizeDetail"].Select("SheetID='" + drvMain["SheetID"].ToString() + "'");
 
             for (int i = 0; i < drs.Length - 1; i++)
             {
@@ -474,6 +474,7 @@ namespace P020.M030
             // warehouse list untouched.
             if (ResultOK)
             {
+                ResultOK = false;
 
                 DataRowView drvMain = (DataRowView)bsMain.Current;
                 DataRowView drvDetail = (DataRowView)bsDetail.Current;
@@ -530,7 +531,7 @@ namespace P020.M030
                         IDList = ds.Tables["FOT_Storage"].Rows[i]["StoID"].ToString();
                         // The first ticked warehouse is also stored as the header StoID, which
                         // CheckOK tests and the sheet query joins on.
-                        this.ds.Tables["BST_CostAdjustSizeSheet"].Rows[0]["StoID"] = ds.Tables["FOT_Storage"].Rows[i]["StoID"].ToString();
+                        ((DataRowView)bsMain.Current)["StoID"] = ds.Tables["FOT_Storage"].Rows[i]["StoID"].ToString();
                     }
                     else
                         IDList = IDList + "," + ds.Tables["FOT_Storage"].Rows[i]["StoID"].ToString();
