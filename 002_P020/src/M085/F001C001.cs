@@ -74,13 +74,17 @@ namespace P020.M085
 
         private void btnSearch_Click(object sender, EventArgs e)
         {
-            // Blank input leaves the current filter as it is.
+            // Blank input removes the current filter so all storages are shown.
             if (txtStoCode.Text.Trim() != "")
             {
                 // Single quotes are doubled so the typed code cannot end the string literal in the
                 // filter expression. The match can fall anywhere in StoCode; for example, "01"
                 // matches "A010".
                 this.bsMain.Filter = " StoCode like '%" + txtStoCode.Text.Trim().Replace("'", "''") + "%'";
+            }
+            else
+            {
+                this.bsMain.RemoveFilter();
             }
         }
 
