@@ -284,8 +284,10 @@ namespace P020.M085
                 // footer sum see only the rows that are shown.
                 bsMain.Filter = "Quantity<>0";
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                System.Windows.Forms.MessageBox.Show(ex.Message);
+            }
         }
 
         private void txtBarCode_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
