@@ -1114,6 +1114,7 @@ namespace P020.M090
             }
 
             DataRowView drv = (DataRowView)bsMain.Current;
+            if (drv == null) return;
             // The query has one row per detail and sheet store pair. The price printed is the new
             // retail price.
             string strSQL = string.Format(@"select BST_PriceChangeDetail.GCodeID, FGT_GoodsCode.BarCode, 
@@ -1247,13 +1248,14 @@ where BST_PriceChangeDetail.SheetID={0}", drv["SheetID"]);
 
         /// <summary>
         /// After OK, replaces all of the sheet's store rows with the ticked stores, but only on an
-        /// active sheet. With nothing ticked, the old rows are still deleted and none are added,
-        /// and ResultOK stays set until a later close.
+        /// active sheet. With nothing ticked, the old rows are still deleted and none are added.
+        /// ResultOK is reset whenever the result is read.
         /// </summary>
         private void popup_Pos_QueryResultValue(object sender, DevExpress.XtraEditors.Controls.QueryResultValueEventArgs e)
         {
             if (ResultOK)
             {
+                ResultOK = false;
                 DataRowView drvMain = (DataRowView)bsMain.Current;
                 if (Convert.ToInt32(drvMain["StatusID"]) == 0)
                 {
@@ -2774,9 +2776,9 @@ where BST_PriceChangeDetail.SheetID={0}", drv["SheetID"]);
 
         /// <summary>
         /// Before saving, merges detail rows of the current sheet that share a GCodeID. The first
-        /// row keeps the sum of their new retail prices and the others are deleted. For example,
-        /// two rows of one code with 30 and 40 leave one row at 70. The detail table is then
-        /// rebuilt from the merged copy.
+        /// row keeps its own new retail price and the others are deleted. For example,
+        /// two rows of one code with 30 and 40 leave one row at 30. The merge is applied
+        /// to the sheet's detail rows in place.
         /// </summary>
         public override bool CheckData()
         {
@@ -2820,25 +2822,21 @@ where BST_PriceChangeDetail.SheetID={0}", drv["SheetID"]);
                             string[] strOption = strGCodeID.Trim(',').Split(',');
                             for (int i = 0; i < strOption.Length; i++)
                             {
-                                object SumAmount = dt.Compute("sum(NewPrice)", "GCodeID=" + strOption[i]);
-                                DataRow[] row = dt.Select("GCodeID=" + strOption[i]);
+                                DataRow[] row = ds.Tables[DetailTableName].Select("SheetID=" + drvMain["SheetID"] + " and GCodeID=" + strOption[i]);
+                                object FirstPrice = row[0]["NewPrice"];
                                 for (int j = 0; j < row.Length; j++)
                                 {
                                     if (j == 0)
                                     {
-                                        row[j]["NewPrice"] = SumAmount;
+                                        row[j]["NewPrice"] = FirstPrice;
                                     }
                                     else
                                     {
-                                        row[j]["NewPrice"] = SumAmount;
+                                        row[j]["NewPrice"] = FirstPrice;
                                         row[j].Delete();
                                     }
                                 }
                             }
-                            // Clear then Merge replaces detail rows of every sheet in the dataset
-                            // with this sheet's merged rows.
-                            ds.Tables[DetailTableName].Clear();
-                            ds.Merge(tempds);
                         }
                     }
                 }
