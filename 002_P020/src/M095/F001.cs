@@ -920,10 +920,14 @@ namespace P020.M095
                                     }
                                 }
                             }
-                            // The whole detail table is cleared and refilled from the deduplicated
-                            // copy. Detail rows of other sheets loaded in ds are therefore
-                            // dropped.
-                            ds.Tables[this.DetailTableName].Clear();
+                            // The current sheet's lines are removed and refilled from the
+                            // deduplicated copy. Detail rows of other sheets loaded in ds are
+                            // kept.
+                            DataRow[] oldRows = ds.Tables[this.DetailTableName].Select("SheetID=" + drv["SheetID"]);
+                            for (int k = 0; k < oldRows.Length; k++)
+                            {
+                                ds.Tables[this.DetailTableName].Rows.Remove(oldRows[k]);
+                            }
                             ds.Merge(dsvirtual);
                         }
                     }
@@ -1635,6 +1639,7 @@ namespace P020.M095
             }
             #endregion
             DataRowView drv = (DataRowView)bsMain.Current;
+            if (drv == null) return;
             string cmdText = String.Format(@"select View_GoodsCode.GCodeID, FGT_GoodsCode.BarCode, 
 BST_PriceChangeGoodsGroupDetail.NewPrice Price, FGT_Goods.GoodsName, FGT_Goods.OnLineDate, FGR_GoodsGroupSize.SizeCode,FGR_GoodsGroupSize.SizeName,
 View_GoodsCode.Color,View_GoodsCode.Unit,View_GoodsCode.HelpCode,FGT_Goods.FactoryCode,FGD_GoodsProperty1.Name as GoodsProperty1Name,
@@ -1772,6 +1777,7 @@ where BST_PriceChangeGoodsGroupDetail.SheetID={0}", drv["SheetID"]);
             // warehouse links are deleted and rebuilt from the ticked list.
             if (ResultOK)
             {
+                ResultOK = false;
 
                 DataRowView drv = (DataRowView)bsMain.Current;
 
@@ -1783,8 +1789,8 @@ where BST_PriceChangeGoodsGroupDetail.SheetID={0}", drv["SheetID"]);
                         drs[i].Delete();
                     }
 
-                    // With nothing ticked, all links are removed. ResultOK is reset only in the
-                    // non-empty branch.
+                    // With nothing ticked, all links are removed. ResultOK is reset whenever the
+                    // result is read.
                     if (IDList != "")
                     {
                         string strIDs = IDList;
