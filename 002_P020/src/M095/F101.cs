@@ -175,6 +175,7 @@ namespace P020.M095
         private void btn_PrintBarCode_Click(object sender, EventArgs e)
         {
             DataRowView current = (DataRowView) this.bsMain.Current;
+            if (current == null) return;
             if (Convert.ToInt32(current["StatusID"].ToString()) == 0)
             {
                 this.Save(true);
@@ -273,7 +274,7 @@ namespace P020.M095
                     if (this.IDList == "")
                     {
                         this.IDList = this.ds.Tables["FOT_Storage"].Rows[i]["StoID"].ToString();
-                        this.ds.Tables["BST_PriceChangeGoodsGroupSheet"].Rows[0]["StoID"] = this.ds.Tables["FOT_Storage"].Rows[i]["StoID"].ToString();
+                        ((DataRowView) this.bsMain.Current).Row["StoID"] = this.ds.Tables["FOT_Storage"].Rows[i]["StoID"].ToString();
                     }
                     else
                     {
@@ -410,6 +411,10 @@ namespace P020.M095
             this.dtSto.Clear();
             foreach (DataRow row in this.ds.Tables["BST_PriceChangeGoodsGroupSheet_Sto"].Rows)
             {
+                if (row.RowState == DataRowState.Deleted)
+                {
+                    continue;
+                }
                 DataTable table = this.da.DataSetLoad(User.HostName, "GoodsStoInfo", string.Format("select s.StoID,s.StoName,a.GoodsGroupID,isnull(SUM(IsNull(p.BalQuantity,0)-IsNull(p.NegativeQuantity,0)),0) BalQuantity,\r\n                isnull(case when SUM(IsNull(p.BalQuantity,0)-IsNull(p.NegativeQuantity,0))=0 then AVG(p.BalPrice) else SUM((isnull(p.BalQuantity,0)- isnull(p.NegativeQuantity,0))*P.BalPrice)/SUM(IsNull(p.BalQuantity,0)-\r\n                IsNull(p.NegativeQuantity,0)) end,0) BalPrice from FOT_Storage s cross join View_GoodsCode a left join BP_JXC_New p on s.StoID=p.StoID and p.GCodeID=a.GCodeID  where s.StoID='{0}' and a.GoodsGroupID='{1}' \r\n                group by s.StoID,s.StoName,a.GoodsGroupID", row["StoID"].ToString(), this.strGoodsGroupId)).Tables["GoodsStoInfo"];
                 if (table.Rows.Count == 0)
                 {
@@ -1161,6 +1166,7 @@ namespace P020.M095
         {
             if (this.ResultOK)
             {
+                this.ResultOK = false;
                 DataRowView current = (DataRowView) this.bsMain.Current;
                 if (Convert.ToInt32(current["StatusID"]) == 0)
                 {
