@@ -20,7 +20,8 @@ namespace Tests
         static FormBase OpenSheet()
         {
             FormBase f = Sheet("20100");
-            F<DevExpress.XtraEditors.LookUpEdit>(f, "lue_InType").EditValue = 13;
+            var type = F<DevExpress.XtraEditors.LookUpEdit>(f, "lue_InType");
+            type.EditValue = 13; type.DoValidate();
             var sto = F<Control>(f, "pceb_Storage");
             ((DevExpress.XtraEditors.BaseEdit)sto).EditValue = "S01";
             ((DevExpress.XtraEditors.BaseEdit)sto).IsModified = true;

@@ -772,7 +772,7 @@ namespace P020.M100
             {
                 return;
             }
-            this.bsDetail.MoveFirst();
+            this.bsMain.MoveFirst();
         }
         public override void Previous()
         {
@@ -780,7 +780,7 @@ namespace P020.M100
             {
                 return;
             }
-            this.bsDetail.MovePrevious();
+            this.bsMain.MovePrevious();
         }
         public override void Next()
         {
@@ -788,7 +788,7 @@ namespace P020.M100
             {
                 return;
             }
-            this.bsDetail.MoveNext();
+            this.bsMain.MoveNext();
         }
         public override void Last()
         {
@@ -796,7 +796,7 @@ namespace P020.M100
             {
                 return;
             }
-            this.bsDetail.MoveLast();
+            this.bsMain.MoveLast();
         }
         //新增删明细表记录
         public override void Add()
@@ -1116,9 +1116,12 @@ namespace P020.M100
                             }
                         }
 
-                        // The live detail table is emptied and refilled from the merged copy.
-                        // Lines of other slips held locally are removed along with it.
-                        ds.Tables[DetailTableName].Clear();
+                        // This slip's live lines are replaced by the merged copy.
+                        // Lines of other slips and pending deletions are kept.
+                        foreach (DataRow drOld in ds.Tables[DetailTableName].Select("SheetID=" + dr["SheetID"]))
+                        {
+                            ds.Tables[DetailTableName].Rows.Remove(drOld);
+                        }
                         ds.Merge(mds);
                     }
                 }
@@ -1279,7 +1282,7 @@ namespace P020.M100
         private bool CheckOK()
         {
             DataRowView dr = (DataRowView)bsMain.Current;
-            if (dr["InTypeID"].ToString() == "")
+            if (dr["InTypeID"].ToString() == "" || dr["InTypeID"].ToString() == "-1")
             {
                 MessageBox.Show("调整类型不能为空");
                 return false;
@@ -1601,8 +1604,7 @@ namespace P020.M100
                 DataRow[] drArr = ds.Tables[DetailTableName].Select("GCodeID='" + drAppend["GCodeID"].ToString() + "' and SheetID=" + drMain["SheetID"]);
                 if (drArr.Length != 1)
                 {
-                    // Quantities are added as whole numbers here.
-                    drArr[0]["Quantity"] = Convert.ToInt32(drArr[0]["Quantity"]) + Convert.ToInt32(drArr[1]["Quantity"]);
+                    drArr[0]["Quantity"] = Convert.ToDecimal(drArr[0]["Quantity"]) + Convert.ToDecimal(drArr[1]["Quantity"]);
                     drArr[1].Delete();
                     this.bsDetail.EndEdit();
                 }
