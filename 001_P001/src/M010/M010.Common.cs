@@ -773,9 +773,14 @@ namespace P001.M010
                 bvalidat = false; //(自锁)
             }
             }
-            catch
-            {            
+            catch (Exception ex)
+            {
+                DevExpress.XtraEditors.TextEdit te = (DevExpress.XtraEditors.TextEdit)sender;
+                if (rollback)
+                    te.EditValue = te.OldEditValue;
+                te.IsModified = false;
                 bvalidat = false; //(自锁的话避免重复)
+                MessageBox.Show(ex.Message);
             }
            
             
