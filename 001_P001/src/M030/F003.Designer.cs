@@ -137,7 +137,7 @@ namespace P001.M030
             this.gv_JXCALL.GridControl = this.gc_JXCALL;
             this.gv_JXCALL.Images = this.imageList1;
             this.gv_JXCALL.Name = "gv_JXCALL";
-            this.gv_JXCALL.OptionsBehavior.Editable = false;
+            this.gv_JXCALL.OptionsBehavior.Editable = true;
             this.gv_JXCALL.OptionsNavigation.EnterMoveNextColumn = true;
             this.gv_JXCALL.OptionsView.ShowDetailButtons = false;
             this.gv_JXCALL.OptionsView.ShowGroupPanel = false;
