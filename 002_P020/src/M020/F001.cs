@@ -1289,9 +1289,12 @@ namespace P020.M020
 									}  
 								}  
 							}  
-							// Swaps the whole detail table for the merged copy. This drops any
-							// other sheet's loaded lines and the row states of the pending edits.
-							ds.Tables[DetailTableName].Clear();  
+							// This sheet's lines are replaced by the merged copy. Lines of other
+							// sheets and pending deletions are kept.
+							foreach (DataRow drOld in ds.Tables[DetailTableName].Select("SheetID=" + drv["SheetID"]))
+							{
+								ds.Tables[DetailTableName].Rows.Remove(drOld);
+							}
 							ds.Merge(tmpds);  
 						} 
 					}
