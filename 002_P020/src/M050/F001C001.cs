@@ -390,8 +390,9 @@ namespace P020.M050
 				}
 					
 			}
-			catch 
+			catch (Exception ex)
 			{
+				System.Windows.Forms.MessageBox.Show(ex.Message);
 			}
 		}
 
