@@ -27,6 +27,19 @@ namespace Tests
             Call(t, "OnKeyPress", new KeyPressEventArgs('\r'));
         }
 
+        // A new line whose goods are picked in the 1031 search opened from its goods cell.
+        static void AddPicked(FormBase f, GridView gv, string code)
+        {
+            f.ToolBar.Items["Add"].PerformClick();
+            gv.ShowEditor();
+            var be = (ButtonEdit)gv.ActiveEditor;
+            be.PerformClick(be.Properties.Buttons[0]);
+            var s = Child<P001.M030.F001>();
+            F<TextEdit>(s, "txt_Name").Text = code;
+            s.Search();
+            Click(s, "btn_OK");
+        }
+
         static DataRow Head(FormBase f) { return f.ds.Tables[f.MainTableName].Rows[0]; }
 
         // The picked warehouse's name shows at once; the 1031 search fills the line (大类 too); the same goods on two lines are merged on save, the header total follows.
@@ -41,16 +54,7 @@ namespace Tests
                 store = F<Control>(f, "txt_Storage").Text;
                 GridView gv = F<GridView>(f, "gv_Detail");
                 for (int i = 0; i < 2; i++)
-                {
-                    f.ToolBar.Items["Add"].PerformClick();
-                    gv.ShowEditor();
-                    var be = (ButtonEdit)gv.ActiveEditor;
-                    be.PerformClick(be.Properties.Buttons[0]);
-                    var s = Child<P001.M030.F001>();
-                    F<TextEdit>(s, "txt_Name").Text = "A10001M";
-                    s.Search();
-                    Click(s, "btn_OK");
-                }
+                    AddPicked(f, gv, "A10001M");
                 bb = Convert.ToString(gv.GetRowCellValue(gv.FocusedRowHandle, "BBname"));
                 Scan(f, "6901000000021");
                 Scan(f, "6901000000021");
@@ -70,6 +74,24 @@ namespace Tests
             Assert.Equal(0, Value("select StatusID from BST_InventorySmallSheet where SheetID=" + id));
         }
     
+        // A line deleted before a save that merges repeated goods is deleted in the database too.
+        [Fact]
+        public void CountLineDeletedBeforeMergingSaveIsDeleted()
+        {
+            FormBase f = Open("20010");
+            Ui.AnswerMessageBoxes(() => { Pick(f, "pceb_Storage", "S01"); Scan(f, "6901000000011"); Scan(f, "6901000000012"); f.ToolBar.Items["Save"].PerformClick(); });
+            int id = Ui.Run(() => Convert.ToInt32(Head(f)["SheetID"]));
+            Ui.AnswerMessageBoxes(() =>
+            {
+                GridView gv = F<GridView>(f, "gv_Detail");
+                gv.FocusedRowHandle = Enumerable.Range(0, gv.RowCount).First(i => gv.GetRowCellValue(i, "GCodeCode").ToString() == "A10001S");
+                f.ToolBar.Items["Delete"].PerformClick();
+                AddPicked(f, gv, "A10001M");
+                f.ToolBar.Items["Save"].PerformClick();
+            }, DialogResult.OK);
+            Assert.Equal(1L, Convert.ToInt64(Value("select count(*) from BST_InventorySmallDetail where SheetID=" + id)));
+        }
+
         [Fact]
         public void RenumberedCountLinesReloadInNewOrder()
         {
