@@ -63,6 +63,24 @@ namespace Tests
             Ui.Run(() => f.Close());
         }
 
+        // Two lines of one code are merged on save; the kept line keeps its own new price.
+        [Fact]
+        public void Sheet20090RepeatedCodeKeepsFirstLinePrice()
+        {
+            Form f = Open("20090");
+            PickStores(f, "S02");
+            var gv = F<GridView>(f, "gv_Detail");
+            Ui.Run(() =>
+            {
+                Type(gv, 0, "GCodeCode", "A10001M"); gv.SetRowCellValue(0, "NewPrice", 188m);
+                ((FormBase)f).ToolBar.Items["Add"].PerformClick();
+                Type(gv, 1, "GCodeCode", "A10001M"); gv.SetRowCellValue(1, "NewPrice", 170m);
+            });
+            Assert.EndsWith("的商品重复,系统将自动合并！", Save(f));
+            Assert.Equal(188m, Value("select NewPrice from BST_PriceChangeDetail where SheetID = " + SheetID(f)));
+            Ui.Run(() => f.Close());
+        }
+
         [Fact]
         public void Sheet20090ImportThenPostChangesPickedStores()
         {
