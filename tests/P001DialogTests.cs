@@ -178,7 +178,8 @@ namespace Tests
             Assert.Equal("B20001 2", Ui.Run(() => f.ds.Tables["Goods"].Rows[0]["GoodsCode"] + " " + F<BindingSource>(f, "bsGoodsCode").Count));
         }
 
-        static DataTable Searched(P001.M030.PopupFormType type, string tick)
+        // Ticks the rows matching tick through the grid's check-box cells.
+        static DataTable Searched(P001.M030.PopupFormType type, string grid, string tick)
         {
             DataTable got = null;
             Ui.Run(() =>
@@ -189,7 +190,14 @@ namespace Tests
                 var f = Child<FormSearch>();
                 ((Control)F(f, "txt_Code")).Text = "A10001";
                 f.Search();
-                foreach (DataRow r in f.ds.Tables[0].Select(tick)) r["IsSelected"] = true;
+                var gv = F<GridView>(f, grid);
+                DataRow[] ticked = f.ds.Tables[0].Select(tick);
+                for (int i = 0; i < gv.RowCount; i++)
+                {
+                    if (!ticked.Contains(gv.GetDataRow(i))) continue;
+                    gv.FocusedRowHandle = i; gv.FocusedColumn = gv.Columns["IsSelected"]; gv.ShowEditor();
+                    ((CheckEdit)gv.ActiveEditor).Checked = true; gv.CloseEditor();
+                }
                 Click(f, "btn_OK");
             });
             return got;
@@ -198,9 +206,9 @@ namespace Tests
         [Fact]
         public void SearchManageReturnsTickedRows()
         {
-            DataTable t = Searched(P001.M030.PopupFormType.存货主数据, "GCodeCode in ('A10001S','A10001L')");
+            DataTable t = Searched(P001.M030.PopupFormType.存货主数据, "gv_GoodsCode", "GCodeCode in ('A10001S','A10001L')");
             Assert.Equal("A10001L A10001S", string.Join(" ", t.Select("", "GCodeCode").Select(r => r["GCodeCode"])));
-            t = Searched(P001.M030.PopupFormType.库存, "GCodeCode='A10001M' and StoID=1");
+            t = Searched(P001.M030.PopupFormType.库存, "gv_JXCALL", "GCodeCode='A10001M' and StoID=1");
             Assert.Equal("A10001M 20 89", t.Rows.Cast<DataRow>().Single()["GCodeCode"] + " " + Convert.ToInt32(t.Rows[0]["BalQuantity"]) + " " + Convert.ToInt32(t.Rows[0]["VIPPrice"]));
         }
 
