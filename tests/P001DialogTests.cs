@@ -283,6 +283,30 @@ namespace Tests
             Assert.Equal("A10001L:2 A10001S:5", string.Join(" ", got.Select("", "GCodeCode").Select(r => r["GCodeCode"] + ":" + Convert.ToInt32(r["Quantity"]))));
         }
 
+        // A style replaced by another in the same row sends none of its sizes.
+        [Fact]
+        public void SizeViewSendsOnlyTheRowsCurrentStyle()
+        {
+            DataTable got = null;
+            Ui.Run(() =>
+            {
+                var m = new P001.M040.SizeViewManage { PopupTypeStyle = P001.M040.PopupFormType.Diff };
+                m.SizeViewChangeEvent += dt => got = dt;
+                m.FieldsList.Add("GCodeID", "GCodeID"); m.FieldsList.Add("NewQuantity", "NewQuantity");
+                m.ShowSizeViewForm(new Hashtable { { "SheetID", 1 }, { "Status", 0 }, { "StoID", 1 }, { "StoName", "总仓" }, { "StoCode", "S01" } }, Table("SheetID#,GCodeID#,GoodsCode,NewQuantity#").Select());
+                var f = Child<P001.M040.F002>();
+                Application.DoEvents();
+                GridView goods = (GridView)F(f, "gv_Goods"), sizes = (GridView)F(f, "gv_GoodsCode");
+                foreach (string style in new[] { "A10001", "B20001" })
+                {
+                    Type(goods, 0, "GoodsCode", style);
+                    sizes.SetRowCellValue(0, "Quantity", 2m);
+                }
+                Click(f, "btn_OK");
+            });
+            Assert.All(got.Rows.Cast<DataRow>(), r => Assert.StartsWith("B20001", (string)r["GCodeCode"]));
+        }
+
         [Fact]
         public void PermissionSettingReturnsMovedRows()
         {
