@@ -20,7 +20,7 @@ namespace DevReport
 
         public static void PrintDevReport(int op, string reportName, DataSet ds, string sheetId)
         {
-            if (ds == null || op < 0 || op > 2) return;
+            if (ds == null || op < (int)PrintOperateType.Print || op > (int)PrintOperateType.pPreview) return;
             DataSet report = Sheet(ds, sheetId);
             if (op == (int)PrintOperateType.Print)
                 TextPrinter.Print(reportName, sheetId, report);
