@@ -585,16 +585,9 @@ namespace P001.M040
                 {
                     this.gc_GoodsCode.DataSource = null;
                     DataSet set = new DataSet();
-                    // Only rows with a non-zero quantity whose style row is still in Goods are
-                    // sent, and a null quantity also fails the comparison. With no such row Merge
-                    // adds no table and nothing is sent.
-                    ArrayList sendRows = new ArrayList();
-                    foreach (DataRow coderow in ds.Tables["GoodsCode"].Select("Quantity<>0"))
-                    {
-                        if (ds.Tables["Goods"].Select("GID='" + coderow["GID"] + "' and GoodsID='" + coderow["GoodsID"] + "'").Length != 0)
-                            sendRows.Add(coderow);
-                    }
-                    set.Merge((DataRow[])sendRows.ToArray(typeof(DataRow)));
+                    // Only rows with a non-zero quantity are sent, and a null quantity also fails
+                    // the comparison. With no such row Merge adds no table and nothing is sent.
+                    set.Merge(ds.Tables["GoodsCode"].Select("Quantity<>0"));
                     if (set.Tables.Count != 0)
                     {
                         if (sendEvent != null)
@@ -717,6 +710,10 @@ namespace P001.M040
                     {
                         if (e.Row["GoodsID"].ToString() != "-1")
                         {
+                            foreach (DataRow old in ds.Tables["GoodsCode"].Select("GID='" + e.Row["GID"] + "' and GoodsID<>'" + e.Row["GoodsID"] + "'"))
+                            {
+                                old.Delete();
+                            }
                             AddGoodsCodeSize(e.Row["GID"].ToString(), e.Row["GoodsID"].ToString(), e.Row["StoID"].ToString());//重新构造尺码
                         }
                         else
