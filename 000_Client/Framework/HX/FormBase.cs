@@ -359,6 +359,14 @@ namespace HX.PublicModule
             }
         }
 
+        /// <summary>Replaces the sheet's current detail rows by those of merged (a Merge copy, row states kept); other sheets' rows and pending deletions stay.</summary>
+        public void MergeSheetDetail(DataSet merged, object sheetId)
+        {
+            DataTable detail = ds.Tables[DetailTableName];
+            foreach (DataRow r in detail.Select("SheetID=" + sheetId)) detail.Rows.Remove(r);
+            ds.Merge(merged);
+        }
+
         /// <summary>Column-change handler for sheet tables: a status change updates the toolbar.</summary>
         public void GridColumnChanged(object sender, DataColumnChangeEventArgs e)
         {

@@ -984,13 +984,9 @@ namespace P020.M010
                                     }
                                 }
                             }
-                            // This sheet's rows are removed and refilled from the copy, so deleted
-                            // duplicates leave the grid.
-                            foreach (DataRow drOld in ds.Tables[DetailTableName].Select("SheetID=" + drvMain["SheetID"]))
-                            {
-                                ds.Tables[DetailTableName].Rows.Remove(drOld);
-                            }
-                            ds.Merge(dsTemp);
+                            // This sheet's rows are refilled from the copy, so deleted duplicates
+                            // leave the grid.
+                            MergeSheetDetail(dsTemp, drvMain["SheetID"]);
                         }
                     }
                 }

@@ -1289,13 +1289,7 @@ namespace P020.M020
 									}  
 								}  
 							}  
-							// This sheet's lines are replaced by the merged copy. Lines of other
-							// sheets and pending deletions are kept.
-							foreach (DataRow drOld in ds.Tables[DetailTableName].Select("SheetID=" + drv["SheetID"]))
-							{
-								ds.Tables[DetailTableName].Rows.Remove(drOld);
-							}
-							ds.Merge(tmpds);  
+							MergeSheetDetail(tmpds, drv["SheetID"]);
 						} 
 					}
 				}

@@ -920,15 +920,7 @@ namespace P020.M095
                                     }
                                 }
                             }
-                            // The current sheet's lines are removed and refilled from the
-                            // deduplicated copy. Detail rows of other sheets loaded in ds are
-                            // kept.
-                            DataRow[] oldRows = ds.Tables[this.DetailTableName].Select("SheetID=" + drv["SheetID"]);
-                            for (int k = 0; k < oldRows.Length; k++)
-                            {
-                                ds.Tables[this.DetailTableName].Rows.Remove(oldRows[k]);
-                            }
-                            ds.Merge(dsvirtual);
+                            MergeSheetDetail(dsvirtual, drv["SheetID"]);
                         }
                     }
                 }

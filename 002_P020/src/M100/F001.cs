@@ -1116,13 +1116,7 @@ namespace P020.M100
                             }
                         }
 
-                        // This slip's live lines are replaced by the merged copy.
-                        // Lines of other slips and pending deletions are kept.
-                        foreach (DataRow drOld in ds.Tables[DetailTableName].Select("SheetID=" + dr["SheetID"]))
-                        {
-                            ds.Tables[DetailTableName].Rows.Remove(drOld);
-                        }
-                        ds.Merge(mds);
+                        MergeSheetDetail(mds, dr["SheetID"]);
                     }
                 }
             }
