@@ -511,7 +511,6 @@ namespace P020.M030
                             dataRow["StoName"] = Names[j];
                             ds.Tables["BST_CostAdjustSizeSheet_Sto"].Rows.Add(dataRow);
                         }
-                        ResultOK = false;
                     }
                 }
             }

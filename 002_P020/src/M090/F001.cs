@@ -1277,7 +1277,6 @@ where BST_PriceChangeDetail.SheetID={0}", drv["SheetID"]);
                         }
                         // Later price lookups use the first ticked store in list order.
                         StoID = sIDList[0];
-                        ResultOK = false;
                     }
                 }
             }

@@ -1795,7 +1795,6 @@ where BST_PriceChangeGoodsGroupDetail.SheetID={0}", drv["SheetID"]);
                             newDR["StoID"] = strsIDs[i];
                             ds.Tables["BST_PriceChangeGoodsGroupSheet_Sto"].Rows.Add(newDR);
                         }
-                        ResultOK = false;
                     }
                 }
             }

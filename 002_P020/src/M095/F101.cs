@@ -1186,7 +1186,6 @@ namespace P020.M095
                             this.ds.Tables["BST_PriceChangeGoodsGroupSheet_Sto"].Rows.Add(row);
                         }
                         current["StoID"] = strArray[0];
-                        this.ResultOK = false;
                     }
                 }
             }
