@@ -263,10 +263,9 @@ namespace Tests
             Assert.Equal(new object[] { "S01", "A10001", "M", "5" }, got.Rows[0].ItemArray);
         }
 
-        [Fact]
-        public void SizeViewReturnsNonZeroSizes()
+        // Opens the stock-count size view (Diff) on d, runs act in it, presses OK and returns what it sent.
+        static DataTable SizeView(DataTable d, Action<P001.M040.F002> act)
         {
-            var d = Table("SheetID#,GCodeID#,GoodsCode,NewQuantity#", new object[] { 1, 1, "A10001", 5 }, new object[] { 1, 2, "A10001", 0 });
             DataTable got = null;
             Ui.Run(() =>
             {
@@ -276,9 +275,20 @@ namespace Tests
                 m.ShowSizeViewForm(new Hashtable { { "SheetID", 1 }, { "Status", 0 }, { "StoID", 1 }, { "StoName", "总仓" }, { "StoCode", "S01" } }, d.Select());
                 var f = Child<P001.M040.F002>();
                 Application.DoEvents();
+                act(f);
+                Click(f, "btn_OK");
+            });
+            return got;
+        }
+
+        [Fact]
+        public void SizeViewReturnsNonZeroSizes()
+        {
+            var d = Table("SheetID#,GCodeID#,GoodsCode,NewQuantity#", new object[] { 1, 1, "A10001", 5 }, new object[] { 1, 2, "A10001", 0 });
+            DataTable got = SizeView(d, f =>
+            {
                 var gv = (GridView)F(f, "gv_GoodsCode");
                 for (int h = 0; h < gv.RowCount; h++) if ((string)gv.GetDataRow(h)["GCodeCode"] == "A10001L") gv.SetRowCellValue(h, "Quantity", 2m);
-                Click(f, "btn_OK");
             });
             Assert.Equal("A10001L:2 A10001S:5", string.Join(" ", got.Select("", "GCodeCode").Select(r => r["GCodeCode"] + ":" + Convert.ToInt32(r["Quantity"]))));
         }
@@ -287,22 +297,14 @@ namespace Tests
         [Fact]
         public void SizeViewSendsOnlyTheRowsCurrentStyle()
         {
-            DataTable got = null;
-            Ui.Run(() =>
+            DataTable got = SizeView(Table("SheetID#,GCodeID#,GoodsCode,NewQuantity#"), f =>
             {
-                var m = new P001.M040.SizeViewManage { PopupTypeStyle = P001.M040.PopupFormType.Diff };
-                m.SizeViewChangeEvent += dt => got = dt;
-                m.FieldsList.Add("GCodeID", "GCodeID"); m.FieldsList.Add("NewQuantity", "NewQuantity");
-                m.ShowSizeViewForm(new Hashtable { { "SheetID", 1 }, { "Status", 0 }, { "StoID", 1 }, { "StoName", "总仓" }, { "StoCode", "S01" } }, Table("SheetID#,GCodeID#,GoodsCode,NewQuantity#").Select());
-                var f = Child<P001.M040.F002>();
-                Application.DoEvents();
                 GridView goods = (GridView)F(f, "gv_Goods"), sizes = (GridView)F(f, "gv_GoodsCode");
                 foreach (string style in new[] { "A10001", "B20001" })
                 {
                     Type(goods, 0, "GoodsCode", style);
                     sizes.SetRowCellValue(0, "Quantity", 2m);
                 }
-                Click(f, "btn_OK");
             });
             Assert.All(got.Rows.Cast<DataRow>(), r => Assert.StartsWith("B20001", (string)r["GCodeCode"]));
         }
