@@ -1041,8 +1041,8 @@ namespace P020.M010
             if (ds != null)
 
             {//先保存再新增新的单据
-                // Saves the current sheet, then starts a fresh one with a scan quantity of 1.
-                Save(true);
+                // Saves the current sheet and, once it is saved, starts a fresh one with a scan quantity of 1.
+                if (Save(true) != 0) return;
                 ds.Clear();
                 NewSheet();
                 txtQuantity.Text = "1";

@@ -1333,7 +1333,7 @@ namespace P020.M020
 		{
 			if (ds != null)
 			{
-				Save(true);
+				if (Save(true) != 0) return;
 				ds.Clear();
 				NewSheet();
 				defaultstoid = -1;

@@ -2300,7 +2300,7 @@ namespace P020.M030
         {
             if (this.ds != null)
             {
-                this.Save(true);
+                if (this.Save(true) != 0) return;
                 this.ds.Clear();
                 this.NewSheet();
                 this.defaultstoid = -1;

@@ -2929,7 +2929,7 @@ where BST_PriceChangeDetail.SheetID={0}", drv["SheetID"]);
             //刷新功能
             if (ds != null)
             {
-                Save(true);
+                if (Save(true) != 0) return;
                 ds.Clear();
                 NewSheet();
             }

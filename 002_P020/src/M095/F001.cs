@@ -1011,8 +1011,8 @@ namespace P020.M095
         {
             if (ds != null)
             {
-                // Refresh saves first, then empties ds and starts a new blank sheet.
-                Save(true);
+                // Refresh saves first; once saved, it empties ds and starts a new blank sheet.
+                if (Save(true) != 0) return;
                 ds.Clear();
                 NewSheet();
             }

@@ -1175,7 +1175,7 @@ namespace P020.M100
         {
             if (ds != null)
             {
-                Save(true);
+                if (Save(true) != 0) return;
                 ds.Clear();
                 NewSheet();
                 // A non-empty NullText makes NewSheet copy the lookup's current value into the
