@@ -92,6 +92,22 @@ namespace Tests
             Assert.Equal(1L, Convert.ToInt64(Value("select count(*) from BST_InventorySmallDetail where SheetID=" + id)));
         }
 
+        // 新单 while the database refuses the save (a description too long): the sheet and its line stay.
+        [Fact]
+        public void CountRefreshKeepsSheetWhoseSaveFails()
+        {
+            FormBase f = Open("20010");
+            string msg = Ui.AnswerMessageBoxes(() =>
+            {
+                Pick(f, "pceb_Storage", "S01");
+                Scan(f, "6901000000011");
+                Head(f)["Description"] = new string('x', 300);
+                f.ToolBar.Items["Refresh"].PerformClick();
+            });
+            Assert.Contains("Description", msg);
+            Assert.Equal(1, Ui.Run(() => f.ds.Tables["BST_InventorySmallDetail"].Rows.Count));
+        }
+
         [Fact]
         public void RenumberedCountLinesReloadInNewOrder()
         {
