@@ -172,6 +172,31 @@ namespace Tests
             Sql("delete from FOT_LockStock where StoID=1 and GCodeID=3");
         }
 
+        // 是否多仓: A10001L on two lines of S01 and one of S02; the save merges the S01 lines and keeps the S02 line.
+        [Fact]
+        public void AdjustMergeKeepsSameGoodsOfOtherWarehouse()
+        {
+            FormBase f = Open("20020");
+            string msg = Ui.AnswerMessageBoxes(() =>
+            {
+                PickPopup(f, "pceb_Storage", "S01");
+                F<CheckEdit>(f, "ce_IsMany").Checked = true;
+                GridView gv = F<GridView>(f, "gv_Detail");
+                string[] stores = { "S01", "S02", "S01" };
+                for (int i = 0; i < 3; i++)
+                {
+                    if (i > 0) f.ToolBar.Items["Add"].PerformClick();
+                    Type(gv, i, "GCodeCode", "A10001L");
+                    Type(gv, i, "StoCode", stores[i]);
+                    Type(gv, i, "NewQuantity", (i + 2).ToString());
+                }
+                f.ToolBar.Items["Save"].PerformClick();
+            });
+            Assert.EndsWith("序号为1、3、的商品重复,系统将自动合并！", msg);
+            int id = Ui.Run(() => Convert.ToInt32(Head(f)["SheetID"]));
+            Assert.Equal("1:6.0000,2:3.0000", Value("select group_concat(concat(StoID,':',NewQuantity) order by StoID) from BST_InventoryAdjustDetail where SheetID=" + id));
+        }
+
         // 新单 twice in a row: the second gives a fresh blank sheet too (the first dropped CertID and LockSheetID).
         [Fact]
         public void AdjustNewSheetTwiceGivesBlankSheet()

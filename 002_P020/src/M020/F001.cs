@@ -1224,9 +1224,9 @@ namespace P020.M020
 		}
 
 		/// <summary>
-		/// Merges lines that repeat the same item. Their NewQuantity values are summed onto the
-		/// first line and the rest are deleted. For example, 3 and 2 of one item become a single
-		/// line of 5.
+		/// Merges lines that repeat the same item in the same warehouse. Their NewQuantity values
+		/// are summed onto the first line and the rest are deleted. For example, 3 and 2 of one item
+		/// become a single line of 5.
 		/// </summary>
 		public override bool CheckData()
 		{
@@ -1258,15 +1258,16 @@ namespace P020.M020
 						{  
 							for (int i = 0; i < c1; i++)  
 							{  
-								// This count is by GCodeID only, so the same item in two
-								// warehouses is also merged.
-								string tt = dt.Compute("count(GCodeID)", "GCodeID=" + dt.Rows[i]["GCodeID"]).ToString();  
+								// Lines repeat when both item and warehouse match, as in the distinct
+								// check above; the same item in two warehouses stays on two lines.
+								string key = "GCodeID=" + dt.Rows[i]["GCodeID"] + " and StoID=" + dt.Rows[i]["StoID"];
+								string tt = dt.Compute("count(GCodeID)", key).ToString();  
 								if (tt != "1")  
 								{  
 									str = str + dt.Rows[i]["ShowOrder"].ToString() + "、";  
-									if (!strGCodeID.Contains(dt.Rows[i]["GCodeID"]+","))  
+									if (!strGCodeID.Contains(key+","))  
 									{  
-										strGCodeID = strGCodeID + dt.Rows[i]["GCodeID"].ToString()+",";  
+										strGCodeID = strGCodeID + key+",";  
 									}  
 								}  
 							}  
@@ -1274,8 +1275,8 @@ namespace P020.M020
 							string[] arrayGCodeID = strGCodeID.Trim(',').Split(',');  
 							for (int j = 0; j < arrayGCodeID.Length; j++)  
 							{  
-								object objMax = dt.Compute("sum(NewQuantity)", "GCodeID="+arrayGCodeID[j]);  
-								DataRow[] drs=dt.Select("GCodeID="+arrayGCodeID[j]);  
+								object objMax = dt.Compute("sum(NewQuantity)", arrayGCodeID[j]);  
+								DataRow[] drs=dt.Select(arrayGCodeID[j]);  
 								for (int m = 0; m < drs.Length; m++)  
 								{  
 									if (m==0)  
