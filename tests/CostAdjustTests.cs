@@ -174,14 +174,18 @@ namespace Tests
         }
     
         // A 20130 sheet with the warehouses S01 and S02 ticked in the warehouse popup and one line: goods A100, colour (help code) as given, new cost 55.
-        static FormBase MultiStoreSheet(string colour)
+        static FormBase MultiStoreSheet(string colour, bool storesFirst = true)
         {
             FormBase f = Open("20130");
             Ui.Run(() =>
             {
-                F<DevExpress.XtraEditors.PopupBaseEdit>(f, "popup_Pos").ShowPopup();
-                foreach (DataRow r in f.ds.Tables["FOT_Storage"].Select("StoID in (1, 2)")) r["IsSelected"] = true;
-                F<Button>(f, "btnOK").PerformClick();
+                Action stores = () =>
+                {
+                    F<DevExpress.XtraEditors.PopupBaseEdit>(f, "popup_Pos").ShowPopup();
+                    foreach (DataRow r in f.ds.Tables["FOT_Storage"].Select("StoID in (1, 2)")) r["IsSelected"] = true;
+                    F<Button>(f, "btnOK").PerformClick();
+                };
+                if (storesFirst) stores();
                 GridView gv = F<GridView>(f, "gv_Detail");
                 if (gv.RowCount == 0) f.ToolBar.Items["Add"].PerformClick();
                 foreach (var cell in new[] { new[] { "HelpCode", "A100" }, new[] { "ColorHelpCode", colour } })
@@ -191,6 +195,7 @@ namespace Tests
                     Return(gv, "RaiseKeyDown");
                 }
                 Type(gv, 0, "NewBalPrice", "55");
+                if (!storesFirst) stores();
             });
             return f;
         }
@@ -226,6 +231,14 @@ namespace Tests
             });
             Assert.Equal("S01,S02,S03", pick(true));
             Assert.Equal("", pick(false));
+        }
+
+        // Warehouses confirmed after the line is filled become the sheet's; the line's balances stay out of them.
+        [Fact]
+        public void MultiStoreWarehousesConfirmedAfterLineAreTheSheets()
+        {
+            FormBase f = MultiStoreSheet("HS", false);
+            Assert.Equal("-1:S01,-1:S02", Ui.Run(() => string.Join(",", f.ds.Tables["BST_CostAdjustSizeSheet_Sto"].Select().Select(r => r["SheetID"] + ":" + r["StoCode"]))));
         }
 
         [Fact]

@@ -491,10 +491,12 @@ namespace P020.M030
                     }
                     if (IDList != "")
                     {
-                        if (ds.Tables["BST_CostAdjustSizeSheet_Sto"].Rows.Count == 0)
+                        // The line's balances are loaded under their view's name, so they stay out of
+                        // the sheet-warehouse rows; a sheet without a line has none to load.
+                        if (ds.Tables["BST_CostAdjustSizeSheet_Sto"].Rows.Count == 0 && drvDetail != null)
                         {
                             string sqls = "select * from View_GoodsColorInfo  where StoID in(" + IDList + " )and GoodsGroupID=" + drvDetail["GoodsGroupID"] + " and ColorID=" + drvDetail["ColorID"];
-                            ds.Merge(da.DataSetLoad(User.HostName, "BST_CostAdjustSizeSheet_Sto", sqls));
+                            ds.Merge(da.DataSetLoad(User.HostName, "View_GoodsColorInfo", sqls));
                         }
                         // The three lists were built in the same loop and in the same order, so
                         // index j gives ID, code and name of one warehouse.
